@@ -1,0 +1,28 @@
+using System;
+
+
+[Serializable]
+public class SawSlider15 : UnityEngine.MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Moves along local x at 15 units per second. Only x wraps; height and depth are never
+        // changed.
+        transform.Translate(UnityEngine.Time.deltaTime * 15, 0, 0);
+        if (transform.position.x > 40)
+        {
+            int rhs = -40;
+            UnityEngine.Vector3 vector3 = transform.position;
+            float rhs1 = vector3.x = rhs;
+            transform.position = vector3;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class SawSpinnerSpeed133 : UnityEngine.MonoBehaviour {
+    public SawSpinnerSpeed133() {
+    }
+    public void Start() {
+    }
+    /// <summary>
+    /// Spins at 133 degrees per second about local z, independent of frame rate.
+    /// </summary>
+    public void Update() => this.transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (-Time.deltaTime) * 133));
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class SawSpinnerSpeed163 : UnityEngine.MonoBehaviour {
+    public SawSpinnerSpeed163() {
+    }
+    public void Start() {
+    }
+    /// <summary>
+    /// Spins at 163 degrees per second about local z; the negative sign sets the direction.
+    /// </summary>
+    public void Update() => this.transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (-Time.deltaTime) * 163));
+}

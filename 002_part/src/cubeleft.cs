@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+[Serializable]
+public class cubeleft : MonoBehaviour
+{
+    [NonSerialized]
+    public static Boolean leftCube_on;
+
+    public void Start() => leftCube_on = false;
+
+    public void Update()
+    {
+        raycast2 raycast = (raycast2)(object)GetComponent(typeof(raycast2));
+    }
+
+    public void OnTriggerStay(Collider other)
+    {
+        if (other.gameObject.tag == "cube_left") leftCube_on = true;
+    }
+
+    public void OnTriggerExit(Collider other)
+    {
+        if (other.gameObject.tag == "cube_left") leftCube_on = false;
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class dropfloor6a : MonoBehaviour {
+
+    public GameObject drop6a;
+    public AudioClip crash6a;
+    public bool audio_on = true;
+	
+	// Update is called once per frame
+	void Update () {
+        // Checked every frame; a tile below y = -33 is destroyed.
+        if (drop6a.transform.position.y < -33f)
+        {
+            Destroy(drop6a);
+        }
+	}
+
+    void OnTriggerEnter(Collider other)
+    {
+        bool sound = true;
+        if (other.gameObject.tag == "Player")
+        {
+            // The crash plays only on the first player touch; later touches stay silent.
+            if (audio_on == sound)
+            {
+                GetComponent<AudioSource>().PlayOneShot(crash6a);
+
+                audio_on = false;
+            }
+
+            // Clearing isKinematic lets gravity pull the tile down.
+            drop6a.GetComponent<Rigidbody>().isKinematic = false;
+            drop6a.GetComponent<Rigidbody>().WakeUp();
+        }
+
+        // Destroy(this) removes only this script, not the tile, so later player touches neither
+        // release it nor run the height check.
+        if (other.gameObject.tag == "dead_cube")
+        {
+            Destroy(this);
+        }
+    }
+    void Main()
+    {
+        drop6a = GameObject.Find("dropfloor6a");
+        drop6a.GetComponent<Rigidbody>().Sleep();
+    }
+}

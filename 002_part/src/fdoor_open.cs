@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class fdoor_open : MonoBehaviour
+{
+	public fdoor_open()
+	{
+	}
+
+	// Use this for initialization
+	public virtual void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+	
+	bool  a  =  true ;
+	
+	fdoor_lock1 b =  ( fdoor_lock1 ) GetComponent ( typeof ( fdoor_lock1 ) ) ;
+	
+	fdoor_lock2 d =  ( fdoor_lock2 ) GetComponent ( typeof ( fdoor_lock2 ) ) ;
+	
+	
+	// The door opens only when all four static flags from both locks are true. It then snaps to y
+	// = -365.
+	if ( fdoor_lock1.cube1_on  ==  a  &&  fdoor_lock1.cube2_on  ==  a  &&  fdoor_lock2.cube5_on  ==  a  &&  fdoor_lock2.cube6_on  ==  a )
+	{
+	int y;
+	y =  -365 ;
+	
+	Vector3 z;
+	z =  transform.position;
+	z.y = y;
+	transform.position = z;
+	}
+	
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class hold1 : MonoBehaviour
+{
+public GameObject  holderdoor1;
+
+	
+	public hold1()
+	{
+		holderdoor1 = GameObject.FindWithTag("holder1");
+	}
+	
+
+	// Use this for initialization
+	public virtual void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+
+	hold0 b =  ( hold0 ) GetComponent ( typeof ( hold0 ) ) ;
+	
+	}
+	
+	
+	
+	public virtual void OnTriggerStay ( Collider  other  )
+	{
+		// The cube only sets the shared flag in hold0, and removing the cube does not clear it.
+		if ( other.gameObject.tag  ==  "step_cube1" )
+		{
+		hold0.cube1_on = true;
+		}
+	}
+	
+	
+	
+	
+	public virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class hold2 : MonoBehaviour
+{
+public GameObject  holderdoor1;
+
+	
+	public hold2()
+	{
+		holderdoor1 = GameObject.FindWithTag("holder1");
+	}
+	
+
+	// Use this for initialization
+	public virtual void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+
+	hold0 b =  ( hold0 ) GetComponent ( typeof ( hold0 ) ) ;
+	
+	}
+	
+	
+	
+	public virtual void OnTriggerStay ( Collider  other  )
+	{
+		// The cube only sets the shared flag in hold0, and removing the cube does not clear it.
+		if ( other.gameObject.tag  ==  "step_cube2" )
+		{
+		hold0.cube2_on = true;
+		}
+	}
+	
+	
+	public virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Detach trigger: clears the player's parent so platform motion stops carrying them.
+/// </summary>
+public class platf_trig2 : MonoBehaviour {
+
+public Transform play1;
+public Transform pcube1;//platform cube 1 to attach player child
+public bool parent_on;
+
+	// Use this for initialization
+	 public void Start () {
+	// function start
+	
+		}//function start
+	
+	// Update is called once per frame
+	 public void Update () {
+	// function Update
+	
+	}//function Update
+
+	//function on trigger enter
+	public void OnTriggerEnter(Collider other) {
+		if (other.gameObject.tag == "Player") {
+			play1.parent = null; // player is detached from the platform
+		} 
+	//function on trigger enter
+	}
+}

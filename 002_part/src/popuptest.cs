@@ -1,0 +1,326 @@
+using UnityEngine;
+
+/// <summary>
+/// Cauldron logic: once venom, water, a meteor chunk and a thermo item have all landed in it, plays
+/// a 4 second fire-and-fireworks sequence and shows the reward rock.
+/// </summary>
+public class popuptest : MonoBehaviour {
+
+////////////////////// 
+
+public GameObject cauldron1 = GameObject.FindWithTag("cauldron");
+public GameObject venom1 = GameObject.FindWithTag("venom");
+public GameObject water1 = GameObject.FindWithTag("water_jar");
+public GameObject chunk1 = GameObject.FindWithTag("chunk1");
+public GameObject chunk2 = GameObject.FindWithTag("chunk2");
+public GameObject chunk3 = GameObject.FindWithTag("chunk3");
+public GameObject chunk4 = GameObject.FindWithTag("chunk4");
+public GameObject chunk5 = GameObject.FindWithTag("chunk5");
+public GameObject chunk6 = GameObject.FindWithTag("chunk6");
+public GameObject themo1 = GameObject.FindWithTag("thermo1");
+public GameObject themo2 = GameObject.FindWithTag("thermo2");
+public GameObject themo3 = GameObject.FindWithTag("thermo3");
+public GameObject themo4 = GameObject.FindWithTag("thermo4");
+public GUITexture ItemGuiTexture;
+public AudioClip VoiceClip;
+public AudioClip water;
+public AudioClip rockSound;
+public AudioClip themoSound;
+public float GoldTimer;
+public Transform rock;
+public GameObject fire3;
+public GameObject fireworks;
+public bool cauldron_hit_on;
+public bool audio_on = false;
+public bool audio2_on = false;
+public bool venom_used= false;
+public bool water_used = false;
+public bool meteor_used = false;
+public bool themo_used = false;
+public bool waterAudio_on = false;
+public bool venomAudio_on = false;
+public bool rockAudio_on = false;
+public bool themoAudio_on = false;
+public bool gold_timer_on = false;
+
+public AudioClip fire;
+public AudioClip magic;
+	
+	/// <summary>
+	/// Effects and reward start hidden, and every ingredient and sound latch is cleared.
+	/// </summary>
+	public void Start () {
+	fire3.particleEmitter.emit = false;
+	fireworks.particleEmitter.emit = false;
+	rock.renderer.enabled = false;//REWARD FOR REBUILDING HEADQUARTER
+          venom_used = false;
+          water_used = false;
+          meteor_used = false;
+          themo_used = false;
+          
+          //play audio
+    	   audio_on = false;
+    	  audio2_on = false;
+          
+           waterAudio_on = false;
+          venomAudio_on = false;
+          rockAudio_on = false;
+          themoAudio_on = false;
+          gold_timer_on = false;
+	
+	
+	}
+	
+	public void Update () {
+	var y = true;
+	
+	 // cauldron_hit_on is set on the first frame of the sequence, so the sequence can only start
+	 // once.
+	 if (venom_used == y && water_used == y && meteor_used == y && themo_used == y && cauldron_hit_on==false)
+        {
+        gold_timer_on=true;
+        }
+        
+	if (gold_timer_on == y)
+	{
+        // Seconds since the sequence began. Fire runs from 0 to 4 s, fireworks from 2 to 4 s, and
+        // the rock stays visible afterward.
+        GoldTimer+=1*Time.deltaTime;
+        fire3.particleEmitter.emit = true;
+        // Each audio flag makes its sound play only once, even though this block runs every frame.
+        if (audio_on == false)//play sound once
+    {
+    //sound
+    audio.PlayOneShot(fire);//gas shot coming out of mouth holder
+		 audio.PlayOneShot(VoiceClip);
+     audio_on=true;}
+                  cauldron_hit_on = true;
+                  if (GoldTimer>2 && GoldTimer<4){
+                  fireworks.particleEmitter.emit = true;
+                  rock.renderer.enabled=true;
+                 if (audio2_on == false)
+        {
+        //sound
+        audio.PlayOneShot(magic);//portal burst
+        audio2_on=true;}}
+               // gold_timer_on is cleared here and cannot be set again, because cauldron_hit_on
+               // stays true.
+               if (GoldTimer>4){
+                  fireworks.particleEmitter.emit = false;
+          			gold_timer_on = false;
+                 fire3.particleEmitter.emit = false;
+                 }
+     
+         }//if gold
+	
+	}//function update
+
+	//collision script for items dropped into the cauldron
+		
+		public void OnCollisionEnter(Collision collision) {
+		// Once the sequence has started, later drops are ignored.
+		if (cauldron_hit_on == false)
+		{
+		// Each of the four kinds only sets a flag, so dropping the same kind twice changes
+		// nothing.
+		if (collision.gameObject.tag == ("water_jar"))
+		{
+		water_used = true;//check condition for reset in update
+			if (waterAudio_on == false)
+			{
+			waterAudio_on = true;
+			audio.PlayOneShot(water);
+			}
+		}
+		if (collision.gameObject.tag == ("chunk1") ||
+		collision.gameObject.tag == ("chunk2") ||
+		collision.gameObject.tag == ("chunk3") ||
+		collision.gameObject.tag == ("chunk4") ||
+		collision.gameObject.tag == ("chunk5") ||
+		collision.gameObject.tag == ("chunk6"))
+		{
+		meteor_used = true;
+		}
+		if (collision.gameObject.tag == ("thermo1") ||
+		collision.gameObject.tag == ("thermo2") ||
+		collision.gameObject.tag == ("thermo3") ||
+		collision.gameObject.tag == ("thermo4"))
+		{
+		themo_used = true;
+		}
+		if (collision.gameObject.tag == ("venom"))
+		{
+		venom_used = true;
+		if (venomAudio_on == false)
+			{
+			audio.PlayOneShot(fire);//sizzle spit
+			venomAudio_on = true;
+			}
+		}
+		
+		
+		
+		// Each thermo or chunk branch below resets its pickup flag in raycast2 and clears the
+		// held-item icon, so the player is no longer holding it. Destroy takes effect at the end
+		// of the frame, so the later changes to the object in this call still apply.
+		if (collision.gameObject.tag == ("thermo1"))
+		{
+		Destroy(themo1);
+		themo1.collider.isTrigger = false;
+        themo1.rigidbody.isKinematic = false;
+        raycast2.picked_up44 = false;
+        raycast2.item_picked = false;
+        var y0=1;
+            var temp12= themo1.renderer.material.color;
+            temp12.a = y0;
+            themo1.renderer.material.color = temp12;
+            themo1.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            // One shared flag per kind, so only the first thermo dropped plays its sound.
+            if (themoAudio_on == false)
+			{
+			audio.PlayOneShot(themoSound);
+			themoAudio_on = true;
+			}
+		}
+		if (collision.gameObject.tag == ("thermo2"))
+		{
+        Destroy(themo2);
+		themo2.collider.isTrigger = false;
+        themo2.rigidbody.isKinematic = false;
+        raycast2.picked_up45 = false;
+        raycast2.item_picked = false;
+        var y=1;
+            var temp16= themo2.renderer.material.color;
+            temp16.a = y;
+            themo2.renderer.material.color = temp16;
+            themo2.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            if (themoAudio_on == false)
+			{
+			audio.PlayOneShot(themoSound);
+			themoAudio_on = true;
+			}
+		}
+		if (collision.gameObject.tag == ("thermo3"))
+		{
+        Destroy(themo3);
+		themo3.collider.isTrigger = false;
+        themo3.rigidbody.isKinematic = false;
+        raycast2.picked_up46 = false;
+        raycast2.item_picked = false;
+        var y2=1;
+            var temp15= themo3.renderer.material.color;
+            temp15.a = y2;
+            themo3.renderer.material.color = temp15;
+            themo3.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            if (themoAudio_on == false)
+			{
+			audio.PlayOneShot(themoSound);
+			themoAudio_on = true;
+			}
+		}
+		if (collision.gameObject.tag == ("thermo4"))
+		{
+        Destroy(themo4);
+		themo4.collider.isTrigger = false;
+        themo4.rigidbody.isKinematic = false;
+        raycast2.picked_up47 = false;
+        raycast2.item_picked = false;
+        var y3=1;
+            var temp11= themo4.renderer.material.color;
+            temp11.a = y3;
+            themo4.renderer.material.color = temp11;
+            themo4.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            if (themoAudio_on == false)
+			{
+			audio.PlayOneShot(themoSound);
+			themoAudio_on = true;
+			}
+		}
+		// Chunk branches exist only for chunk1 to chunk4; chunk5 and chunk6 set meteor_used above
+		// but get no cleanup.
+		if (collision.gameObject.tag == ("chunk1"))
+		{
+        Destroy(chunk1);
+		chunk1.collider.isTrigger = false;
+        chunk1.rigidbody.isKinematic = false;
+        raycast2.picked_up15 = false;
+        raycast2.item_picked = false;
+        var y4=1;
+            var temp10= chunk1.renderer.material.color;
+            temp10.a = y4;
+            chunk1.renderer.material.color = temp10;
+            chunk1.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            if (rockAudio_on == false)
+			{
+			audio.PlayOneShot(rockSound);
+			rockAudio_on = true;
+			}
+		}
+		if (collision.gameObject.tag == ("chunk2"))
+		{
+        Destroy(chunk2);
+		chunk2.collider.isTrigger = false;
+        chunk2.rigidbody.isKinematic = false;
+        raycast2.picked_up16 = false;
+        raycast2.item_picked = false;
+        var y5=1;
+            var temp9= chunk2.renderer.material.color;
+            temp9.a = y5;
+            chunk2.renderer.material.color = temp9;
+            chunk2.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            if (rockAudio_on == false)
+			{
+			audio.PlayOneShot(rockSound);
+			rockAudio_on = true;
+			}
+		}
+		if (collision.gameObject.tag == ("chunk3"))
+		{
+        Destroy(chunk3);
+		chunk3.collider.isTrigger = false;
+        chunk3.rigidbody.isKinematic = false;
+        raycast2.picked_up17 = false;
+        raycast2.item_picked = false;
+        var y6=1;
+            var temp1= chunk3.renderer.material.color;
+            temp1.a = y6;
+            chunk3.renderer.material.color = temp1;
+            chunk3.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+           if (rockAudio_on == false)
+			{
+			audio.PlayOneShot(rockSound);
+			rockAudio_on = true;
+			}
+		}
+		if (collision.gameObject.tag == ("chunk4"))
+		{
+        Destroy(chunk4);
+		chunk4.collider.isTrigger = false;
+        chunk4.rigidbody.isKinematic = false;
+        raycast2.picked_up18 = false;
+        raycast2.item_picked = false;
+        var y7=1;
+            var temp0= chunk4.renderer.material.color;
+            temp0.a = y7;
+            chunk4.renderer.material.color = temp0;
+            chunk4.gameObject.layer = 0;
+            ItemGuiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
+            if (rockAudio_on == false)
+			{
+			audio.PlayOneShot(rockSound);
+			rockAudio_on = true;
+			}
+		}
+		
+		}//cauldron_hit_on usage
+		}//function OnCollisionEnter
+		
+		
+}//script
