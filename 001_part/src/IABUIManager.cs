@@ -174,6 +174,7 @@ public class IABUIManager : MonoBehaviour {
 			if(GUI.Button(new Rect((Screen.width/2) - 185, (Screen.height/2) +180, 350, 60), "PLAY"))
 			{
 				Application.LoadLevel("level2");
+				CameraMove2.rotate_off = false;
 				audio.PlayOneShot(click);
 				
 			}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang;
 
 [Serializable]
 public class jump_trig3 : MonoBehaviour

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Linq;
-using Boo.Lang;
 
 /// <summary>
 /// Touch pause button with pause, settings, controls and credits panels; menu_on gates all drawing,

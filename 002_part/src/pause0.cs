@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Linq;
-using Boo.Lang;
 
 /// <summary>
 /// Start-menu variant: it moves moveObject out of the way while paused and can resume the saved

@@ -16,21 +16,21 @@ public partial class raycast2 : MonoBehaviour
         // Pauses every frame while power_off holds. The music_on check below runs after this one,
         // so a frame with both flags set still plays, and the pause takes effect again on the next
         // frame.
-        if (this.power_off == trueValue)
+        if (power_off == trueValue)
             this.audio.Pause();
         // One-shot request. Play restarts the clip, so the flag is cleared at once to avoid
         // restarting it on every frame.
-        if (this.music_on == trueValue)
+        if (music_on == trueValue)
         {
             this.audio.Play();
-            this.music_on = false;
+            music_on = false;
         }
 
         // One-shot like music_on, cleared right after the pause.
-        if (this.music_off == trueValue)
+        if (music_off == trueValue)
         {
             this.audio.Pause();
-            this.music_off = false;
+            music_off = false;
         }
 
         // Together the two branches set the overlay on every frame: alpha 1 while jackalope_on
@@ -48,13 +48,13 @@ public partial class raycast2 : MonoBehaviour
             // This is x4 > 4, strictly. From 4 s until the reset, leak emission is set true on
             // every frame, and nothing in this method sets it back to false.
             if (!(this.x4 <= 4))
-                if (this.leak_on == trueValue)
+                if (leak_on == trueValue)
                     this.leak.particleEmitter.emit = true;
             // At 5 s the timer stops and resets whether or not fire_on holds. fire_on must already
             // be set at that moment, or this run ends with no fire.
             if (!(this.x4 <= 5))
             {
-                if (this.fire_on == trueValue)
+                if (fire_on == trueValue)
                 {
                     this.fire4a.particleEmitter.emit = true;
                     this.fire4b.particleEmitter.emit = true;
@@ -75,7 +75,7 @@ public partial class raycast2 : MonoBehaviour
         // turns true later in the cycle, the haunt starts on that frame instead.
         if (!(this.x3 <= 50.0f))
             if (!this.haunt_on)
-                if (this.ticket_taken == trueValue)
+                if (ticket_taken == trueValue)
                 {
                     this.haunt_on = true;
                     this.haunting();
@@ -260,9 +260,9 @@ public partial class raycast2 : MonoBehaviour
         // 6 units and the second list applies. The same test appears twice more below, and all
         // three must stay identical.
         if (!(CubePos.transform.position.z <= 140) && !(CubePos.transform.position.z >= 225))
-            this.rayWidth = 50.0f;
+            rayWidth = 50.0f;
         else
-            this.rayWidth = 6.0f;
+            rayWidth = 6.0f;
         // A ray through the screen centre. ScreenPointToRay ignores z, so the 10 has no effect.
         // Integer division drops half a pixel on odd sizes: a width of 1125 gives x = 562.
         Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10));
@@ -278,7 +278,7 @@ public partial class raycast2 : MonoBehaviour
         // The raycast runs even when ray_on is false. With no hit within rayWidth, or with ray_on
         // false, the hints and the whole tap section below are skipped. A tap therefore only
         // counts while the ray is on something.
-        if (Physics.Raycast(ray, out hit, this.rayWidth) && this.ray_on == trueValue)
+        if (Physics.Raycast(ray, out hit, rayWidth) && this.ray_on == trueValue)
         {
             // Checked in both zones. It plays one random voice line the first time the ray meets
             // jackalope3 while the jackalope2 set is shown. jackalopeAudio_on blocks repeats until
@@ -532,14 +532,14 @@ public partial class raycast2 : MonoBehaviour
                 {
                     // The drop hint shows over every item tag while anything is held. A drop tap
                     // below only acts on the item whose own picked_up flag is set.
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -550,14 +550,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "venom")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -570,13 +570,13 @@ public partial class raycast2 : MonoBehaviour
                 // so the crosshair and the drop hint show together.
                 if (hit.collider.gameObject.tag == "bigfoot_blood")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -587,14 +587,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "head")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -605,14 +605,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "gun")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -623,14 +623,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "key")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -647,14 +647,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "gold")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -665,14 +665,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bone1")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -683,14 +683,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bone2")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -701,14 +701,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "wheel")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -719,14 +719,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk1")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -737,14 +737,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk2")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -755,14 +755,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk3")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -773,14 +773,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk4")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -791,14 +791,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "tshirt1")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -809,14 +809,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "tshirt2")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -827,14 +827,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug1")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -845,14 +845,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug2")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -863,14 +863,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug3")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -881,14 +881,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug4")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -902,14 +902,14 @@ public partial class raycast2 : MonoBehaviour
                 if (hit.collider.gameObject.tag == "scope2")
                     if (this.magRice.color == new Color(0.5f, 0.5f, 0.5f, 0f))
                     {
-                        if (this.item_picked == trueValue)
+                        if (item_picked == trueValue)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                             this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                             this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         }
 
-                        if (!this.item_picked)
+                        if (!item_picked)
                             if (!this.count_on)
                             {
                                 this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -920,14 +920,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle1")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -938,14 +938,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle2")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -956,14 +956,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle3")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -974,14 +974,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle4")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -992,14 +992,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "book")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1010,14 +1010,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "hammer")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1028,14 +1028,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo1")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1046,14 +1046,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo2")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1064,14 +1064,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo3")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1082,14 +1082,14 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo4")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1147,14 +1147,14 @@ public partial class raycast2 : MonoBehaviour
                 // water_jar follows the item pattern; the object dropped for this tag is jar.
                 if (hit.collider.gameObject.tag == "water_jar")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1185,14 +1185,14 @@ public partial class raycast2 : MonoBehaviour
                 // sword follows the item pattern; the object dropped for this tag is sword1.
                 if (hit.collider.gameObject.tag == "sword")
                 {
-                    if (this.item_picked == trueValue)
+                    if (item_picked == trueValue)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
                         this.cross.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                     }
 
-                    if (!this.item_picked)
+                    if (!item_picked)
                         if (!this.count_on)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1490,7 +1490,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.count_on = true;
                                         this.hammer.renderer.material.shader = this.shader1;
                                         // Lets pick hints show again once the cool-down ends.
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // water_jar pick-up, tested against HighlightTexture. Each item has
@@ -1522,7 +1522,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.jar.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // The sword tag uses picked_up4 and drops sword1.
@@ -1552,27 +1552,27 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.sword1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // venom uses picked_up5 and drops the field of the same name.
-                            if (!this.picked_up5)
+                            if (!picked_up5)
                                 if (hit.collider.gameObject.tag == "venom")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up5 = true;
+                                        picked_up5 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textVenom_on = true;
                                     }
 
-                            if (this.picked_up5 == trueValue)
+                            if (picked_up5 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "venom")
                                     {
                                         this.venom.rigidbody.isKinematic = false;
                                         this.venom.parent = null;
-                                        this.picked_up5 = false;
+                                        picked_up5 = false;
                                         Color color = this.venom.renderer.material.color;
                                         color.a = 1;
                                         this.venom.renderer.material.color = color;
@@ -1582,7 +1582,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.venom.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // bigfoot_blood uses picked_up6 and drops the field of the same name.
@@ -1612,7 +1612,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.bigfoot_blood.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // The head tag uses picked_up7 and drops head1.
@@ -1642,28 +1642,28 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.head1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // key uses picked_up10. The tag is "key" in this zone and "key_lock"
                             // in the first zone.
-                            if (!this.picked_up10)
+                            if (!picked_up10)
                                 if (hit.collider.gameObject.tag == "key")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up10 = true;
+                                        picked_up10 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textKey_on = true;
                                     }
 
-                            if (this.picked_up10 == trueValue)
+                            if (picked_up10 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "key")
                                     {
                                         this.key.rigidbody.isKinematic = false;
                                         this.key.parent = null;
-                                        this.picked_up10 = false;
+                                        picked_up10 = false;
                                         Color color = this.key.renderer.material.color;
                                         color.a = 1;
                                         this.key.renderer.material.color = color;
@@ -1673,7 +1673,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.key.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // gold uses picked_up11.
@@ -1703,27 +1703,27 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.gold.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // The bone1 tag drops the field named skull.
-                            if (!this.picked_up12)
+                            if (!picked_up12)
                                 if (hit.collider.gameObject.tag == "bone1")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up12 = true;
+                                        picked_up12 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textBone1_on = true;
                                     }
 
-                            if (this.picked_up12 == trueValue)
+                            if (picked_up12 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bone1")
                                     {
                                         this.skull.rigidbody.isKinematic = false;
                                         this.skull.parent = null;
-                                        this.picked_up12 = false;
+                                        picked_up12 = false;
                                         Color color = this.skull.renderer.material.color;
                                         color.a = 1;
                                         this.skull.renderer.material.color = color;
@@ -1733,28 +1733,28 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.skull.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // step_key2 has no hint branch in the lists above, and its pick-up
                             // sets neither move_off nor a text flag.
-                            if (!this.picked_key2)
+                            if (!picked_key2)
                                 if (hit.collider.gameObject.tag == "step_key2")
                                     if (!this.count_on)
                                     {
-                                        this.picked_key2 = true;
+                                        picked_key2 = true;
                                         this.tapTimer = true;
                                     }
 
                             // This drop keeps the current shader and leaves item_picked as it is,
                             // unlike the other item drops.
-                            if (this.picked_key2 == trueValue)
+                            if (picked_key2 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "step_key2")
                                     {
                                         this.stepkey2.rigidbody.isKinematic = false;
                                         this.stepkey2.parent = null;
-                                        this.picked_key2 = false;
+                                        picked_key2 = false;
                                         Color color = this.stepkey2.renderer.material.color;
                                         color.a = 1;
                                         this.stepkey2.renderer.material.color = color;
@@ -1767,23 +1767,23 @@ public partial class raycast2 : MonoBehaviour
 
                             // The bone2 tag drops the field named arm, which is separate from
                             // booth_arm.
-                            if (!this.picked_up13)
+                            if (!picked_up13)
                                 if (hit.collider.gameObject.tag == "bone2")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up13 = true;
+                                        picked_up13 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textBone2_on = true;
                                     }
 
-                            if (this.picked_up13 == trueValue)
+                            if (picked_up13 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bone2")
                                     {
                                         this.arm.rigidbody.isKinematic = false;
                                         this.arm.parent = null;
-                                        this.picked_up13 = false;
+                                        picked_up13 = false;
                                         Color color = this.arm.renderer.material.color;
                                         color.a = 1;
                                         this.arm.renderer.material.color = color;
@@ -1793,7 +1793,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.arm.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // wheel uses picked_up14.
@@ -1823,28 +1823,28 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.wheel.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // chunk1 to chunk4 use picked_up15 to picked_up18 and drop the fields
                             // of the same names.
-                            if (!this.picked_up15)
+                            if (!picked_up15)
                                 if (hit.collider.gameObject.tag == "chunk1")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up15 = true;
+                                        picked_up15 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textChunk1_on = true;
                                     }
 
-                            if (this.picked_up15 == trueValue)
+                            if (picked_up15 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk1")
                                     {
                                         this.chunk1.rigidbody.isKinematic = false;
                                         this.chunk1.parent = null;
-                                        this.picked_up15 = false;
+                                        picked_up15 = false;
                                         Color color = this.chunk1.renderer.material.color;
                                         color.a = 1;
                                         this.chunk1.renderer.material.color = color;
@@ -1854,26 +1854,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.chunk1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up16)
+                            if (!picked_up16)
                                 if (hit.collider.gameObject.tag == "chunk2")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up16 = true;
+                                        picked_up16 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textChunk2_on = true;
                                     }
 
-                            if (this.picked_up16 == trueValue)
+                            if (picked_up16 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk2")
                                     {
                                         this.chunk2.rigidbody.isKinematic = false;
                                         this.chunk2.parent = null;
-                                        this.picked_up16 = false;
+                                        picked_up16 = false;
                                         Color color = this.chunk2.renderer.material.color;
                                         color.a = 1;
                                         this.chunk2.renderer.material.color = color;
@@ -1883,26 +1883,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.chunk2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up17)
+                            if (!picked_up17)
                                 if (hit.collider.gameObject.tag == "chunk3")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up17 = true;
+                                        picked_up17 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textChunk3_on = true;
                                     }
 
-                            if (this.picked_up17 == trueValue)
+                            if (picked_up17 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk3")
                                     {
                                         this.chunk3.rigidbody.isKinematic = false;
                                         this.chunk3.parent = null;
-                                        this.picked_up17 = false;
+                                        picked_up17 = false;
                                         Color color = this.chunk3.renderer.material.color;
                                         color.a = 1;
                                         this.chunk3.renderer.material.color = color;
@@ -1912,26 +1912,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.chunk3.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up18)
+                            if (!picked_up18)
                                 if (hit.collider.gameObject.tag == "chunk4")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up18 = true;
+                                        picked_up18 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textChunk4_on = true;
                                     }
 
-                            if (this.picked_up18 == trueValue)
+                            if (picked_up18 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk4")
                                     {
                                         this.chunk4.rigidbody.isKinematic = false;
                                         this.chunk4.parent = null;
-                                        this.picked_up18 = false;
+                                        picked_up18 = false;
                                         Color color = this.chunk4.renderer.material.color;
                                         color.a = 1;
                                         this.chunk4.renderer.material.color = color;
@@ -1941,28 +1941,28 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.chunk4.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // step_key3 behaves like step_key2: no hint branch, and no move_off or
                             // text on pick-up.
-                            if (!this.picked_key3)
+                            if (!picked_key3)
                                 if (hit.collider.gameObject.tag == "step_key3")
                                     if (!this.count_on)
                                     {
-                                        this.picked_key3 = true;
+                                        picked_key3 = true;
                                         this.tapTimer = true;
                                     }
 
                             // Like the step_key2 drop, this keeps the shader and leaves
                             // item_picked untouched.
-                            if (this.picked_key3 == trueValue)
+                            if (picked_key3 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "step_key3")
                                     {
                                         this.stepkey3.rigidbody.isKinematic = false;
                                         this.stepkey3.parent = null;
-                                        this.picked_key3 = false;
+                                        picked_key3 = false;
                                         Color color = this.stepkey3.renderer.material.color;
                                         color.a = 1;
                                         this.stepkey3.renderer.material.color = color;
@@ -2000,7 +2000,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tshirt1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up32)
@@ -2029,7 +2029,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tshirt2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // mug1 to mug4 use picked_up33 to picked_up36.
@@ -2059,7 +2059,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.mug1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up34)
@@ -2088,7 +2088,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.mug2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up35)
@@ -2117,7 +2117,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.mug3.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up36)
@@ -2146,7 +2146,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.mug4.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // The screwd2 tag uses picked_up37 and drops sdriver.
@@ -2176,7 +2176,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.sdriver.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // gun uses picked_up38.
@@ -2206,7 +2206,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.gun.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // Picking the scope also needs magRice fully clear; the drop below
@@ -2238,7 +2238,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.scope2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // bottle1 to bottle3 use picked_up40 to picked_up42, and their texts
@@ -2269,7 +2269,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.bottle1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up41)
@@ -2298,26 +2298,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.bottle2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up42)
+                            if (!picked_up42)
                                 if (hit.collider.gameObject.tag == "bottle3")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up42 = true;
+                                        picked_up42 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textDrink3_on = true;
                                     }
 
-                            if (this.picked_up42 == trueValue)
+                            if (picked_up42 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bottle3")
                                     {
                                         this.bottle3.rigidbody.isKinematic = false;
                                         this.bottle3.parent = null;
-                                        this.picked_up42 = false;
+                                        picked_up42 = false;
                                         Color color = this.bottle3.renderer.material.color;
                                         color.a = 1;
                                         this.bottle3.renderer.material.color = color;
@@ -2327,7 +2327,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.bottle3.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // bottle4 uses picked_up48. The flag numbers are not a sequence; only
@@ -2358,7 +2358,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.bottle4.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // book uses picked_up43.
@@ -2388,28 +2388,28 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.book.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // thermo1 to thermo4 use picked_up44 to picked_up47, and their texts
                             // are textThermometer1 to textThermometer4.
-                            if (!this.picked_up44)
+                            if (!picked_up44)
                                 if (hit.collider.gameObject.tag == "thermo1")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up44 = true;
+                                        picked_up44 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textThermometer1_on = true;
                                     }
 
-                            if (this.picked_up44 == trueValue)
+                            if (picked_up44 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo1")
                                     {
                                         this.thermo1.rigidbody.isKinematic = false;
                                         this.thermo1.parent = null;
-                                        this.picked_up44 = false;
+                                        picked_up44 = false;
                                         Color color = this.thermo1.renderer.material.color;
                                         color.a = 1;
                                         this.thermo1.renderer.material.color = color;
@@ -2419,26 +2419,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.thermo1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up45)
+                            if (!picked_up45)
                                 if (hit.collider.gameObject.tag == "thermo2")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up45 = true;
+                                        picked_up45 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textThermometer2_on = true;
                                     }
 
-                            if (this.picked_up45 == trueValue)
+                            if (picked_up45 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo2")
                                     {
                                         this.thermo2.rigidbody.isKinematic = false;
                                         this.thermo2.parent = null;
-                                        this.picked_up45 = false;
+                                        picked_up45 = false;
                                         Color color = this.thermo2.renderer.material.color;
                                         color.a = 1;
                                         this.thermo2.renderer.material.color = color;
@@ -2448,26 +2448,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.thermo2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up46)
+                            if (!picked_up46)
                                 if (hit.collider.gameObject.tag == "thermo3")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up46 = true;
+                                        picked_up46 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textThermometer3_on = true;
                                     }
 
-                            if (this.picked_up46 == trueValue)
+                            if (picked_up46 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo3")
                                     {
                                         this.thermo3.rigidbody.isKinematic = false;
                                         this.thermo3.parent = null;
-                                        this.picked_up46 = false;
+                                        picked_up46 = false;
                                         Color color = this.thermo3.renderer.material.color;
                                         color.a = 1;
                                         this.thermo3.renderer.material.color = color;
@@ -2477,26 +2477,26 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.thermo3.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
-                            if (!this.picked_up47)
+                            if (!picked_up47)
                                 if (hit.collider.gameObject.tag == "thermo4")
                                     if (!this.count_on)
                                     {
-                                        this.picked_up47 = true;
+                                        picked_up47 = true;
                                         this.tapTimer = true;
                                         FirstPersonControl.move_off = true;
                                         this.textThermometer4_on = true;
                                     }
 
-                            if (this.picked_up47 == trueValue)
+                            if (picked_up47 == trueValue)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo4")
                                     {
                                         this.thermo4.rigidbody.isKinematic = false;
                                         this.thermo4.parent = null;
-                                        this.picked_up47 = false;
+                                        picked_up47 = false;
                                         Color color = this.thermo4.renderer.material.color;
                                         color.a = 1;
                                         this.thermo4.renderer.material.color = color;
@@ -2506,7 +2506,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.thermo4.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // The cube tags map to fields as follows: cube_false1 to cube1,
@@ -2539,7 +2539,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.cube1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up50)
@@ -2568,7 +2568,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.cube2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up51)
@@ -2597,7 +2597,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.cube3.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up52)
@@ -2626,7 +2626,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.cube4.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up53)
@@ -2655,7 +2655,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.cube5.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             // tray1 to tray7 use picked_up54 to picked_up60 and drop the fields of
@@ -2686,7 +2686,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray1.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up55)
@@ -2715,7 +2715,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray2.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up56)
@@ -2744,7 +2744,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray3.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up57)
@@ -2773,7 +2773,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray4.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up58)
@@ -2802,7 +2802,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray5.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up59)
@@ -2831,7 +2831,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray6.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
 
                             if (!this.picked_up60)
@@ -2860,7 +2860,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.pick_sound_on = true;
                                         this.count_on = true;
                                         this.tray7.renderer.material.shader = this.shader1;
-                                        this.item_picked = false;
+                                        item_picked = false;
                                     }
                         }
                     }
