@@ -91,7 +91,7 @@ public class ObjectColl_lock : MonoBehaviour
 		// field null until it is reassigned.
 		keyLock = GameObject.FindWithTag("key_lock");
 		key1 = GameObject.FindWithTag("key");
-		towerdoor1 = GameObject.FindWithTag("toerdoor1");
+		towerdoor1 = GameObject.FindWithTag("towerdoor1");
 		recordAnim = GameObject.FindWithTag("record");
 	}
 	

@@ -20,6 +20,7 @@ public class raycast13 : MonoBehaviour {
 	public virtual void Start () {
 		fade = 1;
 		StartCoroutine(FadeCoroutine());
+		ray_on = true;
 		// Hidden until the ray hits "End"; Update also hides it each frame.
 		gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 	}

@@ -101,7 +101,7 @@ public class TowerPuzzleController : MonoBehaviour
 
     /// <summary>
     /// Adds frame time until FireTimer passes 0.65 seconds, then stops all three emitters and
-    /// clears fireworks_on. At 60 fps that takes about 40 frames.
+    /// clears fireworks_on and FireTimer. At 60 fps that takes about 40 frames.
     /// </summary>
     void WaitAndFire()
     {
@@ -112,6 +112,7 @@ public class TowerPuzzleController : MonoBehaviour
             fireworks_top.particleEmitter.emit = false;
             fireworks_right.particleEmitter.emit = false;
             fireworks_on = false;
+            FireTimer = 0;
         }
     }
 

@@ -174,8 +174,10 @@ public class pause1 : MonoBehaviour {
 						FirstPersonControl.inverty_on = false;
 						PlayerPrefs.SetInt ("Invert Y", 0);
 					}
-					// timeScale returns to 1 but menu_on and move_off stay set, so no page draws
-					// yet the game stays locked.
+					menu_on = false;
+					FirstPersonControl.move_off = false;
+					AudioListener.pause = false;
+					AudioListener.volume = 1;
 					Time.timeScale = 1;
 					gui.color = new Color(0.5f, 0.5f, 0.5f, 0.25f);
 					settings_on = false;

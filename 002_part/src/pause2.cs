@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Same menu as pause1, with a click played on every button and a fuller resume after the invert
-/// toggle.
+/// Same menu as pause1, with a click played on every button.
 /// </summary>
 [System.Serializable]
 public class pause2 : MonoBehaviour {
@@ -146,9 +145,7 @@ public class pause2 : MonoBehaviour {
 					Application.LoadLevel(Application.loadedLevel);
 					Time.timeScale = 1;
 					gui.color = new Color(0.5f, 0.5f, 0.5f, 0.25f);
-					// move_off stays true after reload, so the pause button stays inert until
-					// something else clears it.
-					FirstPersonControl.move_off = true;
+					FirstPersonControl.move_off = false;
 					AudioListener.pause = false;
 					AudioListener.volume = 1;
 					audio.PlayOneShot(btn_click);
@@ -165,8 +162,7 @@ public class pause2 : MonoBehaviour {
 						FirstPersonControl.inverty_on = false;
 						PlayerPrefs.SetInt ("Invert Y", 0);
 					}
-					// Unlike pause1, toggling invert fully resumes play, mirroring the Play
-					// button.
+					// Toggling invert fully resumes play, mirroring the Play button.
 					pause_on = false;
 					menu_on = false;
 					FirstPersonControl.move_off = false;

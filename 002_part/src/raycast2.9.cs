@@ -151,6 +151,7 @@ public partial class raycast2:MonoBehaviour
 				scrollPosition = Vector2.zero;
 				Time.timeScale = 1;
 				audio.PlayOneShot(btn_click);
+				StartCoroutine(FadeCoroutine2());
 			}
 			if (GUI.Button(new Rect(420, 430, 350, 60), "Do Nothing")) {
 				textdoor2_on = false;

@@ -17,7 +17,7 @@ public class vault_open2 : UnityEngine.MonoBehaviour {
         raycast2 raycast = this.GetComponent<raycast2>();
         // Once the key has been used, the static picked_key1 flag is cleared on every frame.
         if (this.destroy_key1 == play_sound)
-            raycast2.picked_key1 = false;
+            raycast15.picked_key1 = false;
     }
     public void OnTriggerStay(UnityEngine.Collider other) {
         if (other.gameObject.tag == "step_key1") {

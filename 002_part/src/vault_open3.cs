@@ -15,7 +15,7 @@ public class vault_open3 : UnityEngine.MonoBehaviour {
         raycast2 raycast = this.GetComponent<raycast2>();
         // After the key is used, picked_key2 is forced false on every frame.
         if (this.destroy_key2 == play_sound)
-            raycast2.picked_key2 = false;
+            raycast15.picked_key2 = false;
     }
     public void OnTriggerStay(UnityEngine.Collider other) {
         if (other.gameObject.tag == "step_key2") {

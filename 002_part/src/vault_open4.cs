@@ -15,7 +15,7 @@ public class vault_open4 : UnityEngine.MonoBehaviour {
         raycast2 raycast = this.GetComponent<raycast2>();
         // Clears the static picked_key3 flag on every frame after the key is used.
         if (this.destroy_key3 == play_sound)
-            raycast2.picked_key3 = false;
+            raycast15.picked_key3 = false;
     }
     public void OnTriggerStay(UnityEngine.Collider other) {
         if (other.gameObject.tag == "step_key3") {

@@ -71,10 +71,11 @@ namespace UnityEngine
                 starting.Remove(c);
                 Send(c, "Awake");
                 Send(c, "Main");
-                if (c is Behaviour && !((Behaviour)c).enabled) { started.Add(c); continue; }
+                started.Add(c);
+                c.running = true;
+                if (c is Behaviour && !((Behaviour)c).enabled) continue;
                 Send(c, "OnEnable");
                 Send(c, "Start");
-                started.Add(c);
             }
 
             if (Time.timeScale > 0)
@@ -102,7 +103,7 @@ namespace UnityEngine
 
         internal static bool Live(Component c)
         {
-            return !c.destroyed && c.gameObject.activeInHierarchy && (!(c is Behaviour) || ((Behaviour)c).enabled) && started.Contains(c);
+            return !c.destroyed && c.gameObject.activeInHierarchy && (!(c is Behaviour) || ((Behaviour)c).enabled) && c.running;
         }
 
         internal static void Added(Component c)
@@ -220,7 +221,7 @@ namespace UnityEngine
             {
                 GameObject go = (GameObject)obj;
                 foreach (Transform child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
-                foreach (Component c in go.components.ToArray()) { if (started.Contains(c)) Send(c, "OnDestroy"); c.destroyed = true; }
+                foreach (Component c in go.components.ToArray()) { if (c.running) Send(c, "OnDestroy"); c.destroyed = true; }
                 if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
                 go.destroyed = true;
                 objects.Remove(go);

@@ -144,6 +144,7 @@ namespace UnityEngine
     public class Component : Object
     {
         GameObject owner;
+        internal bool running;
         public GameObject gameObject { get { return owner; } internal set { owner = value; } }
         public Transform transform { get { return owner.transform; } }
         public string tag { get { return owner.tag; } set { owner.tag = value; } }

@@ -176,12 +176,13 @@ namespace UnityEngine
             }
 
             List<Collider> all = Colliders();
+            Bounds[] bounds = all.ConvertAll(c => c.bounds).ToArray();
             Dictionary<long, KeyValuePair<Collider, Collider>> now = new Dictionary<long, KeyValuePair<Collider, Collider>>();
             for (int i = 0; i < all.Count; i++)
                 for (int j = i + 1; j < all.Count; j++)
                 {
                     Collider a = all[i], b = all[j];
-                    if (a.gameObject == b.gameObject || !a.bounds.Intersects(b.bounds)) continue;
+                    if (!bounds[i].Intersects(bounds[j]) || ReferenceEquals(a.gameObject, b.gameObject)) continue;
                     long k = Key(a, b);
                     if (ignored.Contains(k)) continue;
                     if (!a.isTrigger && !b.isTrigger && a.attachedRigidbody == null && b.attachedRigidbody == null) continue;
@@ -204,8 +205,10 @@ namespace UnityEngine
             }
             else
             {
-                Engine.SendToObject(a.gameObject, "OnCollision" + phase, new Collision { collider = b });
-                Engine.SendToObject(b.gameObject, "OnCollision" + phase, new Collision { collider = a });
+                Vector3 va = a.attachedRigidbody == null ? Vector3.zero : a.attachedRigidbody.velocity;
+                Vector3 vb = b.attachedRigidbody == null ? Vector3.zero : b.attachedRigidbody.velocity;
+                Engine.SendToObject(a.gameObject, "OnCollision" + phase, new Collision { collider = b, relativeVelocity = vb - va });
+                Engine.SendToObject(b.gameObject, "OnCollision" + phase, new Collision { collider = a, relativeVelocity = va - vb });
             }
         }
 
