@@ -1,8 +1,6 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// A first-person level as its scene holds it: the main camera at the origin looking along +z, and the
@@ -23,37 +21,6 @@ public abstract class FirstPersonScene : Scene
         MonoBehaviour level = (MonoBehaviour)player.AddComponent(script);
         Fill(level);
         return level;
-    }
-
-    /// <summary>Gives every unset public object field a fresh object: scene objects stand far off the view.</summary>
-    static int spare;
-
-    protected static void Fill(object script)
-    {
-        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.GetValue(script) is Object o && o) continue;
-            Type t = f.FieldType;
-            object value = null;
-            if (t == typeof(Transform) || t == typeof(GameObject))
-            {
-                GameObject go = Thing(f.Name, "Untagged", new Vector3(1000 + 10 * spare++, 0, 0));
-                value = t == typeof(Transform) ? (object)go.transform : go;
-            }
-            else if (t == typeof(GUITexture)) value = TapButton(f.Name);
-            else if (t == typeof(AudioClip)) value = new AudioClip(f.Name);
-            else if (t == typeof(Texture2D)) value = new Texture2D(1, 1) { name = f.Name };
-            else if (t == typeof(GUISkin)) value = new GUISkin();
-            if (value != null) f.SetValue(script, value);
-        }
-    }
-
-    /// <summary>The on-screen tap button: a GUITexture over the screen's centre.</summary>
-    static GUITexture TapButton(string name)
-    {
-        GUITexture button = Obj(name, "Untagged", new Vector3(0.5f, 0.5f, 0), typeof(GUITexture)).guiTexture;
-        button.pixelInset = new Rect(-50, -50, 100, 100);
-        return button;
     }
 
     /// <summary>A still object with renderer, box collider, body, sound and animation.</summary>
@@ -108,6 +75,7 @@ public class CarryAndThrowTests : FirstPersonScene
     public void Raycast1TapOnTheButtonHangsTheCubeOnTheCamera()
     {
         raycast1 level = Level<raycast1>();
+        level.throwCube1.gameObject.AddComponent<Rigidbody>();
         Engine.Frame();
         TapCentre();
         Assert.True(level.picked_up1);
@@ -249,6 +217,7 @@ public class CarryAndThrowTests : FirstPersonScene
     {
         GameObject bars = Thing("bars", "platf_drop", new Vector3(2000, 0, 0));
         raycast15 level = Level<raycast15>();
+        level.stepkey2.gameObject.AddComponent<Rigidbody>().isKinematic = true;
         player.transform.position = new Vector3(0, -50, 0);
         player.AddComponent<BoxCollider>();
         GameObject platform = Obj("platform", "Untagged", new Vector3(0, -80, 0), typeof(BoxCollider), typeof(AudioSource), typeof(platf_trig1b));

@@ -10,7 +10,7 @@ public class MainExhibitTests : Scene
     {
         MainCamera();
         level = Obj("IABUIManager4", "Untagged", Vector3.zero, typeof(AudioSource)).AddComponent<IABUIManager4>();
-        HallwayTests.Fill(level);
+        Fill(level);
         level.gun.tag = "gun";
         level.scope2.tag = "scope2";
         level.thermo3.tag = "thermo3";
@@ -46,8 +46,8 @@ public class MainExhibitTests : Scene
         Engine.Frame();
     }
 
-    static void Tap(Component target) { HallwayTests.TapOn(target); }
-    static void Tap(GameObject target) { HallwayTests.TapOn(target.transform); }
+    static void Tap(Component target) { TapOn(target.gameObject); }
+    static void Tap(GameObject target) { TapOn(target); }
 
     [Fact]
     public void TheChainOfItemsAndTheCauldronOpenTheTombAndLevel6cLoads()

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -24,39 +23,11 @@ public class MuseumTests : Scene
             Obj(tag, tag, new Vector3(100, 0, 0), typeof(Animation), typeof(Renderer), typeof(BoxCollider));
         museum = player.AddComponent<raycast2>();
         museum.CubePos = cubePos.transform;
-        museum.dimmedHintTexture = HintTexture("dimmedHint");
-        museum.HighlightTexture = HintTexture("Highlight");
-        museum.newSkin = new GUISkin();
         museum.theTexture = new Texture2D(1, 1) { name = "fade" };
         Fill(museum);
         Fill(player.AddComponent<pause0>());
         player.AddComponent<FirstPersonControl>();
         Engine.Frame();
-    }
-
-    static GUITexture HintTexture(string name)
-    {
-        GUITexture t = Obj(name, "Untagged", new Vector3(0.5f, 0.5f, 0), typeof(GUITexture)).guiTexture;
-        t.pixelInset = new Rect(-50, -50, 100, 100);
-        return t;
-    }
-
-    /// <summary>Gives every unset public object field of a script a fresh object of its own, out of sight.</summary>
-    static void Fill(object script)
-    {
-        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.GetValue(script) is UnityEngine.Object set && set) continue;
-            if (f.FieldType == typeof(AudioClip)) { f.SetValue(script, new AudioClip(f.Name)); continue; }
-            if (f.FieldType != typeof(GameObject) && f.FieldType != typeof(Transform) && f.FieldType != typeof(GUITexture)) continue;
-            GameObject go = new GameObject(f.Name);
-            go.transform.position = new Vector3(0, -1000, 0);
-            if (f.FieldType == typeof(GUITexture)) { f.SetValue(script, go.AddComponent<GUITexture>()); continue; }
-            go.AddComponent<Renderer>();
-            go.AddComponent<ParticleEmitter>();
-            go.AddComponent<BoxCollider>().enabled = false;
-            f.SetValue(script, f.FieldType == typeof(GameObject) ? go : (object)go.transform);
-        }
     }
 
     /// <summary>A tagged exhibit with a collider, resting where it stands.</summary>

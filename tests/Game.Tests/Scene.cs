@@ -1,6 +1,7 @@
 // Test helpers: build a scene the way a level holds it, give input, read the screen.
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -53,5 +54,52 @@ public abstract class Scene
     {
         Touch(Screen.width / 2, Screen.height / 2);
         Engine.Frame();
+    }
+
+    static int spare;
+
+    /// <summary>Gives every unset public field of a script a fresh thing, as the scene's inspector links them: sounds,
+    /// textures and skins by the field's name; objects and components on an object of that name (tagged by tag(name))
+    /// with renderer, box collider, sound, animation and particles, each at a spot of its own far off the view;
+    /// GUITextures as 100 px squares to tap over the screen's centre.</summary>
+    protected static void Fill(object script, Func<string, string> tag = null)
+    {
+        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (f.GetValue(script) != null) continue;
+            Type t = f.FieldType;
+            object value = null;
+            if (t == typeof(AudioClip)) value = new AudioClip(f.Name);
+            else if (t == typeof(Texture2D)) value = new Texture2D(1, 1) { name = f.Name };
+            else if (t == typeof(GUISkin)) value = new GUISkin();
+            else if (t == typeof(GUIStyle)) value = new GUIStyle();
+            else if (t == typeof(Font)) value = new Font();
+            else if (t == typeof(GUITexture))
+            {
+                GUITexture button = Obj(f.Name, "Untagged", new Vector3(0.5f, 0.5f, 0), typeof(GUITexture)).guiTexture;
+                button.pixelInset = new Rect(-50, -50, 100, 100);
+                value = button;
+            }
+            else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+            {
+                GameObject go = Obj(f.Name, tag == null ? "Untagged" : tag(f.Name), new Vector3(1000 + 10 * spare++, 0, 0),
+                    typeof(Renderer), typeof(BoxCollider), typeof(AudioSource), typeof(Animation), typeof(ParticleEmitter));
+                value = t == typeof(GameObject) ? go : go.GetComponent(t) ?? go.AddComponent(t);
+            }
+            if (value != null) f.SetValue(script, value);
+        }
+    }
+
+    /// <summary>Brings each object in turn before the camera, taps the screen's centre, runs the frame and puts it back.</summary>
+    protected static void TapOn(params GameObject[] targets)
+    {
+        foreach (GameObject target in targets)
+        {
+            Vector3 was = target.transform.position;
+            target.transform.position = new Vector3(0, 0, 5);
+            if (target.rigidbody != null) target.rigidbody.velocity = Vector3.zero;
+            TapCentre();
+            target.transform.position = was;
+        }
     }
 }

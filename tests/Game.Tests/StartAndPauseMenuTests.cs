@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -20,23 +19,10 @@ public class StartAndPauseMenuTests : Scene
             if (type == typeof(raycast2)) foreach (string tag in new[] { "ticket1", "record", "towerdoor2", "towerdoor1", "trash_can1", "trash_can2", "trash_can3", "food_box1", "food_box2" })
                     Obj(tag, tag, new Vector3(0, -100, 0), typeof(Animation));
             Component script = player.AddComponent(type);
-            foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-                if (f.GetValue(script) == null) f.SetValue(script, f.Name == "gui" ? button : Part(f.Name, f.FieldType));
+            type.GetField("gui")?.SetValue(script, button);
+            Fill(script);
         }
         return player;
-    }
-
-    /// <summary>What the scene assigns to a script's public field, as a thing of the field's type.</summary>
-    static object Part(string name, Type type)
-    {
-        if (type == typeof(AudioClip)) return new AudioClip(name);
-        if (type == typeof(Texture2D)) return new Texture2D(1, 1) { name = name };
-        if (type == typeof(GUISkin)) return new GUISkin();
-        if (type == typeof(GUIStyle)) return new GUIStyle();
-        if (type == typeof(Font)) return new Font();
-        if (type != typeof(GameObject) && !typeof(Component).IsAssignableFrom(type)) return null;
-        GameObject go = Obj(name, "Untagged", new Vector3(0, -100, 0), typeof(Renderer), typeof(ParticleEmitter), typeof(Animation));
-        return type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : (object)go.AddComponent(type);
     }
 
     /// <summary>The museum's start: pause0 with raycast2 and the touch control, its menu shown as the level opens.</summary>

@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,18 +13,7 @@ public class TapMenuTests : Scene
     {
         if (Camera.main == null) MainCamera();
         T level = Obj(typeof(T).Name, "Untagged", Vector3.zero, typeof(AudioSource)).AddComponent<T>();
-        foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.GetValue(level) != null) continue;
-            Type t = f.FieldType;
-            if (t == typeof(GameObject))
-                f.SetValue(level, Obj(f.Name, "Untagged", Vector3.zero, typeof(Renderer), typeof(BoxCollider), typeof(AudioSource), typeof(Animation), typeof(ParticleEmitter)));
-            else if (t == typeof(GUITexture)) f.SetValue(level, Obj(f.Name, "Untagged", new Vector3(0.5f, 0.5f, 0), typeof(GUITexture)).guiTexture);
-            else if (t == typeof(Transform)) f.SetValue(level, Obj(f.Name).transform);
-            else if (t == typeof(GUISkin)) f.SetValue(level, new GUISkin());
-            else if (t == typeof(Texture2D)) f.SetValue(level, new Texture2D(1, 1) { name = f.Name });
-            else if (t == typeof(AudioClip)) f.SetValue(level, new AudioClip(f.Name));
-        }
+        Fill(level);
         Engine.Frame();
         return level;
     }

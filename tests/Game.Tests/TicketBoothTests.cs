@@ -10,7 +10,7 @@ public class TicketBoothTests : Scene
     {
         MainCamera();
         level = Obj("IABUIManager2", "Untagged", Vector3.zero, typeof(AudioSource)).AddComponent<IABUIManager2>();
-        TrainStationTests.Fill(level);
+        Fill(level);
         level.sign1.tag = "sign1";
         GameObject[] lids = { level.lbox1a, level.lbox2a, level.lbox3a, level.lbox4a, level.lbox5a, level.lbox6a };
         for (int i = 0; i < 6; i++) lids[i].tag = "lbox" + (i + 1);
@@ -31,39 +31,37 @@ public class TicketBoothTests : Scene
         Engine.Frame();
     }
 
-    static void Tap(GameObject target) { TrainStationTests.TapOn(target); }
-
     [Fact]
     public void TheTicketAndTheJackalopesTalkOpenTheWayToLevel3()
     {
-        Tap(level.sign1);
+        TapOn(level.sign1);
         Assert.Equal("Find ''02'' (0 of 6)", level.objective);
-        foreach (GameObject lid in new[] { level.lbox1a, level.lbox2a, level.lbox3a, level.lbox4a, level.lbox5a, level.lbox6a }) Tap(lid);
+        foreach (GameObject lid in new[] { level.lbox1a, level.lbox2a, level.lbox3a, level.lbox4a, level.lbox5a, level.lbox6a }) TapOn(lid);
         Engine.Frame();
         Assert.True(level.lbox3cc.rigidbody.useGravity);
         Assert.Equal("Find Tokens (0 of 4)", level.objective);
-        foreach (GameObject coin in new[] { level.coin1a, level.coin2a, level.coin3a, level.coin4a }) Tap(coin);
+        foreach (GameObject coin in new[] { level.coin1a, level.coin2a, level.coin3a, level.coin4a }) TapOn(coin);
         Engine.Frame();
         Assert.Equal("Find Screwdriver", level.objective);
-        Tap(level.toolbox1);
-        Tap(level.driver1);
-        Tap(level.bucket1);
-        Tap(level.brush1);
+        TapOn(level.toolbox1);
+        TapOn(level.driver1);
+        TapOn(level.bucket1);
+        TapOn(level.brush1);
         Assert.Equal("Use Screwdriver on ???", level.objective);
-        Tap(level.part1);
-        Tap(level.part2);
+        TapOn(level.part1);
+        TapOn(level.part2);
         Assert.True(level.part3.renderer.enabled);
-        Tap(level.part3);
-        Tap(booth);
+        TapOn(level.part3);
+        TapOn(booth);
         Assert.Equal("Take Ticket", level.objective);
-        Tap(level.ticket);
+        TapOn(level.ticket);
         Assert.True(level.jackalope1_camera.renderer.enabled);
-        Tap(exit);
+        TapOn(exit);
         Assert.Equal(12, level.item_num);
         Engine.Seconds(6.5f, 0.5f);
         Assert.False(level.jackalope1_camera.renderer.enabled);
         Assert.Equal("Enter Hallway", level.objective);
-        Tap(exit);
+        TapOn(exit);
         Engine.Seconds(3.5f, 0.5f);
         Assert.Equal("level3", Application.loadedLevelName);
         Assert.Empty(Engine.errors);

@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -16,35 +15,6 @@ public class TrainStationTests : Scene
         for (int i = 1; i <= 6; i++) Field("button" + i).tag = "button" + i;
         level.endlevel.tag = "endlevel";
         Engine.Frame();
-    }
-
-    /// <summary>Gives every unset public object, transform, texture, sound and skin of a level script a fresh one,
-    /// apart from each other behind the camera, as the scene's inspector would.</summary>
-    internal static void Fill(MonoBehaviour script)
-    {
-        int n = 0;
-        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.GetValue(script) != null) continue;
-            if (f.FieldType == typeof(GameObject) || f.FieldType == typeof(Transform))
-            {
-                GameObject go = Obj(f.Name, "Untagged", new Vector3(2 * n++, 0, -10), typeof(Renderer), typeof(BoxCollider), typeof(Animation), typeof(ParticleEmitter));
-                f.SetValue(script, f.FieldType == typeof(Transform) ? (object)go.transform : go);
-            }
-            else if (f.FieldType == typeof(GUITexture)) f.SetValue(script, new GameObject(f.Name).AddComponent<GUITexture>());
-            else if (f.FieldType == typeof(AudioClip)) f.SetValue(script, new AudioClip(f.Name));
-            else if (f.FieldType == typeof(GUISkin)) f.SetValue(script, new GUISkin());
-            else if (f.FieldType == typeof(Texture2D)) f.SetValue(script, new Texture2D(1, 1));
-        }
-    }
-
-    /// <summary>Brings the object before the camera, taps it, runs the frame and puts it back.</summary>
-    internal static void TapOn(GameObject target)
-    {
-        Vector3 was = target.transform.position;
-        target.transform.position = new Vector3(0, 0, 2);
-        TapCentre();
-        target.transform.position = was;
     }
 
     GameObject Field(string name)
