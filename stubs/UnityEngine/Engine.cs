@@ -37,7 +37,7 @@ namespace UnityEngine
             objects.Clear(); starting.Clear(); started.Clear(); coroutines.Clear(); destroying.Clear();
             log.Clear(); errors.Clear(); loadedLevels.Clear(); levels = new string[0];
             levelToLoad = null;
-            Time.timeScale = 1; Time.time = 0; Time.frameCount = 0; Time.unscaledDeltaTime = 0; Time.realtimeSinceStartup = 0;
+            Time.timeScale = 1; Time.time = 0; Time.frameCount = 0; Time.unscaledDeltaTime = 0;
             Screen.width = 1920; Screen.height = 1080;
             Application.loadedLevelName = ""; Application.loadedLevel = 0; Application.quit = false; Application.openedURLs.Clear();
             PlayerPrefs.DeleteAll();
@@ -60,7 +60,6 @@ namespace UnityEngine
         public static void Frame(float dt = 1 / 60f)
         {
             Time.unscaledDeltaTime = dt;
-            Time.realtimeSinceStartup += dt;
             Time.time += Time.deltaTime;
             Time.frameCount++;
             Input.BeginFrame();

@@ -18,10 +18,6 @@ namespace UnityEngine
 
     public class Font : Object { }
 
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-
     public class GUIStyleState
     {
         public Texture2D background;
@@ -32,15 +28,10 @@ namespace UnityEngine
     {
         public string name = "";
         public Font font;
-        public int fontSize;
-        public FontStyle fontStyle;
         public bool wordWrap;
-        public TextAnchor alignment;
         public GUIStyleState normal = new GUIStyleState();
-        public GUIStyleState hover = new GUIStyleState();
-        public GUIStyleState active = new GUIStyleState();
         public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { if (other != null) { name = other.name; font = other.font; fontSize = other.fontSize; wordWrap = other.wordWrap; alignment = other.alignment; } }
+        public GUIStyle(GUIStyle other) { if (other != null) { name = other.name; font = other.font; wordWrap = other.wordWrap; } }
         public static implicit operator GUIStyle(string name) { return new GUIStyle { name = name }; }
     }
 
@@ -50,20 +41,6 @@ namespace UnityEngine
         public GUIStyle box = new GUIStyle { name = "box" };
         public GUIStyle button = new GUIStyle { name = "button" };
         public GUIStyle label = new GUIStyle { name = "label" };
-        public GUIStyle horizontalSlider = new GUIStyle { name = "horizontalslider" };
-        public GUIStyle horizontalSliderThumb = new GUIStyle { name = "horizontalsliderthumb" };
-        public GUIStyle textField = new GUIStyle { name = "textfield" };
-        public GUIStyle scrollView = new GUIStyle { name = "scrollview" };
-        public GUIStyle verticalScrollbar = new GUIStyle { name = "verticalscrollbar" };
-    }
-
-    public class GUIContent
-    {
-        public string text = "";
-        public Texture image;
-        public GUIContent() { }
-        public GUIContent(string text) { this.text = text; }
-        public GUIContent(Texture image) { this.image = image; }
     }
 
     public class GUILayoutOption
@@ -72,8 +49,6 @@ namespace UnityEngine
         internal readonly float value;
         internal GUILayoutOption(bool isWidth, float value) { this.isWidth = isWidth; this.value = value; }
     }
-
-    public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
     public static class GUI
     {
@@ -97,8 +72,6 @@ namespace UnityEngine
         static GUISkin currentSkin;
 
         public static Color color = Color.white;
-        public static Color backgroundColor = Color.white;
-        public static Color contentColor = Color.white;
         public static bool enabled = true;
         public static int depth;
 
@@ -159,18 +132,15 @@ namespace UnityEngine
         public static void Label(Rect position, string text) { Record("Label", position, text); }
         public static void Label(Rect position, string text, GUIStyle style) { Label(position, text); }
         public static void Label(Rect position, Texture image) { Record("Label", position, Text(image)); }
-        public static void Label(Rect position, GUIContent content) { Record("Label", position, content.text); }
         public static void Box(Rect position, string text) { Record("Box", position, text); }
         public static void Box(Rect position, string text, GUIStyle style) { Box(position, text); }
         public static void Box(Rect position, Texture image) { Record("Box", position, Text(image)); }
         public static void DrawTexture(Rect position, Texture image) { Record("Texture", position, Text(image)); }
-        public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { DrawTexture(position, image); }
 
         public static bool Button(Rect position, string text) { return enabled && Tapped(Record("Button", position, text)); }
         public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }
         public static bool Button(Rect position, Texture image) { return enabled && Tapped(Record("Button", position, Text(image))); }
         public static bool Button(Rect position, Texture image, GUIStyle style) { return Button(position, image); }
-        public static bool Button(Rect position, GUIContent content) { return enabled && Tapped(Record("Button", position, content.text)); }
 
         /// <summary>A tap on the slider sets its value at the tapped point of its length.</summary>
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
@@ -224,7 +194,5 @@ namespace UnityEngine
         public static void EndScrollView() { GUI.Pop(); if (cursors.Count > 0) cursor = cursors.Pop(); }
 
         public static void Box(string text, params GUILayoutOption[] options) { GUI.Record("Box", Next(options), text); }
-        public static void Label(string text, params GUILayoutOption[] options) { GUI.Record("Label", Next(options), text); }
-        public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Tapped(GUI.Record("Button", Next(options), text)); }
     }
 }

@@ -42,6 +42,5 @@ namespace UnityEngine
         public static Touch GetTouch(int index) { return index < current.Length ? current[index] : new Touch(); }
         public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return false; }
     }
 }

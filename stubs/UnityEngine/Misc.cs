@@ -27,14 +27,10 @@ namespace UnityEngine
         static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
         public static void SetInt(string key, int value) { prefs[key] = value; }
         public static void SetFloat(string key, float value) { prefs[key] = value; }
-        public static void SetString(string key, string value) { prefs[key] = value; }
-        public static int GetInt(string key) { return GetInt(key, 0); }
+                public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { object v; return prefs.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
         public static float GetFloat(string key) { return GetFloat(key, 0); }
         public static float GetFloat(string key, float defaultValue) { object v; return prefs.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-        public static string GetString(string key) { object v; return prefs.TryGetValue(key, out v) && v is string ? (string)v : ""; }
-        public static bool HasKey(string key) { return prefs.ContainsKey(key); }
-        public static void DeleteKey(string key) { prefs.Remove(key); }
         public static void DeleteAll() { prefs.Clear(); }
         public static void Save() { }
     }
@@ -58,8 +54,6 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1;
         public bool loop;
-        public bool mute;
-        public bool playOnAwake = true;
         bool playing;
 
         public bool isPlaying { get { return playing; } }
@@ -79,7 +73,6 @@ namespace UnityEngine
     {
         public Color color = Color.white;
         public Shader shader;
-        public Texture mainTexture;
     }
 
     public class Renderer : Component
@@ -98,7 +91,6 @@ namespace UnityEngine
         public readonly List<string> playedClips = new List<string>();
         public bool Play() { return Play("default"); }
         public bool Play(string animation) { current = animation; playedClips.Add(animation); return true; }
-        public bool IsPlaying(string animation) { return current == animation; }
         public void Stop() { current = null; }
         public void Stop(string animation) { if (current == animation) current = null; }
     }
@@ -106,12 +98,6 @@ namespace UnityEngine
     public class ParticleEmitter : Component
     {
         public bool emit = true;
-    }
-
-    public class Light : Behaviour
-    {
-        public float intensity = 1;
-        public Color color = Color.white;
     }
 
     public class Camera : Behaviour
@@ -156,18 +142,6 @@ namespace UnityEngine
         }
     }
 
-    public class GUIText : GUIElement
-    {
-        public string text = "";
-        public Color color = Color.white;
-    }
-
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HideInInspector : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
 }

@@ -54,7 +54,6 @@ namespace UnityEngine
 
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
-        public bool activeSelf { get { return activeSelfValue; } }
         public bool activeInHierarchy
         {
             get { return activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -88,13 +87,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public T[] GetComponents<T>() where T : class
-        {
-            List<T> found = new List<T>();
-            foreach (Component c in components)
-                if (!c.destroyed && c is T) found.Add(c as T);
-            return found.ToArray();
-        }
         public T GetComponentInChildren<T>() where T : class
         {
             T own = GetComponent<T>();
@@ -106,7 +98,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public bool CompareTag(string t) { return tag == t; }
 
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
@@ -116,8 +107,6 @@ namespace UnityEngine
         public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
         public Camera camera { get { return GetComponent<Camera>(); } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-        public GUIText guiText { get { return GetComponent<GUIText>(); } }
-        public Light light { get { return GetComponent<Light>(); } }
 
         public static GameObject Find(string name)
         {
@@ -131,7 +120,6 @@ namespace UnityEngine
                 if (!go.destroyed && go.activeInHierarchy && go.tag == tag) return go;
             return null;
         }
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             List<GameObject> found = new List<GameObject>();
@@ -153,9 +141,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public Component GetComponent(string type) { return owner.GetComponent(type); }
-        public T[] GetComponents<T>() where T : class { return owner.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : class { return owner.GetComponentInChildren<T>(); }
-        public bool CompareTag(string t) { return owner.tag == t; }
 
         public Rigidbody rigidbody { get { return owner.rigidbody; } }
         public Collider collider { get { return owner.collider; } }
@@ -165,8 +151,6 @@ namespace UnityEngine
         public ParticleEmitter particleEmitter { get { return owner.particleEmitter; } }
         public Camera camera { get { return owner.camera; } }
         public GUITexture guiTexture { get { return owner.guiTexture; } }
-        public GUIText guiText { get { return owner.guiText; } }
-        public Light light { get { return owner.light; } }
     }
 
     public class Behaviour : Component
@@ -184,15 +168,11 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        public bool useGUILayout = true;
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this); }
         public static void print(object message) { Debug.Log(message); }
     }
-
-    public sealed class YieldInstruction { }
 
     public class WaitForSeconds
     {
@@ -222,16 +202,12 @@ namespace UnityEngine
                 rotation = r;
             }
         }
-        public void SetParent(Transform p) { parent = p; }
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int i) { return children[i]; }
         public Transform Find(string n)
         {
             foreach (Transform c in children) if (c.name == n) return c;
             return null;
         }
-        public void DetachChildren() { foreach (Transform c in children.ToArray()) c.parent = null; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public Vector3 lossyScale
@@ -276,12 +252,6 @@ namespace UnityEngine
             if (relativeTo == Space.World) rotation = Quaternion.Euler(eulers) * rotation; else Rotate(eulers);
         }
         public void Rotate(Vector3 axis, float angle) { localRotation = localRotation * Quaternion.AngleAxis(angle, axis); }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
         public void LookAt(Vector3 target) { Vector3 d = target - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d); }
         public void LookAt(Transform target) { LookAt(target.position); }
     }

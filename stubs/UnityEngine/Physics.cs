@@ -52,15 +52,6 @@ namespace UnityEngine
         protected override Vector3 Size { get { return Vector3.one * radius * 2; } }
     }
 
-    public class CapsuleCollider : Collider
-    {
-        public float radius = 0.5f;
-        public float height = 2;
-        protected override Vector3 Size { get { return new Vector3(radius * 2, height, radius * 2); } }
-    }
-
-    public class MeshCollider : Collider { }
-
     public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
     public class Rigidbody : Component
@@ -70,14 +61,12 @@ namespace UnityEngine
         public float mass = 1;
         public float drag;
         public Vector3 velocity;
-        public Vector3 angularVelocity;
         internal bool sleeping;
 
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public void Sleep() { sleeping = true; velocity = Vector3.zero; }
         public void WakeUp() { sleeping = false; }
-        public bool IsSleeping() { return sleeping; }
         public void MovePosition(Vector3 p) { transform.position = p; }
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }

@@ -59,12 +59,6 @@ namespace UnityEngine
         }
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
-        public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDelta)
-        {
-            Vector3 d = target - current;
-            float m = d.magnitude;
-            return m <= maxDelta || m == 0 ? target : current + d / m * maxDelta;
-        }
         public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
 
@@ -172,9 +166,6 @@ namespace UnityEngine
         public static Color red { get { return new Color(1, 0, 0, 1); } }
         public static Color green { get { return new Color(0, 1, 0, 1); } }
         public static Color blue { get { return new Color(0, 0, 1, 1); } }
-        public static Color yellow { get { return new Color(1, 0.92f, 0.016f, 1); } }
-        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1); } }
-        public static Color grey { get { return gray; } }
         public static Color clear { get { return new Color(0, 0, 0, 0); } }
         public static Color Lerp(Color x, Color y, float t)
         {
@@ -192,10 +183,6 @@ namespace UnityEngine
     {
         public float x, y, width, height;
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-        public float xMin { get { return x; } }
-        public float yMin { get { return y; } }
-        public float xMax { get { return x + width; } }
-        public float yMax { get { return y + height; } }
         public Vector2 center { get { return new Vector2(x + width / 2, y + height / 2); } }
         public bool Contains(Vector2 p) { return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height; }
         public bool Contains(Vector3 p) { return Contains((Vector2)p); }
@@ -226,21 +213,7 @@ namespace UnityEngine
         public static float Clamp01(float v) { return Clamp(v, 0, 1); }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
         public static float Repeat(float t, float length) { return t - (float)Math.Floor(t / length) * length; }
-        public static float PingPong(float t, float length) { t = Repeat(t, length * 2); return length - Abs(t - length); }
-        public static int RoundToInt(float f) { return (int)Math.Round(f); }
-        public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-        public static float Round(float f) { return (float)Math.Round(f); }
         public static float Sign(float f) { return f >= 0 ? 1 : -1; }
-        public static float MoveTowards(float current, float target, float maxDelta)
-        {
-            return Abs(target - current) <= maxDelta ? target : current + Sign(target - current) * maxDelta;
-        }
-        public static float LerpAngle(float a, float b, float t)
-        {
-            float d = Repeat(b - a, 360);
-            if (d > 180) d -= 360;
-            return a + d * Clamp01(t);
-        }
 
         // A critically damped spring toward the target, as Unity's SmoothDamp.
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime)
@@ -261,7 +234,6 @@ namespace UnityEngine
     public static class Random
     {
         static System.Random rng = new System.Random(1);
-        public static int seed { set { rng = new System.Random(value); } }
         public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
         public static float value { get { return (float)rng.NextDouble(); } }
@@ -274,7 +246,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; internal set; }
         public static float deltaTime { get { return unscaledDeltaTime * timeScale; } }
         public static float fixedDeltaTime { get { return deltaTime; } }
-        public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
     }
 
@@ -287,9 +258,5 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Engine.log.Add(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Log(message); }
-        public static void LogError(object message) { Log(message); }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 }
