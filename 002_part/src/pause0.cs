@@ -35,8 +35,7 @@ public class pause0 : MonoBehaviour
 	{
 		this.invert = "Invert-Y: OFF";
 		this.invertx = "Invert-X: OFF";
-		// Movement starts off, so the pause-button check in Update stays inactive until move_off
-		// is cleared elsewhere.
+		// Movement starts off while the start menu shows; Play and Resume give it back.
 		FirstPersonControl.move_off = true;
 		this.endTime = Time.time + 1;
 		this.gui.color = new Color( 0.5f, 0.5f, 0.5f, 0.25f );
@@ -104,6 +103,7 @@ public class pause0 : MonoBehaviour
 				this.gui.color = new Color( 0.5f, 0.5f, 0.5f, 0.15f );
 				this.pause_on = false;
 				this.menu_on = false;
+				FirstPersonControl.move_off = false;
 				// Music restarts only if power is on and the ticket has been taken.
 				if( raycast2.power_off == false && raycast2.ticket_taken == on )
 				{
@@ -126,6 +126,7 @@ public class pause0 : MonoBehaviour
 				AudioListener.volume = 1;
 				this.pause_on = false;
 				this.menu_on = false;
+				FirstPersonControl.move_off = false;
 				this.audio.PlayOneShot( btn_click );
 				// The saved "Mylevel" value is used as a scene build index.
 				Application.LoadLevel( PlayerPrefs.GetInt("Mylevel") );

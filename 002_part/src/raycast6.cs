@@ -93,14 +93,15 @@ public class raycast6 : MonoBehaviour {
 	}
 
 	public void Start1 () {
-		// This is drawn every OnGUI while start_on is true. Play Game sets dialogue2_on, but that
-		// panel only appears once dialogue_txt is also true.
+		// This is drawn every OnGUI while start_on is true. Play Game closes it and sets
+		// dialogue2_on, but that panel only appears once dialogue_txt is also true.
 		GUI.BeginGroup(new Rect(0, 0, Screen.width, Screen.height));
 			GUI.Box(new Rect(0,0, Screen.width, Screen.height), string.Empty);
 			GUI.Box(new Rect(0,0, Screen.width, Screen.height), string.Empty);
 			
 			GUI.Label(new Rect(Screen.width/2, Screen.height/2 - 100, 800, 68), "Fallen Kingdom");
 			if (GUI.Button(new Rect(Screen.width/2, Screen.height/2, 600, 60), "Play Game")) {
+							start_on = false;
 							dialogue1_on = false;
 							dialogue2_on = true;
 							this.audio.PlayOneShot(btn_click);

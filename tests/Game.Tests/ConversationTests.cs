@@ -77,6 +77,16 @@ public class ConversationTests : FirstPersonScene
     }
 
     [Fact]
+    public void TheKingsTitleClosesOnPlayGame()
+    {
+        Conversation(typeof(raycast6));
+        Assert.True(Shows("Fallen Kingdom"));
+        Press("Play Game");
+        Engine.Frame();
+        Assert.False(Shows("Fallen Kingdom"));
+    }
+
+    [Fact]
     public void DialogueManagerIgnoresATapWhileTheRayIsOffTheCharacter()
     {
         DialogueManager level = (DialogueManager)Conversation(typeof(DialogueManager), "wall");

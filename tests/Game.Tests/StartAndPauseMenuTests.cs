@@ -61,8 +61,8 @@ public class StartAndPauseMenuTests : Scene
         Engine.Frame();
         Assert.False(Shows("Play"));
         Assert.Equal(Vector3.zero, menu.moveObject.position);
+        Assert.True(Walk(menu.gameObject) > 0.1f);
 
-        FirstPersonControl.move_off = false;   // as the museum's panels leave it once closed
         TapPauseButton();
         Assert.Equal(0, Time.timeScale);
         Assert.Equal(new Vector3(0, 500, 0), menu.moveObject.position);
@@ -87,6 +87,7 @@ public class StartAndPauseMenuTests : Scene
         Assert.False(Shows("Play"));
         Press("Resume");
         Assert.Equal(3, Application.loadedLevel);
+        Assert.False(FirstPersonControl.move_off);
     }
 
     [Fact]
