@@ -4,8 +4,10 @@ using UnityEngine;
 /// The player's first-person touch control. A swipe on the bottom left of the screen walks the way the
 /// finger has gone from where it came down; a swipe on the bottom right looks around; a double tap on
 /// the bottom right jumps. No walking while move_off, no turning while rotate_off; inverty_on turns
-/// the vertical look the other way and starts from the saved "Invert Y".
+/// the vertical look the other way and starts from the saved "Invert Y". Walking and jumping move the
+/// object's CharacterController, so what the player walks into is told of it.
 /// </summary>
+[RequireComponent(typeof(CharacterController))]
 public class FirstPersonControl : MonoBehaviour {
 
 	public static bool move_off;
@@ -24,10 +26,12 @@ public class FirstPersonControl : MonoBehaviour {
 	private bool jumping;
 	private float jumpVelocity;
 	private float groundHeight;
+	private CharacterController controller;
 
 	void Start ()
 	{
 		inverty_on = PlayerPrefs.GetInt("Invert Y") == 1;
+		controller = GetComponent<CharacterController>();
 		if (cameraPivot == null && Camera.main != null && Camera.main.transform.parent == transform)
 			cameraPivot = Camera.main.transform;
 	}
@@ -48,12 +52,13 @@ public class FirstPersonControl : MonoBehaviour {
 		if (jumping)
 		{
 			jumpVelocity += Physics.gravity.y * Time.deltaTime;
-			transform.position += Vector3.up * jumpVelocity * Time.deltaTime;
-			if (transform.position.y <= groundHeight)
+			float rise = jumpVelocity * Time.deltaTime;
+			if (transform.position.y + rise <= groundHeight)
 			{
-				transform.position = new Vector3(transform.position.x, groundHeight, transform.position.z);
+				rise = groundHeight - transform.position.y;
 				jumping = false;
 			}
+			controller.Move(Vector3.up * rise);
 		}
 	}
 
@@ -77,7 +82,7 @@ public class FirstPersonControl : MonoBehaviour {
 			swipe = swipe / swipe.magnitude * swipeRadius;
 		Vector3 step = transform.forward * (swipe.y / swipeRadius * forwardSpeed) + transform.right * (swipe.x / swipeRadius * sidewaysSpeed);
 		step.y = 0;
-		transform.position += step * Time.deltaTime;
+		controller.Move(step * Time.deltaTime);
 	}
 
 	private void Look(Touch touch)

@@ -144,4 +144,12 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
+
+    /// <summary>A component that AddComponent adds first where the object lacks it.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public class RequireComponent : Attribute
+    {
+        internal readonly Type required;
+        public RequireComponent(Type requiredComponent) { required = requiredComponent; }
+    }
 }

@@ -64,6 +64,8 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
         {
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (GetComponent(r.required) == null) AddComponent(r.required);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             components.Add(c);
@@ -193,13 +195,15 @@ namespace UnityEngine
             get { return parentTransform; }
             set
             {
-                Vector3 p = position;
+                Vector3 p = position, s = lossyScale;
                 Quaternion r = rotation;
                 if (parentTransform != null) parentTransform.children.Remove(this);
                 parentTransform = value;
                 if (value != null) value.children.Add(this);
                 position = p;
                 rotation = r;
+                Vector3 ps = value == null ? Vector3.one : value.lossyScale;
+                localScale = new Vector3(ps.x == 0 ? 0 : s.x / ps.x, ps.y == 0 ? 0 : s.y / ps.y, ps.z == 0 ? 0 : s.z / ps.z);
             }
         }
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }

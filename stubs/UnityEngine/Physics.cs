@@ -100,6 +100,21 @@ namespace UnityEngine
         public Vector3 moveDirection;
     }
 
+    /// <summary>The player's mover: a 1 x 2 x 1 box around its object, the size of Unity's default capsule. Move does not
+    /// block; it tells the scripts on its object of each other enabled, solid collider that the box overlaps after the move.</summary>
+    public class CharacterController : Component
+    {
+        public void Move(Vector3 motion)
+        {
+            transform.position += motion;
+            Vector3 s = transform.lossyScale;
+            Bounds own = new Bounds(transform.position, new Vector3(Mathf.Abs(s.x), 2 * Mathf.Abs(s.y), Mathf.Abs(s.z)));
+            foreach (Collider c in Physics.Colliders())
+                if (!c.isTrigger && !ReferenceEquals(c.gameObject, gameObject) && own.Intersects(c.bounds))
+                    Engine.SendToObject(gameObject, "OnControllerColliderHit", new ControllerColliderHit { collider = c, moveDirection = motion.normalized });
+        }
+    }
+
     public struct Ray
     {
         public Vector3 origin;
@@ -143,7 +158,7 @@ namespace UnityEngine
             if (ignore) ignored.Add(Key(a, b)); else ignored.Remove(Key(a, b));
         }
 
-        static List<Collider> Colliders()
+        internal static List<Collider> Colliders()
         {
             List<Collider> all = new List<Collider>();
             foreach (GameObject go in Engine.objects.ToArray())

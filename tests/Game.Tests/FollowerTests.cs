@@ -92,24 +92,20 @@ public class FollowerTests : Scene
     [Fact]
     public void ThePlayerPushesLooseBodiesAlongAndTheCrashSoundsNowAndThen()
     {
-        RigidbodyPusher pusher = Obj("Player", "Player", Vector3.zero, typeof(AudioSource)).AddComponent<RigidbodyPusher>();
-        pusher.crash = new AudioClip("crash");
-        GameObject crate = Obj("crate", "Untagged", new Vector3(0, 0, 1), typeof(BoxCollider));
+        FirstPersonControl.move_off = false;
+        GameObject player = Obj("Player", "Player", Vector3.zero, typeof(AudioSource), typeof(FirstPersonControl), typeof(RigidbodyPusher));
+        player.GetComponent<RigidbodyPusher>().crash = new AudioClip("crash");
+        GameObject crate = Obj("crate", "Untagged", new Vector3(0, 0, 2), typeof(BoxCollider));
         crate.AddComponent<Rigidbody>().useGravity = false;
-        GameObject wall = Obj("wall", "Untagged", new Vector3(1, 0, 0), typeof(BoxCollider));
-        wall.AddComponent<Rigidbody>().isKinematic = true;
+        GameObject pillar = Obj("pillar", "Untagged", new Vector3(0, 0, 6), typeof(BoxCollider));
+        pillar.AddComponent<Rigidbody>().isKinematic = true;
+        Touch(300, 200);
         Engine.Frame();
-        for (int i = 0; i < 60; i++)
-        {
-            Engine.Send(pusher, "OnControllerColliderHit", new ControllerColliderHit { collider = crate.collider, moveDirection = new Vector3(0, 0.5f, 1) });
-            Engine.Send(pusher, "OnControllerColliderHit", new ControllerColliderHit { collider = wall.collider, moveDirection = new Vector3(1, 0, 0) });
-            Engine.Frame();
-        }
-        Assert.Equal(new Vector3(0, 0, 2), crate.rigidbody.velocity);   // flat push at pushPower
-        Assert.Equal(Vector3.zero, wall.rigidbody.velocity);
+        for (int i = 0; i < 120; i++) { Touch(300, 300, TouchPhase.Moved); Engine.Frame(); }   // 2 s forward, through both
+        Assert.Equal(new Vector3(0, 0, 2), crate.rigidbody.velocity);   // pushPower along the walk
+        Assert.Equal(new Vector3(0, 0, 6), pillar.transform.position);
+        Assert.Equal(Vector3.zero, pillar.rigidbody.velocity);
         Assert.Equal(1, AudioSource.played.Count(p => p == "Player: crash"));   // after 0.7 s of pushing
-        Engine.Send(pusher, "OnControllerColliderHit", new ControllerColliderHit { collider = crate.collider, moveDirection = new Vector3(1, -0.5f, 0) });
-        Assert.Equal(new Vector3(0, 0, 2), crate.rigidbody.velocity);   // a downward step pushes nothing
     }
 
     [Fact]

@@ -18,11 +18,13 @@ public class PlatformTests : Scene
     {
         GameObject player = Obj("Player", "Player", new Vector3(0, 5, 0), typeof(BoxCollider));
         GameObject platform = Obj("pcube1", "Untagged", Vector3.zero, typeof(platform1));
+        platform.transform.localScale = new Vector3(4, 1, 4);
         platf_trig1 attach = Trigger<platf_trig1>("attach", new Vector3(0, 5, 0)).GetComponent<platf_trig1>();
         attach.play1 = player.transform;
         attach.pcube1 = platform.transform;
         Engine.Seconds(1);
         Assert.Same(platform.transform, player.transform.parent);
+        Assert.Equal(Vector3.one, player.transform.lossyScale);
         Assert.InRange(player.transform.position.x, platform.transform.position.x - 0.01f, platform.transform.position.x + 0.01f);
         Assert.InRange(player.transform.position.x, -10.5f, -9.5f);
 
