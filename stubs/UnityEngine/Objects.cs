@@ -202,8 +202,7 @@ namespace UnityEngine
                 if (value != null) value.children.Add(this);
                 position = p;
                 rotation = r;
-                Vector3 ps = value == null ? Vector3.one : value.lossyScale;
-                localScale = new Vector3(ps.x == 0 ? 0 : s.x / ps.x, ps.y == 0 ? 0 : s.y / ps.y, ps.z == 0 ? 0 : s.z / ps.z);
+                localScale = value == null ? s : Unscale(s, value.lossyScale);
             }
         }
         public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
@@ -237,8 +236,12 @@ namespace UnityEngine
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
         public Vector3 InverseTransformPoint(Vector3 p)
         {
-            Vector3 s = lossyScale, l = Quaternion.Inverse(rotation) * (p - position);
-            return new Vector3(s.x == 0 ? 0 : l.x / s.x, s.y == 0 ? 0 : l.y / s.y, s.z == 0 ? 0 : l.z / s.z);
+            return Unscale(Quaternion.Inverse(rotation) * (p - position), lossyScale);
+        }
+        // v divided by a scale, axis by axis; an axis of scale 0 gives 0.
+        static Vector3 Unscale(Vector3 v, Vector3 s)
+        {
+            return new Vector3(s.x == 0 ? 0 : v.x / s.x, s.y == 0 ? 0 : v.y / s.y, s.z == 0 ? 0 : v.z / s.z);
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
         public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }

@@ -29,14 +29,13 @@ namespace UnityEngine
         public Vector3 center;
         public Rigidbody attachedRigidbody { get { return gameObject.rigidbody; } }
         protected virtual Vector3 Size { get { return Vector3.one; } }
-        public Bounds bounds
+        public Bounds bounds { get { return Box(transform, transform.TransformPoint(center), Size); } }
+
+        /// <summary>A box of a size at a point, scaled by the transform's world scale.</summary>
+        internal static Bounds Box(Transform t, Vector3 at, Vector3 size)
         {
-            get
-            {
-                Vector3 s = transform.lossyScale;
-                Vector3 size = Vector3.Scale(Size, new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z)));
-                return new Bounds(transform.TransformPoint(center), size);
-            }
+            Vector3 s = t.lossyScale;
+            return new Bounds(at, Vector3.Scale(size, new Vector3(Mathf.Abs(s.x), Mathf.Abs(s.y), Mathf.Abs(s.z))));
         }
     }
 
@@ -86,8 +85,6 @@ namespace UnityEngine
     {
         public Collider collider;
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
         public Vector3 relativeVelocity;
     }
 
@@ -95,8 +92,6 @@ namespace UnityEngine
     {
         public Collider collider;
         public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Rigidbody rigidbody { get { return collider.attachedRigidbody; } }
         public Vector3 moveDirection;
     }
 
@@ -107,8 +102,7 @@ namespace UnityEngine
         public void Move(Vector3 motion)
         {
             transform.position += motion;
-            Vector3 s = transform.lossyScale;
-            Bounds own = new Bounds(transform.position, new Vector3(Mathf.Abs(s.x), 2 * Mathf.Abs(s.y), Mathf.Abs(s.z)));
+            Bounds own = Collider.Box(transform, transform.position, new Vector3(1, 2, 1));
             foreach (Collider c in Physics.Colliders())
                 if (!c.isTrigger && !ReferenceEquals(c.gameObject, gameObject) && own.Intersects(c.bounds))
                     Engine.SendToObject(gameObject, "OnControllerColliderHit", new ControllerColliderHit { collider = c, moveDirection = motion.normalized });
