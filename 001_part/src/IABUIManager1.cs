@@ -11,7 +11,7 @@ public class IABUIManager1 : MonoBehaviour {
 	public bool inventory_on;
 	public GUISkin newSkin;
 
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	public Vector2 scrollPosition = Vector2.zero;
 	public string purchase_header;
 	static public bool thankyou_on = true;
@@ -252,7 +252,7 @@ public class IABUIManager1 : MonoBehaviour {
 	static public bool queryInv_on;
 	//===============================
 	void Start () {
-
+		cameraTransform = Camera.main.transform;
 		hintbutton_on = true;
 		purchase_on = false;
 		dialogue_txt = false;
@@ -599,13 +599,14 @@ if(!pause_on && !menu_on  && !menu_on){
 	}    
 }
 
-    // Only the first touch is used for picking. Other touches are never tested against the scene.
-    Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
     RaycastHit hit;
 		
 						for (var i2 = 0; i2 < Input.touchCount; ++i2) {
 							if (Input.touchCount > 0){
 								if (Input.GetTouch(0).phase == TouchPhase.Began){
+								// Only the first touch is used for picking. Other touches are never
+								// tested against the scene.
+								Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 								// Picks reach 5500 units and are ignored while a menu or the quit
 								// dialog is open. That way, taps meant for the GUI do not also hit
 								// the scene behind it.
@@ -1991,6 +1992,7 @@ if(!pause_on && !menu_on  && !menu_on){
 		// info panels are drawn after it and stay on top.
 		GUI.color = new Color(0,0,0,alpha);
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),theTexture);
+		GUI.color = Color.white;
 		
 		// text_on gates all info panels. Each panel's own flag picks which one is shown, and
 		// closing a panel clears both flags.
