@@ -4,7 +4,7 @@ public class IABUIManager2 : MonoBehaviour
 {
     public GUISkin newSkin;
     public string purchase_header;
-    public Transform cameraTransform = Camera.main.transform;
+    public Transform cameraTransform;
     public Vector2 scrollPosition = Vector2.zero;
     public bool pick_sound_on = true;
     public float rayWidth;
@@ -184,6 +184,10 @@ public class IABUIManager2 : MonoBehaviour
  
     private void Start ()
     {
+        if (cameraTransform == null)
+        {
+            cameraTransform = Camera.main.transform;
+        }
         dialogue_txt = false;
         menu_on = false;
         
@@ -497,13 +501,13 @@ public class IABUIManager2 : MonoBehaviour
         }
 
         
-        Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
         for (int i = 0; i < Input.touchCount; ++i) 
         {
             if (Input.touchCount > 0)
             {
                 if (Input.GetTouch(0).phase == TouchPhase.Began) 
                 {
+                    Ray ray = Camera.main.ScreenPointToRay (Input.GetTouch(0).position);
                     //Check if the finger is over a collider
                     RaycastHit hit;
                     // The ray reaches 1500 units. Taps on nothing within that range do nothing.
@@ -1552,6 +1556,7 @@ public class IABUIManager2 : MonoBehaviour
          //fade
         GUI.color = new Color (0, 0, 0, alpha); //black fade
         GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), theTexture); 
+        GUI.color = Color.white;
        if (text_on)
         {
             if (textFlag3_on)
