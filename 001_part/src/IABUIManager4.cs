@@ -6,7 +6,7 @@ public class IABUIManager4 : MonoBehaviour
 {
 	public GUISkin newSkin;
 
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 
 	public bool fade_start;
 
@@ -508,6 +508,10 @@ public class IABUIManager4 : MonoBehaviour
 
 	private void Start()
 	{
+		if (cameraTransform == null)
+		{
+			cameraTransform = Camera.main.transform;
+		}
 		dialogue_txt = false;
 		menu_on = false;
 		endgame_on = false;
