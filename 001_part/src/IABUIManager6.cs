@@ -162,7 +162,7 @@ public class IABUIManager6 : MonoBehaviour
 	
 	public bool ray_on;
 	//the ray that casts from camera
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	
 	//the slider for camera navigation speed
 	public static float hSliderValue;
@@ -328,6 +328,10 @@ public class IABUIManager6 : MonoBehaviour
 		dialogue_txt = false;
 		menu_on = false;
 		endgame_on = false;
+		if (cameraTransform == null)
+		{
+			cameraTransform = Camera.main.transform;
+		}
 		
 
 		// GetFloat returns 0 when the key was never saved. The slider in lookMenu cannot produce 0
@@ -753,7 +757,6 @@ public class IABUIManager6 : MonoBehaviour
 
 		//ray hits object
 		RaycastHit hit;
-		var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 		for(int i = 0; i < Input.touchCount; i ++) 
 		{
 			if(Input.touchCount > 0) 
@@ -761,6 +764,7 @@ public class IABUIManager6 : MonoBehaviour
 				
 				if(Input.GetTouch(0).phase == TouchPhase.Began) 
 				{
+					var ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
 					// Taps reach the world only when the ray hits a collider within 1500 units.
 					// Disabling a collider therefore makes an object untappable.
 					if(Physics.Raycast(ray, out hit, 1500) == true)
