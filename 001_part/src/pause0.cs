@@ -8,6 +8,8 @@ public class pause0 : MonoBehaviour
 {
     public GUITexture gui;
     public GUITexture gui3;
+    private Color gui3Color;  // gui3 colour before the pause hid it
+    private bool gui3Hidden;  // true while the pause has gui3 hidden
     public GUITexture magrice;
 	public GUISkin newSkin;
     public bool pause_on;
@@ -113,6 +115,11 @@ public class pause0 : MonoBehaviour
                                 audio.PlayOneShot(btn_click);  
                             
                                 // disable buttons on top of game screen
+                                if (!gui3Hidden)
+                                {
+                                    gui3Color = gui3.color;
+                                    gui3Hidden = true;
+                                }
                                 gui3.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                                 gui3.enabled = false;
                             }
@@ -150,6 +157,12 @@ public class pause0 : MonoBehaviour
             AudioListener.volume = 1;
             audio.PlayOneShot(btn_click);
             Time.timeScale = 1;
+            if (gui3Hidden)
+            {
+                gui3.color = gui3Color;
+                gui3.enabled = true;
+                gui3Hidden = false;
+            }
 
         }
 

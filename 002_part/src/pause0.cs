@@ -63,9 +63,9 @@ public class pause0 : MonoBehaviour
 			{
 				if( Input.touchCount > 0 )
 				{
-				if( Input.GetTouch( 0 ).phase == TouchPhase.Began )
+				if( Input.GetTouch( i ).phase == TouchPhase.Began )
 				{
-				if( gui.HitTest( Input.GetTouch(0).position ) )
+				if( gui.HitTest( Input.GetTouch(i).position ) )
 				{
 					// Tells raycast2 to stop its music while paused.
 					raycast2.music_off = true;
