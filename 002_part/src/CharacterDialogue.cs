@@ -12,7 +12,7 @@ public class CharacterDialogue : MonoBehaviour
     public Font myFont;
     public bool torchTxt_on;
     public bool inventory_on;
-    public Transform cameraTransform = Camera.main.transform;
+    public Transform cameraTransform;
     public bool dialogue1_on;
     public bool dialogue2_on;
     public bool dialogue3_on;
@@ -32,6 +32,8 @@ public class CharacterDialogue : MonoBehaviour
 
     void Start()
     {
+        if (cameraTransform == null)
+            cameraTransform = Camera.main.transform;
     }
 
     /// <summary>
@@ -50,8 +52,8 @@ public class CharacterDialogue : MonoBehaviour
             if (hit.collider.gameObject.tag == "charc1")
                 gui.color = new Color(.5f, .5f, .5f, 1f);
             for (int i = 0; i < Input.touchCount; i++)
-                if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
-                    if (gui.HitTest(Input.GetTouch(0).position) && hit.collider.gameObject.tag == "charc1")
+                if (Input.touchCount > 0 && Input.GetTouch(i).phase == TouchPhase.Began)
+                    if (gui.HitTest(Input.GetTouch(i).position) && hit.collider.gameObject.tag == "charc1" && !dialogue_txt)
                     {
                         // Opening always starts at Dialogue1. Movement is switched off and the
                         // time scale is set to 0, which pauses Update-driven motion and physics,
