@@ -22,7 +22,11 @@ public class ChaseAndAttackHolder : MonoBehaviour
         moveSpeed = 5f;
         damping = 6f;
         audio_on = true;
-        holderdoor1 = GameObject.FindWithTag("holder1");
+    }
+
+    private void Awake()
+    {
+        if (holderdoor1 == null) holderdoor1 = GameObject.FindWithTag("holder1");
     }
 
     public void Update()
