@@ -12,14 +12,14 @@ public class DialogueManager2 : MonoBehaviour
 {
     public DialogueManager2()
     {
-        // Caches the main camera transform at construction. The per-frame raycast in Update reads
+        // The main camera transform is cached in Start. The per-frame raycast in Update reads
         // Camera.main again and does not use this field.
-        this.cameraTransform = Camera.main.transform;
         this.pick_sound_on = true;
     }
 
     public virtual void Start()
     {
+        this.cameraTransform = Camera.main.transform;
     }
 
     public virtual void Update()
@@ -45,11 +45,11 @@ public class DialogueManager2 : MonoBehaviour
             {
                 if (Input.touchCount > 0)
                 {
-                    if (Input.GetTouch(0).phase == TouchPhase.Began)
+                    if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
-                        // Needs both conditions: the touch must hit the on-screen texture, and the
-                        // ray must still be on the character during that same frame.
-                        if (((GUIElement)this.gui).HitTest(Input.GetTouch(0).position) && raycastHit.collider.gameObject.tag == "charc1")
+                        // The touch must hit the on-screen texture, the ray must still be on the
+                        // character during that same frame, and no dialogue may be open already.
+                        if (((GUIElement)this.gui).HitTest(Input.GetTouch(i).position) && raycastHit.collider.gameObject.tag == "charc1" && !this.dialogue_txt)
                         {
                             // Opening sets both the screen flag and the master flag dialogue_txt.
                             // OnGUI draws no screen unless dialogue_txt is true.
