@@ -59,9 +59,7 @@ public class ObjectCollRice : MonoBehaviour
 		/// </summary>	
 		public ObjectCollRice ()
 			{
-				// Runs in the constructor, so it depends on a main camera already existing when
-				// the component is created.
-				cameraTransform = Camera.main.transform;
+				// Scene lookups are deferred to Start, once the main camera exists.
 			}
 			
 			/// <summary>
@@ -72,6 +70,9 @@ public class ObjectCollRice : MonoBehaviour
 				// Starts false so the vo17 line plays the first time the scope touches the sample
 				// and never again for this instance.
 				audio_on = false;
+				if (cameraTransform == null) {
+					cameraTransform = Camera.main.transform;
+				}
 			}
 
 			/// <summary>
@@ -88,14 +89,13 @@ public class ObjectCollRice : MonoBehaviour
 							gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 							gui2.color = new Color(0.5f, 0.5f, 0.5f, 0);
 					}
-					// Every pass checks only the first touch; with several touches the same check
-					// simply repeats.
+					// Every pass checks its own touch.
 					for (var i = 0; i < Input.touchCount; i++) {
 						if (Input.touchCount > 0) {
-							if (Input.GetTouch(0).phase == TouchPhase.Began) {
+							if (Input.GetTouch(i).phase == TouchPhase.Began) {
 								// Only a tap that starts inside the magnified texture closes the
 								// zoom; a tap elsewhere keeps the game paused.
-								if (magRice.HitTest(Input.GetTouch(0).position)) {
+								if (magRice.HitTest(Input.GetTouch(i).position)) {
 								zoom_on = false;
 								scope2.renderer.enabled = true;
 								magRice.color = new Color (0.5f, 0.5f, 0.5f, 0f);
