@@ -62,14 +62,16 @@ public class ObjectColl_meteor : MonoBehaviour
 	/// </summary>
 	public ObjectColl_meteor()
 	{
-		// Only meteor1 is looked up here; the chunks must be assigned in the Inspector, or Start
-		// fails on them.
-		meteor1 = GameObject.FindWithTag("meteor");
-		hammer1 = GameObject.FindWithTag("hammer");
 	}
 	
 	public virtual void Start()
 	{
+		// Only meteor1 and hammer1 are looked up here; the chunks must be assigned in the Inspector,
+		// or Start fails on them.
+		if (meteor1 == null)
+			meteor1 = GameObject.FindWithTag("meteor");
+		if (hammer1 == null)
+			hammer1 = GameObject.FindWithTag("hammer");
 		// The chunks are hidden at start and shown when the meteor breaks; only their renderers
 		// are switched, so their colliders and rigidbodies stay active the whole time.
 		chunk1.renderer.enabled = false;
