@@ -47,6 +47,10 @@ public class ObjectColl_sarc : MonoBehaviour
 	/// </summary>
 	public ObjectColl_sarc()
 	{
+	}
+
+	private void Awake()
+	{
 		// These tag lookups are overwritten on every instance, replacing any value assigned in the
 		// Inspector.
 		sarc1 = GameObject.FindWithTag("box");
