@@ -8,10 +8,10 @@ using UnityEngine;
 [Serializable]
 public class ObjectColl_scuplture : MonoBehaviour
 {
-    public GameObject trashCan1 = GameObject.FindWithTag("trash_can1"); //trash can 1 game object
-    public GameObject trashCan2 = GameObject.FindWithTag("trash_can2"); //trashcan 2 game object
-    public GameObject foodBox1 = GameObject.FindWithTag("food_box1"); //food game object
-    public GameObject foodBox2 = GameObject.FindWithTag("food_box2"); //food bix game object
+    public GameObject trashCan1; //trash can 1 game object
+    public GameObject trashCan2; //trashcan 2 game object
+    public GameObject foodBox1; //food game object
+    public GameObject foodBox2; //food bix game object
     public Transform mug1; //transform of first mug
     public Transform mug2; //transform of second mug
     public Transform mug3; //transform of third mug
@@ -84,6 +84,10 @@ public class ObjectColl_scuplture : MonoBehaviour
 
     public virtual void Start()
     {
+        trashCan1 = GameObject.FindWithTag("trash_can1");
+        trashCan2 = GameObject.FindWithTag("trash_can2");
+        foodBox1 = GameObject.FindWithTag("food_box1");
+        foodBox2 = GameObject.FindWithTag("food_box2");
         gravity_on = true;
         fallTimer = 0;
         audio_on = false;
@@ -255,18 +259,18 @@ public class ObjectColl_scuplture : MonoBehaviour
             }
         }
         // Runs every frame while gravity_on is true, including before any float has happened, so
-        // the useGravity writes and audio.Stop repeat each frame.
+        // the useGravity writes repeat each frame.
         if (gravity_on == moveOn)
         {
             // audio2_on is never reset, so crash plays at most once in the component's lifetime.
-            if (!audio2_on) //play sound only once
+            if (!audio2_on && audio_on) //play sound only once
             {
+                // Ends the clip started by audio.Play in OnCollisionEnter. During the float this
+                // branch is skipped, so that clip keeps playing until gravity returns.
+                audio.Stop(); //kind of forced stop just in case
                 audio.PlayOneShot(crash);
                 audio2_on = true;
             }
-            // Ends the clip started by audio.Play in OnCollisionEnter. During the float this
-            // branch is skipped, so that clip keeps playing until gravity returns.
-            audio.Stop(); //kind of forced stop just in case
             trashCan1.rigidbody.useGravity = true;
             trashCan2.rigidbody.useGravity = true;
             foodBox1.rigidbody.useGravity = true;
