@@ -8,9 +8,9 @@ public class raycast11 : MonoBehaviour{
 	public bool torchTxt_on;
 	public bool inventory_on;
 	/// <summary>
-	/// Assigned as soon as the component is created, before Start runs.
+	/// Assigned in Awake, before Start runs.
 	/// </summary>
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	public float rayWidth;
 	public bool tapTimer;
 	public bool fov_on;
@@ -55,6 +55,10 @@ public class raycast11 : MonoBehaviour{
 	public Transform stepCube6;
 	public Transform stepCube7;
 	public Transform stepCube8;
+	void Awake () {
+		cameraTransform = Camera.main.transform;
+	}
+	
 	// Use this for initialization
 	public virtual void Start () {
 		x=0;
@@ -259,12 +263,11 @@ public class raycast11 : MonoBehaviour{
 			if (hit.collider.gameObject.tag == "step_cube1" || hit.collider.gameObject.tag == "step_cube2" || hit.collider.gameObject.tag == "step_cube3" || hit.collider.gameObject.tag == "step_cube4" || hit.collider.gameObject.tag == "step_cube5" || hit.collider.gameObject.tag == "step_cube6" || hit.collider.gameObject.tag == "step_cube7" || hit.collider.gameObject.tag == "step_cube8")
 				gui.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			
-			// Only touch 0 is read, so with several touches the same tap is handled once per touch
-			// in one frame.
+			// Each touch is read in turn, so a finger held elsewhere does not hide a tap.
 			for (var i = 0; i < Input.touchCount; i++)
 			if(Input.touchCount>0)
-			if(Input.GetTouch(0).phase == TouchPhase.Began)
-			if(gui.HitTest((Vector3) Input.GetTouch(0).position))
+			if(Input.GetTouch(i).phase == TouchPhase.Began)
+			if(gui.HitTest((Vector3) Input.GetTouch(i).position))
 			{
 				// drink_on makes the spring usable once. Drinking starts the zoom, and the zoom
 				// then starts the fade to the next level.
