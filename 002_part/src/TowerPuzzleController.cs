@@ -12,7 +12,7 @@ public class TowerPuzzleController : MonoBehaviour
     public Font myFont;
     public bool torchTxt_on;
     public bool inventory_on;
-    public Transform cameraTransform = Camera.main.transform;
+    public Transform cameraTransform;
     public bool dialogue1_on;
     public bool dialogue2_on;
     public bool dialogue4_on;
@@ -26,15 +26,15 @@ public class TowerPuzzleController : MonoBehaviour
     public GameObject fireworks_right;
     public bool arm1_on;
     public bool arm2_on;
-    public GameObject ticket1 = GameObject.FindWithTag("ticket1");
+    public GameObject ticket1;
     public bool fireworks_on;
     public Transform CubePos;
     public AudioClip pickup_sound;
     public AudioClip btn_click;
     public bool pick_sound_on = true;
     public GUISkin newSkin;
-    public GameObject recordAnim = GameObject.FindWithTag("record");
-    public GameObject door2Anim = GameObject.FindWithTag("towerdoor2");
+    public GameObject recordAnim;
+    public GameObject door2Anim;
     public AudioClip music_sound;
     public GUITexture gui;
     private Texture oldTexture;
@@ -49,6 +49,10 @@ public class TowerPuzzleController : MonoBehaviour
     /// </summary>
     void Start()
     {
+        cameraTransform = Camera.main.transform;
+        ticket1 = GameObject.FindWithTag("ticket1");
+        recordAnim = GameObject.FindWithTag("record");
+        door2Anim = GameObject.FindWithTag("towerdoor2");
         recordAnim.animation.Stop();
         door2Anim.animation.Stop();
         fireworks_left.particleEmitter.emit = false;
@@ -86,8 +90,8 @@ public class TowerPuzzleController : MonoBehaviour
             if (hit.collider.gameObject.tag == "button")
                 gui.color = new Color(.5f, .5f, .5f, 1f);
             for (i = 0; i < Input.touchCount; i++)
-                if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
-                    if (gui.HitTest(Input.GetTouch(0).position) && hit.collider.gameObject.tag == "button")
+                if (Input.touchCount > 0 && Input.GetTouch(i).phase == TouchPhase.Began)
+                    if (gui.HitTest(Input.GetTouch(i).position) && hit.collider.gameObject.tag == "button")
                     {
                         // All three emitters start together. WaitAndFire, run from Update while
                         // fireworks_on is set, stops them.
