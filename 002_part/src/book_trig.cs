@@ -8,10 +8,11 @@ public class book_trig : MonoBehaviour
     public AudioClip door;
     public Boolean doorSound_on;
 
-    public book_trig() => bookScale = GameObject.FindWithTag("book_scale");
+    public book_trig() { }
 
     public void Start()
     {
+        if (bookScale == null) bookScale = GameObject.FindWithTag("book_scale");
     }
 
     public void Update()
