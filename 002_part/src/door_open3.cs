@@ -10,11 +10,9 @@ public class door_open3 : MonoBehaviour {
 	 public bool trig_off;
 	
 	/// <summary>
-	/// Bound to the object tagged draw_bridge1 when constructed. A missing tag leaves it null.
+	/// Bound to the object tagged draw_bridge1 at Start if not already set. A missing tag leaves it null.
 	/// </summary>
 	public door_open3 () {
-	
-	gatedoor2 = GameObject.FindWithTag("draw_bridge1");
 	
 	}
 	
@@ -25,6 +23,8 @@ public class door_open3 : MonoBehaviour {
 
 	void Start () {
 	
+	if (gatedoor2 == null)
+		gatedoor2 = GameObject.FindWithTag("draw_bridge1");
 	
 	}
 	
