@@ -54,14 +54,14 @@ var ref3 = GetComponent<FirstPersonControl>();
 	if (pause_on == false ){
 	if (FirstPersonControl.move_off == false
 	&& menu_on == false){
-				 // The loop runs the tap test once per active touch, but every pass reads touch 0,
-				 // so only the first finger can open the menu.
+				 // The loop runs the tap test once for each active touch, so any finger can open the
+				 // menu.
 				 for(var i = 0 ; i < Input.touchCount; i++)//***new touch at top of android section
 				
 				//Detect mobile touch and open menus.
 				if (Input.touchCount > 0 )
-				if (Input.GetTouch(0).phase == TouchPhase.Began)
-				if (gui.HitTest(Input.GetTouch(0).position ))//screen taps
+				if (Input.GetTouch(i).phase == TouchPhase.Began)
+				if (gui.HitTest(Input.GetTouch(i).position ))//screen taps
     {//if the gui button is tapped then pause
 	            // menu_on gates all drawing in OnGUI; pause_on picks the main page among the menu
 	            // pages.
@@ -155,6 +155,7 @@ GUI.BeginGroup(new Rect(Screen.width/2-300, Screen.height/2-300,600,600));
 	       Time.timeScale=1;
 	       gui.color = new Color(0.5f, 0.5f, 0.5f, 0.25f);
 	       FirstPersonControl.move_off = true;
+	       AudioListener.pause =false;
 	       settings_on= false;
 	       audio.PlayOneShot(btn_click);//button click sound
 	      }
