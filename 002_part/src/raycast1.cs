@@ -18,10 +18,11 @@ public Transform cameraTransform;
 	// Use this for initialization
 	public raycast1 ()
 	{
-	// Runs in the constructor, so a main camera must already exist when the component is created.
-	cameraTransform = Camera.main.transform;}
+	}
 	
 	void Start () {
+	// Runs in Start, so a main camera must already exist when the scene starts.
+	cameraTransform = Camera.main.transform;
 		
 		
 	 oldTexture  = gui.texture;
@@ -42,8 +43,8 @@ public Transform cameraTransform;
 
 	    if(Input.touchCount > 0)
         {	  
-            // Only the first finger is read, whatever the loop index.
-            Touch touch = Input.GetTouch(0); //specifies the finger touch
+            // Each finger is read in turn, by the loop index.
+            Touch touch = Input.GetTouch(i); //specifies the finger touch
             switch(touch.phase)
             {
                 case TouchPhase.Began:
@@ -51,7 +52,7 @@ public Transform cameraTransform;
  
 			
 				
-    if( gui.HitTest( Input.GetTouch(0).position ) )// if the object that player clicks on is gameObject to which script attached to		
+    if( gui.HitTest( Input.GetTouch(i).position ) )// if the object that player clicks on is gameObject to which script attached to		
 	{ //if object is clicked
 
 
