@@ -38,7 +38,7 @@ public class raycast10 : MonoBehaviour
     public Transform king;
     public AudioClip btn_click;
     
-    public raycast10()
+    public virtual void Awake()
     {
         this.cameraTransform = Camera.main.transform;
     }
@@ -83,21 +83,19 @@ public class raycast10 : MonoBehaviour
         if (Physics.Raycast(ray, out hit, 12.5F) && ray_on == go)
         {
             // The prompt is made visible only when no dialogue is open and the hit object carries
-            // the "charc1" tag. The tap test below does not check the tag or dialogue_txt.
+            // the "charc1" tag. The tap test below applies the same two conditions.
             if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1")
             {
                 gui.color = new Color(0.5F, 0.5F, 0.5F, 1.0F);
             }
-            // Every pass reads touch 0 regardless of i, so with several touches the same
-            // began-touch is handled more than once in a frame; the assignments below give the
-            // same result each time.
+            // Every pass reads its own touch, so a finger held elsewhere does not hide a tap.
             for (i = 0; i < Input.touchCount; (i)++)
             {
                 if (Input.touchCount > 0)
                 {
-                    if (Input.GetTouch(0).phase == TouchPhase.Began)
+                    if (Input.GetTouch(i).phase == TouchPhase.Began)
                     {
-                        if (gui.HitTest(Input.GetTouch(0).position))
+                        if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1" && gui.HitTest(Input.GetTouch(i).position))
                         {
                             dialogue1_on = true;
                             dialogue_txt = true;
