@@ -7,7 +7,7 @@ public class raycast15 : MonoBehaviour {
     public Font myFont;
     public bool torchTxt_on;
     public bool inventory_on;
-    public Transform cameraTransform = ((Camera)UnityEngine.Camera.main).transform;
+    public Transform cameraTransform;
     public GUISkin newSkin;
     public Texture2D logoTexture;
     public bool picked_up1;
@@ -136,6 +136,7 @@ public class raycast15 : MonoBehaviour {
     /// </summary>
     public virtual void Start() {
         this.oldTexture = gui.texture;
+        if (this.cameraTransform == null) this.cameraTransform = UnityEngine.Camera.main.transform;
         // After this second has passed, timeLeft goes negative on the first Update where tapTimer
         // is true, so tapTimer is cleared again one frame after a pickup.
         this.endTime = UnityEngine.Time.time + 1;
@@ -765,17 +766,17 @@ public class raycast15 : MonoBehaviour {
             if (hit.collider.gameObject.tag == "step_cube13" || hit.collider.gameObject.tag == "step_cube14" || hit.collider.gameObject.tag == "step_cube15" || hit.collider.gameObject.tag == "step_cube16" || hit.collider.gameObject.tag == "step_cube17" || hit.collider.gameObject.tag == "step_cube18" || hit.collider.gameObject.tag == "step_key3") this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (hit.collider.gameObject.tag == "floor_cube1" || hit.collider.gameObject.tag == "floor_cube2" || hit.collider.gameObject.tag == "floor_cube3" || hit.collider.gameObject.tag == "floor_cube4" || hit.collider.gameObject.tag == "floor_cube5" || hit.collider.gameObject.tag == "floor_cube6" || hit.collider.gameObject.tag == "floor_cube7" || hit.collider.gameObject.tag == "floor_cube8" || hit.collider.gameObject.tag == "floor_cube9" || hit.collider.gameObject.tag == "floor_cube10" || hit.collider.gameObject.tag == "floor_cube11" || hit.collider.gameObject.tag == "floor_cube12") this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (hit.collider.gameObject.tag == "book") this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            // Tap handling always reads touch 0. The loop bound only controls how many times that
-            // same check runs in one frame.
+            // Each touch is read once, so a second finger resting on the screen does not run the
+            // tap again and undo a drop with a new pickup.
             var k = 0;
             for (k = 0; k < UnityEngine.Input.touchCount; k++) {
                 if (UnityEngine.Input.touchCount > 0) {
                     // Only the Began phase counts, so holding a finger down does not repeat the
                     // action.
-                    if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began) {
+                    if (UnityEngine.Input.GetTouch(k).phase == UnityEngine.TouchPhase.Began) {
                         // The tap must land on the crosshair GUITexture itself. Taps elsewhere on
                         // the screen are ignored even if the ray hits something.
-                        if (this.gui.HitTest(UnityEngine.Input.GetTouch(0).position) == true) {
+                        if (this.gui.HitTest(UnityEngine.Input.GetTouch(k).position) == true) {
                             // The orb teleports the player to one of two heights at the same x and
                             // z. It uses the upper spot (y 35.5) while platf_drop is above y 30,
                             // and the lower spot (y 5) once platf_drop has fallen to y 30 or
