@@ -28,7 +28,7 @@ public float fade;
 public Texture2D theTexture;
 public Transform king;
 
-public raycast16() {
+void Awake() {
 cameraTransform = Camera.main.transform;
 }
 
@@ -73,10 +73,10 @@ if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1") {
 gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
 for (i = 0; i < Input.touchCount; i++) {
 if (Input.touchCount > 0) {
-if (Input.GetTouch(0).phase == TouchPhase.Began) {
-// The tap is not checked against the tag, so a tap on the button while the ray hits any collider
-// in range opens the dialogue.
-if (gui.HitTest(Input.GetTouch(0).position)) {
+if (Input.GetTouch(i).phase == TouchPhase.Began) {
+// The tap opens the dialogue only on the character and only while no dialogue is open, as for
+// the button lighting.
+if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1" && gui.HitTest(Input.GetTouch(i).position)) {
 dialogue1_on = true;
 dialogue_txt = true;
 // Stops player movement while the dialogue is open; every close and finish path sets it back to
