@@ -31,8 +31,11 @@ public Texture2D theTexture;
 public bool RayOn;
 
 public raycast17() {
-cameraTransform = Camera.main.transform;
 pick_sound_on = true;
+}
+
+void Awake () {
+cameraTransform = Camera.main.transform;
 }
 
 
@@ -73,9 +76,9 @@ if (hit.collider.gameObject.tag == "floor_cube1" || hit.collider.gameObject.tag 
 gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
 for(int i=0;i<Input.touchCount;++i) {
 if (Input.touchCount > 0) {
-if (Input.GetTouch(0).phase == TouchPhase.Began) {
+if (Input.GetTouch(i).phase == TouchPhase.Began) {
 // The tap only counts on the "End" tag; cube tags just light the button.
-if (gui.HitTest(Input.GetTouch(0).position) && hit.collider.gameObject.tag == "End" && drink_on == false) {
+if (gui.HitTest(Input.GetTouch(i).position) && hit.collider.gameObject.tag == "End" && drink_on == false) {
 StartCoroutine(FadeCoroutine2());
 // Turning off the ray keeps later taps from starting the fade again.
 RayOn = false;
