@@ -17,10 +17,10 @@ public partial class raycast2 : MonoBehaviour
     public bool inventory_on = false;
 
 	/// <summary>
-	/// This runs when the component is constructed, before Start, so a camera tagged MainCamera
-	/// must already exist then. If Camera.main is null at that point, this initializer throws.
+	/// This is set at the top of Start, so a camera tagged MainCamera must already exist then.
+	/// If Camera.main is null at that point, Start throws.
 	/// </summary>
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
     public GUISkin newSkin;
 
     public Texture2D logoTexture;
@@ -174,19 +174,19 @@ public partial class raycast2 : MonoBehaviour
     public bool textdoor2_on;
 
     /// <summary>
-    /// These tag lookups also run at construction time. FindWithTag returns null when no active
+    /// These tag lookups run at the top of Start. FindWithTag returns null when no active
     /// object carries the tag. Start calls animation on recordAnim, door1Anim and door2Anim, so
     /// those three tags must resolve.
     /// </summary>
-    public GameObject ticket1 = GameObject.FindWithTag("ticket1");
-    public GameObject recordAnim = GameObject.FindWithTag("record");
-    public GameObject door2Anim = GameObject.FindWithTag("towerdoor2");
-    public GameObject door1Anim = GameObject.FindWithTag("towerdoor1");
-    public GameObject trashCan1 = GameObject.FindWithTag("trash_can1");
-    public GameObject trashCan2 = GameObject.FindWithTag("trash_can2");
-    public GameObject trashCan3 = GameObject.FindWithTag("trash_can3");
-    public GameObject foodBox1 = GameObject.FindWithTag("food_box1");
-    public GameObject foodBox2 = GameObject.FindWithTag("food_box2");
+    public GameObject ticket1;
+    public GameObject recordAnim;
+    public GameObject door2Anim;
+    public GameObject door1Anim;
+    public GameObject trashCan1;
+    public GameObject trashCan2;
+    public GameObject trashCan3;
+    public GameObject foodBox1;
+    public GameObject foodBox2;
 
     public GameObject stool1;
     public GameObject stool2;
@@ -401,6 +401,16 @@ public partial class raycast2 : MonoBehaviour
 	/// and the rest of Start is skipped.
 	/// </summary>
 	public virtual void Start () {
+        cameraTransform = Camera.main.transform;
+        ticket1 = GameObject.FindWithTag("ticket1");
+        recordAnim = GameObject.FindWithTag("record");
+        door2Anim = GameObject.FindWithTag("towerdoor2");
+        door1Anim = GameObject.FindWithTag("towerdoor1");
+        trashCan1 = GameObject.FindWithTag("trash_can1");
+        trashCan2 = GameObject.FindWithTag("trash_can2");
+        trashCan3 = GameObject.FindWithTag("trash_can3");
+        foodBox1 = GameObject.FindWithTag("food_box1");
+        foodBox2 = GameObject.FindWithTag("food_box2");
         // Stops the record and tower door animations so they don't play on load.
         recordAnim.animation.Stop();
         door2Anim.animation.Stop();
