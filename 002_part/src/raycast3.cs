@@ -55,11 +55,14 @@ public class raycast3 : MonoBehaviour
 	public raycast3()
 	{
 		this.torchTxt = "This torch is one of the Tower of Mystery's exclusive artifacts from Atlantis. When all six torches are burning, it was believed it would ward off evil spirits.";
-		this.cameraTransform = Camera.main.transform;
 	}
 
 	public virtual void Start()
 	{
+		if (this.cameraTransform == null)
+		{
+			this.cameraTransform = Camera.main.transform;
+		}
 		// This keeps the button's starting texture.
 		this.oldTexture = this.gui.texture;
 		// The tap window is measured from this endTime.
@@ -167,7 +170,7 @@ public class raycast3 : MonoBehaviour
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				// Only a touch that begins on the gui element counts as a tap.
-				if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began && this.gui.HitTest(Input.GetTouch(0).position))
+				if (Input.touchCount > 0 && Input.GetTouch(i).phase == TouchPhase.Began && this.gui.HitTest(Input.GetTouch(i).position))
 				{
 					// A cube can only be picked up if its tag matches the number of its own flag.
 					if (!this.picked_up1 && raycastHit.collider.gameObject.tag == "carryable_cube1")
