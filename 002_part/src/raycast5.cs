@@ -9,7 +9,7 @@ public class raycast5 : MonoBehaviour {
 	public string torchTxt = "This torch is one of the Tower of Mystery's exclusive artifacts from Atlantis. When all six torches are burning, it was believed it would ward off evil spirits.";
 	public bool inventory_on;
 
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	public bool picked_up1;
 	public bool picked_up2;
 	public bool tapTimer;
@@ -25,6 +25,9 @@ public class raycast5 : MonoBehaviour {
 	public int timeLeft;
 
 	public void  Start (){
+		if (cameraTransform == null) {
+			cameraTransform = Camera.main.transform;
+		}
 		gui.color = new Color (0.5f, 0.5f, 0.5f, 0);
 		oldTexture = gui.texture;
 		// The timer ends one second after Start, and each pickup tap reuses that same end time.
@@ -87,12 +90,12 @@ public class raycast5 : MonoBehaviour {
 				gui.color = new Color (0.5f, 0.5f, 0.5f, 1);
 			}
 
-		// Only touch 0 is ever read, so with several touches the same began-tap is handled once
-		// for each touch.
+		// Each touch is read once, so a second finger resting on the screen does not handle the
+		// same began-tap again and pick the thrown sphere back up.
 		for(var i = 0; i < Input.touchCount; i++) {
 			if(Input.touchCount > 0) {
-			if(Input.GetTouch(0).phase == TouchPhase.Began) {
-						if (((GUIElement)gui).HitTest(Input.GetTouch(0).position)) {
+			if(Input.GetTouch(i).phase == TouchPhase.Began) {
+						if (((GUIElement)gui).HitTest(Input.GetTouch(i).position)) {
 
 					// The pickup check comes before the throw check, and tapTimer is set on
 					// pickup. This keeps the throw block from releasing the sphere in the same tap
