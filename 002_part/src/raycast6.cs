@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class raycast6 : MonoBehaviour {
 
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	public bool picked_up1;
 	public Transform throwCube1;
 	public Transform CubePos;
@@ -39,6 +39,9 @@ public class raycast6 : MonoBehaviour {
 	public Transform king;
 
 	public void  Start (){
+		if (cameraTransform == null) {
+			cameraTransform = Camera.main.transform;
+		}
 		oldTexture = gui.texture;
 		gui.color = new Color (0.5f, 0.5f, 0.5f, 0);
 
@@ -74,9 +77,9 @@ public class raycast6 : MonoBehaviour {
 		
 			for(var i = 0; i < Input.touchCount; i++) {
 			if(Input.touchCount > 0) {
-				if(Input.GetTouch(0).phase == TouchPhase.Began) {
+				if(Input.GetTouch(i).phase == TouchPhase.Began) {
 										
-					if (((GUIElement)gui).HitTest(Input.GetTouch(0).position)) {
+					if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1" && ((GUIElement)gui).HitTest(Input.GetTouch(i).position)) {
 						dialogue1_on = true;
 						dialogue_txt = true;
 						// The static move_off flag is set here to hold the player still while a
@@ -93,8 +96,7 @@ public class raycast6 : MonoBehaviour {
 	}
 
 	public void Start1 () {
-		// This is drawn every OnGUI while start_on is true. Play Game closes it and sets
-		// dialogue2_on, but that panel only appears once dialogue_txt is also true.
+		// This is drawn every OnGUI while start_on is true. Play Game closes it.
 		GUI.BeginGroup(new Rect(0, 0, Screen.width, Screen.height));
 			GUI.Box(new Rect(0,0, Screen.width, Screen.height), string.Empty);
 			GUI.Box(new Rect(0,0, Screen.width, Screen.height), string.Empty);
@@ -103,7 +105,7 @@ public class raycast6 : MonoBehaviour {
 			if (GUI.Button(new Rect(Screen.width/2, Screen.height/2, 600, 60), "Play Game")) {
 							start_on = false;
 							dialogue1_on = false;
-							dialogue2_on = true;
+							dialogue2_on = false;
 							this.audio.PlayOneShot(btn_click);
 			}
 		GUI.EndGroup();
