@@ -43,12 +43,11 @@ public class raycast7 : MonoBehaviour {
 	public AudioClip btn_click;
 
 	/// <summary>
-	/// Camera.main is read when the component is constructed, which may come before the scene's
-	/// main camera exists.
+	/// Camera.main is read in Start rather than here, since construction may come before the
+	/// scene's main camera exists.
 	/// </summary>
 	public raycast7()
 	{
-		this.cameraTransform = Camera.main.transform;
 	}
 
 	/// <summary>
@@ -57,6 +56,10 @@ public class raycast7 : MonoBehaviour {
 	/// </summary>
 	public virtual void Start()
 	{
+		if (this.cameraTransform == null)
+		{
+			this.cameraTransform = Camera.main.transform;
+		}
 		this.oldTexture = this.gui.texture;
 		this.gui.color = new Color(0.5f, 0.5f, 0.5f, 0f);
 		this.RayEnabled = true;
@@ -78,8 +81,8 @@ public class raycast7 : MonoBehaviour {
 		// neither the marker nor its taps respond.
 		if (Physics.Raycast(ray, out raycastHit, 12.5f) && this.RayEnabled == @do)
 		{
-			// While a dialogue is open the marker stays hidden, but the tap check below still
-			// runs; it only opens dialogue 1 again, because the marker cannot show.
+			// While a dialogue is open the marker stays hidden, and the tap check below applies the
+			// same two conditions.
 			if (!this.dialogue_txt)
 			{
 				if (raycastHit.collider.gameObject.tag == "charc1")
@@ -88,18 +91,17 @@ public class raycast7 : MonoBehaviour {
 				}
 			}
 
-			// Every pass reads touch 0, so several fingers down run the same check once per touch;
-			// each extra pass only sets the same flags again and plays the click once more.
+			// Every pass reads its own touch, so a finger held elsewhere does not hide a tap.
 			for (int i = 0; i < Input.touchCount; i++) //for total number of touches
 			{
 				if (Input.touchCount > 0) //if they are actually touching the screen
 				{
-					if (Input.GetTouch(0).phase == TouchPhase.Began)	//if they touched once, aka "clicked".
+					if (Input.GetTouch(i).phase == TouchPhase.Began)	//if they touched once, aka "clicked".
 					{
 						// HitTest is on the marker's GUITexture, which stays hit-testable even
 						// while its alpha is 0, so a tap lands only where the marker is drawn on
 						// screen.
-						if (this.gui.HitTest(Input.GetTouch(0).position)) //if they clicked on the GUI.
+						if (!this.dialogue_txt && raycastHit.collider.gameObject.tag == "charc1" && this.gui.HitTest(Input.GetTouch(i).position)) //if they clicked on the GUI.
 						{
 							this.dialogue1_on = true;
 							this.dialogue_txt = true; //used to turn off ray cast when in a screen.
