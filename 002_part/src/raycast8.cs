@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class raycast8 : MonoBehaviour{
 	
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	
 	public bool picked_up1 = false;
 	public Transform throwCube1;
@@ -40,6 +40,7 @@ public class raycast8 : MonoBehaviour{
 	
 	public void Start (){
 	
+		if (cameraTransform == null) cameraTransform = Camera.main.transform;
 		oldTexture = PromptGui.texture;
 		RayEnabled = true;
 		// The prompt starts fully transparent until the ray first finds the character.
@@ -74,9 +75,9 @@ public class raycast8 : MonoBehaviour{
 			for(int i = 0; i < Input.touchCount; ++i){
 			        if (Input.touchCount > 0){
 			            //Detect when it is first pressed
-			            if (Input.GetTouch(0).phase == TouchPhase.Began){
+			            if (Input.GetTouch(i).phase == TouchPhase.Began){
 			            	//Detect if it is touching the Gui item
-			                if (PromptGui.HitTest(Input.GetTouch(0).position)){
+			                if (!dialogue_txt && hit.collider.gameObject.tag == "charc1" && PromptGui.HitTest(Input.GetTouch(i).position)){
 									// A tap on the prompt opens the first page, marks the dialogue
 									// as open for OnGUI and locks player movement through the
 									// static flag on FirstPersonControl.
