@@ -10,7 +10,7 @@ using UnityEngine;
 public class raycast9 : MonoBehaviour
 {
 
-	public Transform cameraTransform = UnityEngine.Camera.main.transform;
+	public Transform cameraTransform;
 
 	public bool picked_up1;
 
@@ -53,6 +53,7 @@ public class raycast9 : MonoBehaviour
 	// Use this for initialization
 	public virtual void Start ()
 	{
+		cameraTransform = UnityEngine.Camera.main.transform;
 		oldTexture = gui.texture;
 		ray_on = true;
 
@@ -97,8 +98,8 @@ public class raycast9 : MonoBehaviour
 			// texture.
 			for (var i = 0; i < Input.touchCount; ++i)
 				if (Input.touchCount > 0)
-					if (Input.GetTouch(0).phase == TouchPhase.Began)
-						if (gui.HitTest(Input.GetTouch(0).position))
+					if (Input.GetTouch(i).phase == TouchPhase.Began)
+						if (gui.HitTest(Input.GetTouch(i).position) && !dialogue_txt && hit.collider.gameObject.tag == "charc1")
 			                {
 
 						dialogue1_on = true;
