@@ -8,7 +8,7 @@ using System.Collections;
 /// </summary>
 public class raycast9b : MonoBehaviour {
 	
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	
 	public bool picked_up1;
 	public Transform throwCube1;
@@ -42,6 +42,7 @@ public class raycast9b : MonoBehaviour {
 	
 	void Start()
 	{
+		cameraTransform = Camera.main.transform;
 		// The texture is stored at start but never put back anywhere in this class.
 		oldTexture = gui.texture;	
 		ray_on = true;
@@ -68,19 +69,18 @@ public class raycast9b : MonoBehaviour {
    		// level change has begun.
    		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on == go) 
 			{
-   		// The button is hidden while a dialogue is already open, but a tap on its area can still
-   		// trigger it.
+   		// The button is hidden while a dialogue is already open, and a tap on its area is then
+   		// ignored.
    		if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1")
 			{
 				gui.color = new Color(.5f, .5f, .5f, 1);
 			}
 			for (int i = 0; i < Input.touchCount; i++)
    		{
-      	// Only the first touch is checked, however many touches there are, so one tap can set the
-      	// same flags several times in a frame.
-      	if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) 
+      	// Each touch is checked in turn, so a finger held elsewhere does not hide a tap.
+      	if (Input.touchCount > 0 && Input.GetTouch(i).phase == TouchPhase.Began) 
       		{
-           	if (gui.HitTest(Input.GetTouch(0).position))
+           	if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1" && gui.HitTest(Input.GetTouch(i).position))
 		  	{ // if you are touching this button
            	dialogue1_on = true;
            	dialogue_txt = true;
