@@ -5,7 +5,7 @@ public class vault_open6 : UnityEngine.MonoBehaviour {
     public bool play_anm;
     public UnityEngine.AudioClip door;
     public UnityEngine.AudioClip crank;
-    public vault_open6() {
+    public void Awake() {
         this.gkey1 = UnityEngine.GameObject.FindWithTag("step_key1");
         this.machine_r = UnityEngine.GameObject.FindWithTag("machine_r");
         this.machine_l = UnityEngine.GameObject.FindWithTag("machine_l");
@@ -14,9 +14,10 @@ public class vault_open6 : UnityEngine.MonoBehaviour {
     public void Update() {
     }
     public void OnTriggerStay(UnityEngine.Collider other) {
-        // This runs on every physics step while the player is inside, so the sounds and animations
-        // restart repeatedly.
-        if (other.gameObject.tag == "Player") {
+        // This runs on every physics step while the player is inside, so play_anm keeps the sounds
+        // and animations from restarting.
+        if (other.gameObject.tag == "Player" && !this.play_anm) {
+            this.play_anm = true;
             this.audio.PlayOneShot(this.door);
             this.audio.PlayOneShot(this.crank);
             this.machine_r.animation.Play();
