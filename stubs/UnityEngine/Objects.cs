@@ -66,7 +66,10 @@ namespace UnityEngine
         {
             foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (GetComponent(r.required) == null) AddComponent(r.required);
-            Component c = (Component)Activator.CreateInstance(type, true);
+            Component c;
+            constructing = true;
+            try { c = (Component)Activator.CreateInstance(type, true); }
+            finally { constructing = false; }
             c.gameObject = this;
             components.Add(c);
             Engine.Added(c);
@@ -110,14 +113,24 @@ namespace UnityEngine
         public Camera camera { get { return GetComponent<Camera>(); } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 
+        /// <summary>True while AddComponent runs a component's constructor and field initializers.</summary>
+        static bool constructing;
+        /// <summary>Unity refuses scene lookups from a component's constructor; so does this stand-in.</summary>
+        static void RefuseWhileConstructing(string api)
+        {
+            if (constructing) throw new InvalidOperationException(api + " may not be called from a component's constructor or field initializer; call it in Awake or Start.");
+        }
+
         public static GameObject Find(string name)
         {
+            RefuseWhileConstructing("GameObject.Find");
             foreach (GameObject go in Engine.objects)
                 if (!go.destroyed && go.activeInHierarchy && go.name == name) return go;
             return null;
         }
         public static GameObject FindWithTag(string tag)
         {
+            RefuseWhileConstructing("GameObject.FindWithTag");
             foreach (GameObject go in Engine.objects)
                 if (!go.destroyed && go.activeInHierarchy && go.tag == tag) return go;
             return null;
