@@ -88,13 +88,14 @@ public class IABUIManager0 : MonoBehaviour
 	public bool look_on;
 	public static string invert;
 	public static float hSliderValue;
-	public Transform cameraTransform = Camera.main.transform;
+	public Transform cameraTransform;
 	public string objective;
 	public int item_num;
 	public Vector2 scrollPosition = Vector2.zero;
 
 	void Start()
 	{
+		cameraTransform = Camera.main.transform;
 		purchase_on = false;
 		dialogue_txt = false;
 		menu_on = false;
@@ -582,9 +583,10 @@ public class IABUIManager0 : MonoBehaviour
 		}
 
 		// With alpha 0, the full-screen texture is invisible. Raising alpha fades the view toward
-		// black. GUI.color also applies to everything drawn after this line.
+		// black. GUI.color is reset afterwards so the panels below keep their own colours.
 		GUI.color = new Color(0, 0, 0, alpha);
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), theTexture);
+		GUI.color = Color.white;
 
 		// The info panels are drawn after the overlay so they stay readable during a fade.
 		if (textFlag3_on)
