@@ -61,12 +61,12 @@ public class DialogueManager : MonoBehaviour
 			
 			for(var i = 0; i < Input.touchCount; i++)
 			{
-				// Only the first touch is tested, and only on the frame it begins, so a held
-				// finger does not reopen the conversation.
-				if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began) {
-					// Both checks are needed: the touch must land on the prompt, and the player
-					// must still be aiming at the character this frame.
-					if (gui.HitTest(Input.GetTouch(0).position) && hit.collider.gameObject.tag == "charc1") {
+				// Each touch is tested only on the frame it begins, so a held finger does not
+				// reopen the conversation.
+				if (Input.touchCount > 0 && Input.GetTouch(i).phase == TouchPhase.Began) {
+					// The touch must land on the prompt, the player must still be aiming at the
+					// character this frame, and no dialogue may be open already.
+					if (gui.HitTest(Input.GetTouch(i).position) && hit.collider.gameObject.tag == "charc1" && !dialogue_txt) {
 						FirstPersonControl.move_off = true;
 						dialogue1_on = true;
 						dialogue_txt = true;
