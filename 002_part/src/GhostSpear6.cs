@@ -37,10 +37,10 @@ public class GhostSpear6 : MonoBehaviour {
 
 	public Transform target;
 
-	public GhostSpear6 ()
+	void Awake ()
 	{
-		// Lookups run in the constructor, so a main camera and a "spear"-tagged object must
-		// already exist when the component is created.
+		// Lookups run in Awake, so a main camera and a "spear"-tagged object must
+		// already exist when the component wakes.
 		cameraTransform = Camera.main.transform;
 		spearAnim = GameObject.FindWithTag("spear");
 	}
@@ -125,15 +125,15 @@ void Update()
 
 	    if(Input.touchCount > 0)
         {	  
-            // Only the first finger is read, whatever the loop index.
-            Touch touch = Input.GetTouch(0); //specifies the finger touch
+            // Each finger is read in turn, by the loop index.
+            Touch touch = Input.GetTouch(i); //specifies the finger touch
             switch(touch.phase)
             {
                 case TouchPhase.Began:
                      // Start your action code
 
 				
-	if( gui.HitTest( Input.GetTouch(0).position ) )// if the object that player clicks on is gameObject to which script attached to		
+	if( gui.HitTest( Input.GetTouch(i).position ) )// if the object that player clicks on is gameObject to which script attached to		
 	   {
 	                // A tap counts only while the button is armed and no swing is in progress.
 	                if (spear_on == b && anim_on6 == false)
