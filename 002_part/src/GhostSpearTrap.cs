@@ -62,15 +62,14 @@ public class GhostSpearTrap : MonoBehaviour
 
     public GhostSpearTrap()
     {
-        cameraTransform = Camera.main.transform;
         pick_sound_on = true;
-        // This lookup runs at construction, so an object tagged "spear" must already exist. Start
-        // calls its animation directly.
-        spearAnim = GameObject.FindWithTag("spear");
     }
 
     public virtual void Start()
     {
+        cameraTransform = Camera.main.transform;
+        // An object tagged "spear" must exist; Start calls its animation directly.
+        spearAnim = GameObject.FindWithTag("spear");
         spear_on = false;
         player = GameObject.Find("Player");
         HitCount = 0;
@@ -123,7 +122,7 @@ public class GhostSpearTrap : MonoBehaviour
         FirstPersonControl firstPersonControl = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
         Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
         RaycastHit raycastHit = default(RaycastHit);
-        // Only touch 0 is inspected, so extra fingers repeat the same check on the same touch.
+        // Each touch is inspected in turn, so a finger held elsewhere does not hide a tap.
         for (int i = 0; i < Input.touchCount; i++)
         {
             switch (Input.touchCount)
@@ -131,10 +130,10 @@ public class GhostSpearTrap : MonoBehaviour
                 case 0:
                     continue;
                 default:
-                    switch (Input.GetTouch(0).phase)
+                    switch (Input.GetTouch(i).phase)
                     {
                         case TouchPhase.Began:
-                            if (gui.HitTest(Input.GetTouch(0).position) && spear_on == flag && !anim_on)
+                            if (gui.HitTest(Input.GetTouch(i).position) && spear_on == flag && !anim_on)
                             {
                                 spearAnim.animation.Play();
                                 // count() runs before count_on is set. The first accepted swing
