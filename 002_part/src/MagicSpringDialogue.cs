@@ -55,14 +55,12 @@ public class MagicSpringDialogue : MonoBehaviour
 
     public MagicSpringDialogue()
     {
-        // This runs at construction time, so it depends on a main camera already existing when the
-        // component is created.
-        cameraTransform = Camera.main.transform;
         pick_sound_on = true;
     }
 
     public virtual void Start()
     {
+        cameraTransform = Camera.main.transform;
     }
 
     /// <summary>
@@ -87,7 +85,7 @@ public class MagicSpringDialogue : MonoBehaviour
             {
                 gui.color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            // Only touch 0 is inspected, so extra fingers repeat the same check on the same touch.
+            // Each touch is inspected in turn, so a finger held elsewhere does not hide a tap.
             for (int i = 0; i < Input.touchCount; i++)
             {
                 switch (Input.touchCount)
@@ -95,12 +93,12 @@ public class MagicSpringDialogue : MonoBehaviour
                     case 0:
                         continue;
                     default:
-                        switch (Input.GetTouch(0).phase)
+                        switch (Input.GetTouch(i).phase)
                         {
                             case TouchPhase.Began:
-                                // Both conditions are needed. A tap on the button is ignored
-                                // unless the ray still hits a "charc1" object this frame.
-                                if (gui.HitTest(Input.GetTouch(0).position) && raycastHit.collider.gameObject.tag == "charc1")
+                                // A tap on the button is ignored unless the ray still hits a
+                                // "charc1" object this frame and no dialogue is open already.
+                                if (gui.HitTest(Input.GetTouch(i).position) && raycastHit.collider.gameObject.tag == "charc1" && !dialogue_txt)
                                 {
                                     dialogue1_on = true;
                                     dialogue_txt = true;
