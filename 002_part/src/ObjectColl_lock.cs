@@ -82,12 +82,9 @@ public class ObjectColl_lock : MonoBehaviour
 	/// </summary>
 	public GameObject dooroutside2;
 
-	/// <summary>
-	/// Initializes a new instance of the <see cref="ObjectColl_lock"/> class.
-	/// </summary>
-	public ObjectColl_lock()
+	public void Awake()
 	{
-		// These tag lookups run in the constructor; any tag with no matching object leaves its
+		// These tag lookups run in Awake; any tag with no matching object leaves its
 		// field null until it is reassigned.
 		keyLock = GameObject.FindWithTag("key_lock");
 		key1 = GameObject.FindWithTag("key");
