@@ -69,9 +69,9 @@ public class ObjectColl_rice : MonoBehaviour
 					}
 					for (var i = 0; i < Input.touchCount; i++) {
 						if (Input.touchCount > 0) {
-							// Any new first touch while zoomed closes the view; there is no hit
-							// test against the texture.
-							if (Input.GetTouch(0).phase == TouchPhase.Began && zoom_on == true){
+							// Any new touch while zoomed closes the view; there is no hit test
+							// against the texture.
+							if (Input.GetTouch(i).phase == TouchPhase.Began && zoom_on == true){
 								zoom_on = false;
 								scope2.renderer.enabled = true;
 								magRice.color = new Color (0.5f, 0.5f, 0.5f, 0f);
