@@ -38,11 +38,11 @@ public class raycast13 : MonoBehaviour {
 			if (dialogue_txt ==false && hit.collider.gameObject.tag == "End")
 				gui.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			
-			// Only touch 0 is read, once per active touch.
+			// Each active touch is read in turn.
 			for (int i = 0; i < Input.touchCount; i++)
 			if(Input.touchCount>0)
-			if(Input.GetTouch(0).phase == TouchPhase.Began)
-			if(gui.HitTest((Vector3) Input.GetTouch(0).position) )
+			if(Input.GetTouch(i).phase == TouchPhase.Began)
+			if(gui.HitTest((Vector3) Input.GetTouch(i).position) )
 			{
 				if(hit.collider.gameObject.tag == "End"){
 					StartCoroutine(FadeCoroutine2());
