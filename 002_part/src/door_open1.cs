@@ -12,10 +12,10 @@ public class door_open1 : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Looked up by tag when the object is constructed. Null if no object carries the tag, and
+	/// Looked up by tag when the object wakes. Null if no object carries the tag, and
 	/// Update would then fail.
 	/// </summary>
-	public door_open1 () {
+	void Awake () {
 	
 	gatedoor1 = GameObject.FindWithTag("l5mplatform");
 	
