@@ -17,7 +17,6 @@ public class door_open2 : MonoBehaviour {
 	/// even before any cube arrives.
 	/// </summary>
 	public door_open2 () {
-	gatedoor2 = GameObject.FindWithTag("cube_door1");
 	
 	door_sound = true;
 	
@@ -40,7 +39,7 @@ public class door_open2 : MonoBehaviour {
 
 	void Start () {
 	
-	
+	gatedoor2 = GameObject.FindWithTag("cube_door1");
 	}
 	
 	void OnTriggerEnter (Collider other)
