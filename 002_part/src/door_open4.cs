@@ -11,7 +11,7 @@ public class door_open4 : MonoBehaviour {
 	/// <summary>
 	/// Bound to the object tagged draw_bridge2 when constructed.
 	/// </summary>
-	public door_open4 () {
+	void Awake () {
 	
 	gatedoor2 = GameObject.FindWithTag("draw_bridge2");
 	
