@@ -7,7 +7,7 @@ public GameObject  dFloor1;
 
 public GameObject go;
 	
-	public drop_coll1()
+	public virtual void Awake()
 	{
 	go=GameObject.Find("dropfloor1a");
 	}
