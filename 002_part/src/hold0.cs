@@ -21,14 +21,13 @@ public GameObject  holderdoor1;
 	public hold0()
 	{
 		speed = new Vector3(0, 0.12f, 0);
-
-		holderdoor1 = GameObject.FindWithTag("holder1");
 	}
 	
 
 	// Use this for initialization
 	public virtual void Start ()
 	{
+	holderdoor1 = GameObject.FindWithTag("holder1");
 	// These flags are reset in Start, because static values otherwise carry over from an earlier
 	// scene.
 	cube1_on = false;
