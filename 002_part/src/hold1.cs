@@ -5,7 +5,7 @@ public class hold1 : MonoBehaviour
 public GameObject  holderdoor1;
 
 	
-	public hold1()
+	public virtual void Awake()
 	{
 		holderdoor1 = GameObject.FindWithTag("holder1");
 	}
