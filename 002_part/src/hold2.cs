@@ -5,7 +5,7 @@ public class hold2 : MonoBehaviour
 public GameObject  holderdoor1;
 
 	
-	public hold2()
+	public virtual void Awake()
 	{
 		holderdoor1 = GameObject.FindWithTag("holder1");
 	}
