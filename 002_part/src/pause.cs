@@ -58,10 +58,10 @@ public class pause : MonoBehaviour
 			{
 				if( Input.touchCount > 0 )
 				{
-				// Only the first touch is tested, once for each active touch.
-				if( Input.GetTouch( 0 ).phase == TouchPhase.Began )
+				// Each active touch is tested in turn.
+				if( Input.GetTouch( i ).phase == TouchPhase.Began )
 				{
-				if( gui.HitTest( Input.GetTouch(0).position ) )
+				if( gui.HitTest( Input.GetTouch(i).position ) )
 				{
 					this.menu_on = true;
 					this.pause_on = true;
@@ -142,6 +142,7 @@ public class pause : MonoBehaviour
 			Time.timeScale = 1f;
 			this.gui.color = new Color( 0.5f, 0.5f, 0.5f, 0.25f );
 			FirstPersonControl.move_off = true;
+			AudioListener.pause = false;
 			this.settings_on = false;
 			this.audio.PlayOneShot( btn_click );
 		}
