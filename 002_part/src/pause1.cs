@@ -55,11 +55,11 @@ public class pause1 : MonoBehaviour {
 				{
 					if(Input.touchCount > 0)
 					{
-						// Only the first touch is tested; the loop repeats the same check once per
-						// active touch, but menu_on is not re-checked inside it.
-						if(Input.GetTouch(0).phase == TouchPhase.Began) {
+						// Each active touch is tested in turn, but menu_on is not re-checked inside
+						// the loop.
+						if(Input.GetTouch(i).phase == TouchPhase.Began) {
 							//check to see if the screen is being touched on the button area
-							if(gui.HitTest(Input.GetTouch(0).position))
+							if(gui.HitTest(Input.GetTouch(i).position))
 							{
 								menu_on = true;
 								pause_on = true;
@@ -147,6 +147,7 @@ public class pause1 : MonoBehaviour {
 					Time.timeScale = 1;
 					gui.color = new Color(0.5f, 0.5f, 0.5f, 0.25f);
 					FirstPersonControl.move_off = true; //turns swiping back off
+					AudioListener.pause = false;
 					settings_on = false;
 			}
 			if(GUI.Button(new Rect(135, 220, 350, 60), 
