@@ -11,11 +11,12 @@ public bool parent_on;
 public Transform OrbTransform;
 public Transform jump_object2;
 public bool drop_on;
-public GameObject plat1 = GameObject.FindWithTag("platf_drop"); //child to this
+public GameObject plat1; //child to this
 public AudioClip door; 
 
 	// Use this for initialization
 	 public void Start () {
+	plat1 = GameObject.FindWithTag("platf_drop");
 	drop_on = false;
 	}//start function
 	
