@@ -8,19 +8,19 @@ public class popuptest : MonoBehaviour {
 
 ////////////////////// 
 
-public GameObject cauldron1 = GameObject.FindWithTag("cauldron");
-public GameObject venom1 = GameObject.FindWithTag("venom");
-public GameObject water1 = GameObject.FindWithTag("water_jar");
-public GameObject chunk1 = GameObject.FindWithTag("chunk1");
-public GameObject chunk2 = GameObject.FindWithTag("chunk2");
-public GameObject chunk3 = GameObject.FindWithTag("chunk3");
-public GameObject chunk4 = GameObject.FindWithTag("chunk4");
-public GameObject chunk5 = GameObject.FindWithTag("chunk5");
-public GameObject chunk6 = GameObject.FindWithTag("chunk6");
-public GameObject themo1 = GameObject.FindWithTag("thermo1");
-public GameObject themo2 = GameObject.FindWithTag("thermo2");
-public GameObject themo3 = GameObject.FindWithTag("thermo3");
-public GameObject themo4 = GameObject.FindWithTag("thermo4");
+public GameObject cauldron1;
+public GameObject venom1;
+public GameObject water1;
+public GameObject chunk1;
+public GameObject chunk2;
+public GameObject chunk3;
+public GameObject chunk4;
+public GameObject chunk5;
+public GameObject chunk6;
+public GameObject themo1;
+public GameObject themo2;
+public GameObject themo3;
+public GameObject themo4;
 public GUITexture ItemGuiTexture;
 public AudioClip VoiceClip;
 public AudioClip water;
@@ -50,6 +50,19 @@ public AudioClip magic;
 	/// Effects and reward start hidden, and every ingredient and sound latch is cleared.
 	/// </summary>
 	public void Start () {
+	cauldron1 = GameObject.FindWithTag("cauldron");
+	venom1 = GameObject.FindWithTag("venom");
+	water1 = GameObject.FindWithTag("water_jar");
+	chunk1 = GameObject.FindWithTag("chunk1");
+	chunk2 = GameObject.FindWithTag("chunk2");
+	chunk3 = GameObject.FindWithTag("chunk3");
+	chunk4 = GameObject.FindWithTag("chunk4");
+	chunk5 = GameObject.FindWithTag("chunk5");
+	chunk6 = GameObject.FindWithTag("chunk6");
+	themo1 = GameObject.FindWithTag("thermo1");
+	themo2 = GameObject.FindWithTag("thermo2");
+	themo3 = GameObject.FindWithTag("thermo3");
+	themo4 = GameObject.FindWithTag("thermo4");
 	fire3.particleEmitter.emit = false;
 	fireworks.particleEmitter.emit = false;
 	rock.renderer.enabled = false;//REWARD FOR REBUILDING HEADQUARTER
