@@ -1202,19 +1202,19 @@ public partial class raycast2 : MonoBehaviour
                 }
             }
 
-            // Every pass of this loop reads touch 0, so on a frame where touch 0 begins with n
-            // fingers down, the handlers run n times. Two guards keep a repeated pass from undoing
-            // the first. Pick checks set tapTimer, which blocks a same-tap drop. Drop checks set
-            // count_on, which blocks a same-tap re-pick. The Began phase holds only on the first
+            // Every pass of this loop reads its own touch, so two taps that begin in the same frame
+            // run the handlers twice. Two guards keep the second pass from undoing the first. Pick
+            // checks set tapTimer, which blocks a same-frame drop. Drop checks set count_on, which
+            // blocks a same-frame re-pick. The Began phase holds only on the first
             // frame of a touch, so holding a finger does not repeat the action.
             for (int touchIndex = 0; touchIndex < Input.touchCount; touchIndex++)
-                if ((Input.touchCount > 0) && (Input.GetTouch(0).phase == TouchPhase.Began))
+                if ((Input.touchCount > 0) && (Input.GetTouch(touchIndex).phase == TouchPhase.Began))
                     if (!(CubePos.transform.position.z <= 140) && !(CubePos.transform.position.z >= 225))
                     {
                         // First zone: description taps only, and no items can be picked up here.
                         // HitTest takes the touch position in screen pixels, and the tap must land
                         // on the hint graphic.
-                        if (this.dimmedHintTexture.HitTest(Input.GetTouch(0).position))
+                        if (this.dimmedHintTexture.HitTest(Input.GetTouch(touchIndex).position))
                         {
                             if (hit.collider.gameObject.tag == "flag1")
                             {
@@ -1275,7 +1275,7 @@ public partial class raycast2 : MonoBehaviour
                         // Second zone. Description taps and the hammer pick-up are tested against
                         // the dimmed hint. All other pick-ups and all drops are tested in the
                         // HighlightTexture block after this one.
-                        if (this.dimmedHintTexture.HitTest(Input.GetTouch(0).position))
+                        if (this.dimmedHintTexture.HitTest(Input.GetTouch(touchIndex).position))
                         {
                             if (hit.collider.gameObject.tag == "phonograph")
                             {
@@ -1454,7 +1454,7 @@ public partial class raycast2 : MonoBehaviour
 
                         // A separate test, not an else. A tap inside both graphics runs both
                         // blocks, in this order.
-                        if (this.HighlightTexture.HitTest(Input.GetTouch(0).position))
+                        if (this.HighlightTexture.HitTest(Input.GetTouch(touchIndex).position))
                         {
                             // Drop: hands the item back to physics and pushes it along world -z.
                             // It needs tapTimer to have ended, which happens only once timeLeft
