@@ -16,10 +16,10 @@ public bool torchTxt_on=false;
 public bool inventory_on=false;
 
 /// <summary>
-/// Read when the component is created, not in Start. It is not read anywhere else in this class,
-/// which uses Camera.main directly for the ray and the throw direction.
+/// Read in Start. It is not read anywhere else in this class, which uses Camera.main directly
+/// for the ray and the throw direction.
 /// </summary>
-public Transform cameraTransform = Camera.main.transform;
+public Transform cameraTransform;
 
 /// <summary>
 /// While a picked_up flag is true, Update snaps that cube to CubePos every frame. Each flag goes
@@ -169,6 +169,7 @@ public bool count_on=false;
 /// one-second reference used by the tap timer.
 /// </summary>
 void Start() {
+cameraTransform = Camera.main.transform;
 // Alpha 0 hides the crosshair until the ray first meets a target.
 gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 oldTexture = gui.texture;
@@ -1004,17 +1005,17 @@ timeLeft = (int)(endTime - Time.time);
     {
     gui.color = new Color(0.5f, 0.5f, 0.5f, 1);
     }
-    // Taps are read from the first touch only. A tap counts in its Began frame, so holding a
-    // finger down does not repeat the action.
+    // Taps are read from every touch. A tap counts in its Began frame, so holding a finger down
+    // does not repeat the action.
     for (int i = 0; i < Input.touchCount; ++i) 
 	{
 		if(Input.touchCount > 0)
 		{
-			if(Input.GetTouch(0).phase == TouchPhase.Began) 
+			if(Input.GetTouch(i).phase == TouchPhase.Began) 
 			{
 			// The tap must land on the crosshair's screen rectangle. A tap elsewhere does nothing,
 			// even with a target under the ray.
-			if(gui.HitTest(Input.GetTouch(0).position))
+			if(gui.HitTest(Input.GetTouch(i).position))
 			{
 				// Tapping the orb starts the fade-out and level load, and disables the ray so the
 				// tap cannot also act on a cube.
