@@ -6,9 +6,7 @@ public class vault_open2 : UnityEngine.MonoBehaviour {
     public bool destroy_key1;
     public UnityEngine.AudioClip door;
     public UnityEngine.AudioClip crank;
-    public vault_open2() {
-        // The lookups run in the constructor, before the scene is set up, so they may fail to find
-        // the objects.
+    public void Awake() {
         this.gatedoor1 = UnityEngine.GameObject.FindWithTag("gate_door1");
         this.gkey1 = UnityEngine.GameObject.FindWithTag("step_key1");
     }
