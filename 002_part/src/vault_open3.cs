@@ -6,7 +6,7 @@ public class vault_open3 : UnityEngine.MonoBehaviour {
     public bool destroy_key2;
     public UnityEngine.AudioClip door;
     public UnityEngine.AudioClip crank;
-    public vault_open3() {
+    public void Awake() {
         this.gatedoor2 = UnityEngine.GameObject.FindWithTag("gate_door2");
         this.gkey2 = UnityEngine.GameObject.FindWithTag("step_key2");
     }
