@@ -7,7 +7,7 @@ public class vault_open3b : UnityEngine.MonoBehaviour {
     public UnityEngine.AudioClip door;
     public bool lock_open;
     public bool lock_on;
-    public vault_open3b() {
+    public void Awake() {
         this.gatedoor2 = UnityEngine.GameObject.FindWithTag("gate_door2");
         this.gkey2 = UnityEngine.GameObject.FindWithTag("step_key2");
         this.machiner = UnityEngine.GameObject.FindWithTag("machine_r");
