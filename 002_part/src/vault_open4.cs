@@ -6,7 +6,7 @@ public class vault_open4 : UnityEngine.MonoBehaviour {
     public bool destroy_key3;
     public UnityEngine.AudioClip door;
     public UnityEngine.AudioClip crank;
-    public vault_open4() {
+    public void Awake() {
         this.gatedoor3 = UnityEngine.GameObject.FindWithTag("gate_door3");
         this.gkey3 = UnityEngine.GameObject.FindWithTag("step_key3");
     }
