@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class vault_open5 : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject platform1;
-    public vault_open5() => this.platform1 = UnityEngine.GameObject.FindWithTag("platform_end1");
+    public void Awake() => this.platform1 = UnityEngine.GameObject.FindWithTag("platform_end1");
     /// <summary>
     /// Sinks at 0.15 units per second, on every frame, with no lower limit.
     /// </summary>
