@@ -107,8 +107,10 @@ public class CarryAndThrowTests : FirstPersonScene
         TapCentre();
         Assert.True(Get<bool>(level, flag), "a tap within the first window does not drop");
         Engine.Seconds(2.1f);
-        TapCentre();
-        Assert.False(Get<bool>(level, flag));
+        Touch(Screen.width / 2, Screen.height / 2);
+        Touch(10, 10, TouchPhase.Stationary, finger: 1);
+        Engine.Frame();
+        Assert.False(Get<bool>(level, flag), "a finger resting elsewhere does not pick it up again");
         AssertLetGo(cube);
         Assert.True(cube.rigidbody.velocity.z < 0);
         Assert.Empty(Engine.errors);
@@ -129,8 +131,10 @@ public class CarryAndThrowTests : FirstPersonScene
         Assert.Equal(hold, item.parent);
 
         Engine.Seconds(2.1f);
-        TapCentre();
-        Assert.False(Get<bool>(level, flag));
+        Touch(Screen.width / 2, Screen.height / 2);
+        Touch(10, 10, TouchPhase.Stationary, finger: 1);
+        Engine.Frame();
+        Assert.False(Get<bool>(level, flag), "a finger resting elsewhere does not pick it up again");
         AssertLetGo(item);
         Assert.True(item.rigidbody.velocity.z > 5 && item.rigidbody.velocity.y > 5);
         Engine.Seconds(0.5f);

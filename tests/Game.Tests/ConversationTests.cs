@@ -45,11 +45,21 @@ public class ConversationTests : FirstPersonScene
 
         Choose(choice);
         Assert.True(Shows(nextPage));
+        TapCentre();
+        Engine.Frame();
+        Assert.Single(Engine.screen, d => d.text == "X");
         Choose("X");
         Engine.Frame();
         Assert.False(Shows("X"));
         Assert.False(FirstPersonControl.move_off);
         Assert.Equal(1, Time.timeScale);
+
+        // A finger held on the walk pad does not hide a tap on the prompt.
+        Touch(10, 10, TouchPhase.Stationary, finger: 1);
+        Touch(Screen.width / 2, Screen.height / 2, finger: 2);
+        Engine.Frame();
+        Engine.Frame();
+        Assert.True(Shows("X"));
         Assert.Empty(Engine.errors);
     }
 
@@ -86,12 +96,21 @@ public class ConversationTests : FirstPersonScene
         Assert.False(Shows("Fallen Kingdom"));
     }
 
-    [Fact]
-    public void DialogueManagerIgnoresATapWhileTheRayIsOffTheCharacter()
+    [Theory]
+    [InlineData(typeof(DialogueManager))]
+    [InlineData(typeof(raycast6))]
+    [InlineData(typeof(raycast7))]
+    [InlineData(typeof(raycast8))]
+    [InlineData(typeof(raycast9))]
+    [InlineData(typeof(raycast9b))]
+    [InlineData(typeof(raycast10))]
+    [InlineData(typeof(raycast16))]
+    public void ATapWhileTheRayIsOffTheCharacterOpensNoDialogue(Type script)
     {
-        DialogueManager level = (DialogueManager)Conversation(typeof(DialogueManager), "wall");
+        Conversation(script, "wall");
         TapCentre();
-        Assert.False(level.dialogue_txt);
+        Engine.Frame();
+        Assert.False(Shows("X"));
         Assert.False(FirstPersonControl.move_off);
         Assert.Equal(1, Time.timeScale);
     }

@@ -227,7 +227,8 @@ public class DoorAndVaultTests : Scene, IDisposable
         Assert.NotEmpty(right.animation.playedClips);
         Assert.NotEmpty(left.animation.playedClips);
         Assert.Equal(new Vector3(-280.11f, -158, 529.8f), right.transform.position);
-        Assert.Contains("vault: door", AudioSource.played);
+        Engine.Frames(2);
+        Assert.Single(AudioSource.played, "vault: door");
         Assert.Empty(Engine.errors);
     }
 }

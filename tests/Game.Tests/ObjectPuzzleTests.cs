@@ -284,6 +284,7 @@ public class ObjectPuzzleTests : Scene
         }
         Engine.Frames(2);
         Assert.True(sculpture.stool1.rigidbody.useGravity);
+        Assert.Equal(0, Played("cafe: crash"));
         sculpture.bottle3.position = Vector3.zero;         // the bottle is knocked into the cafe
         Engine.Frames(2);
         Assert.True(sculpture.bottle3a == null);

@@ -155,12 +155,16 @@ public class StartAndPauseMenuTests : Scene
         Assert.Empty(Engine.errors);
     }
 
-    [Fact]
-    public void RestartGameLoadsTheFirstLevelAndClearsTheSave()
+    [Theory]
+    [InlineData(typeof(pause))]
+    [InlineData(typeof(pause1))]
+    [InlineData(typeof(pause2))]
+    [InlineData(typeof(pause3))]
+    public void RestartGameLoadsTheFirstLevelAndClearsTheSave(Type script)
     {
         PlayerPrefs.SetInt("Mylevel", 4);
         FirstPersonControl.move_off = false;
-        Player(typeof(pause));
+        Player(script);
         Engine.Frame();
         TapPauseButton();
         Press("Settings");
@@ -168,6 +172,7 @@ public class StartAndPauseMenuTests : Scene
         Assert.Equal("level1b", Application.loadedLevelName);
         Assert.Equal(0, PlayerPrefs.GetInt("Mylevel"));
         Assert.Equal(1, Time.timeScale);
+        Assert.False(AudioListener.pause);
     }
 
     // pause2 differs from pause here: its Restart Level left walking off in the reloaded level.
