@@ -7,7 +7,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// pickup sound once if it hasn't played yet and sets the time scale back to 1.
 	/// </summary>
 	public virtual void Info2() {
-	bool ic = true;
 	// Centres an 800x520 panel, so on a 1920x1080 screen it starts at (560, 280). All rects inside
 	// the group are relative to its top-left corner.
 	GUI.BeginGroup (new Rect (Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
@@ -15,10 +14,10 @@ public partial class raycast2 : MonoBehaviour {
 	GUI.Label (new Rect (30, 20, 800, 68), "Skeleton Key Press");
 	
 	if (GUI.Button (new Rect (30, 430, 350, 60), "Do Nothing")) {
-		// ic is always true here, so this is the same as testing pick_sound_on. The pickup sound
+		// This tests pick_sound_on. The pickup sound
 		// plays only while that flag is still set, and clearing it stops it from playing again
 		// when a later panel closes.
-		if(pick_sound_on == ic){
+		if(pick_sound_on){
 		audio.PlayOneShot(pickup_sound);	
 		pick_sound_on = false;
 		}
@@ -126,7 +125,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// semi-transparent, and "Do Nothing" only closes the panel.
 	/// </summary>
 	public virtual void Info5() {
-	bool ic = true;
 	GUI.BeginGroup (new Rect (Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 	GUI.Box (new Rect (0,0,800,520), "");
 	GUI.Label (new Rect (30, 20, 800, 68), "Bigfoot Blood");
@@ -159,7 +157,7 @@ public partial class raycast2 : MonoBehaviour {
 		
 		// The pickup sound plays only for the first pickup while pick_sound_on is set. btn_click
 		// below still plays on every press.
-		if(pick_sound_on == ic){
+		if(pick_sound_on){
 		audio.PlayOneShot(pickup_sound);	
 		pick_sound_on = false;
 		}
@@ -228,7 +226,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// jar.
 	/// </summary>
 	public virtual void Info7() {
-	bool ic = true;
 	GUI.BeginGroup (new Rect (Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 	GUI.Box (new Rect (0,0,800,520), "");
 	GUI.Label (new Rect (30, 20, 800, 68), "Water from the Fountain of Youth");
@@ -252,7 +249,7 @@ public partial class raycast2 : MonoBehaviour {
 		jar.renderer.material.shader = shader2;
 		item_picked = true;
 		
-		if(pick_sound_on == ic){
+		if(pick_sound_on){
 		audio.PlayOneShot(pickup_sound);	
 		pick_sound_on = false;
 		}
@@ -289,7 +286,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// hammer.
 	/// </summary>
 	public virtual void Info8() {
-	bool ic = true;
 	GUI.BeginGroup (new Rect (Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 	GUI.Box (new Rect (0,0,800,520), "");
 	GUI.Label (new Rect (30, 20, 800, 68), "Resonator Hammer");
@@ -311,7 +307,7 @@ public partial class raycast2 : MonoBehaviour {
 		hammer.renderer.material.shader = shader2;
 		item_picked = true;
 		
-		if(pick_sound_on == ic){
+		if(pick_sound_on){
 		audio.PlayOneShot(pickup_sound);	
 		pick_sound_on = false;
 		}
@@ -380,7 +376,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// head1.
 	/// </summary>
 	public virtual void Info10() {
-	bool ic = true;
 	GUI.BeginGroup (new Rect (Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 	GUI.Box (new Rect (0,0,800,520), "");
 	GUI.Label (new Rect (30, 20, 800, 68), "Shrunken Head");
@@ -401,7 +396,7 @@ public partial class raycast2 : MonoBehaviour {
 		head1.renderer.material.shader = shader2;
 		item_picked = true;
 		
-		if(pick_sound_on == ic){
+		if(pick_sound_on){
 		audio.PlayOneShot(pickup_sound);	
 		pick_sound_on = false;
 		}
@@ -468,7 +463,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// Info panel for Excalibur. It follows the same pickup steps as Info5, applied to sword1.
 	/// </summary>
 	public virtual void Info12() {
-	bool ic = true;
 	GUI.BeginGroup (new Rect (Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 	GUI.Box (new Rect (0,0,800,520), "");
 	GUI.Label (new Rect (30, 20, 800, 68), "Excalibur");
@@ -490,7 +484,7 @@ public partial class raycast2 : MonoBehaviour {
 		sword1.renderer.material.shader = shader2;
 		item_picked = true;
 		
-		if(pick_sound_on == ic){
+		if(pick_sound_on){
 		audio.PlayOneShot(pickup_sound);	
 		pick_sound_on = false;
 		}

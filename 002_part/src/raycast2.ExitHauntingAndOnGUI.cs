@@ -4,7 +4,6 @@ public partial class raycast2:MonoBehaviour
 {
 	public virtual void  Info54 ()
 	{
-		bool TRUE = true;
 		// The 800x520 panel is centred on screen. At 1920x1080 its top-left corner lands at (560,
 		// 280).
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
@@ -36,7 +35,7 @@ public partial class raycast2:MonoBehaviour
 			item_picked = true;
 			// pick_sound_on is cleared after the first pickup, so the pickup sound plays only the
 			// first time a tray is taken. The click sound below still plays every time.
-			if (pick_sound_on == TRUE) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;
 			}
@@ -71,7 +70,6 @@ public partial class raycast2:MonoBehaviour
 	
 	public virtual void  Info55 ()
 	{
-		bool TRUE = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
 		GUI.Label(new Rect(30, 20, 800, 68), "Food Tray");
@@ -87,7 +85,7 @@ public partial class raycast2:MonoBehaviour
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			tray7.renderer.material.shader = shader2;
 			item_picked = true;
-			if (pick_sound_on == TRUE) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;
 			}
@@ -138,13 +136,12 @@ public partial class raycast2:MonoBehaviour
 	
 	public virtual void  Info57 ()
 	{
-		bool TRUE = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
 		GUI.Label(new Rect(30, 20, 800, 68), "Exit Door");
 		// Leave appears only once power_off is true. Before that, the door panel offers only Do
 		// Nothing.
-		if (power_off == TRUE) {
+		if (power_off) {
 			if (GUI.Button(new Rect(30, 430, 350, 60), "Leave")) {
 				textdoor2_on = false;
 				FirstPersonControl.move_off = false;
@@ -258,7 +255,6 @@ public partial class raycast2:MonoBehaviour
 	
 	public virtual void  OnGUI ()
 	{
-		bool TRUE = true;
 		GUI.skin = newSkin;
 		// The fade overlay is drawn first, so any panel or dialogue drawn later in this pass
 		// appears above it.
@@ -275,93 +271,93 @@ public partial class raycast2:MonoBehaviour
 		}
 		// Dialogue lines draw only while dialogue_txt is set, whatever each dialogueN_on flag
 		// says.
-		if (dialogue_txt == TRUE) {
-			if (dialogue1_on == TRUE) Dialogue1 ();
-			if (dialogue2_on == TRUE) Dialogue2 ();
-			if (dialogue3_on == TRUE) Dialogue3 ();
-			if (dialogue4_on == TRUE) Dialogue4 ();
-			if (dialogue5_on == TRUE) Dialogue5 ();
-			if (dialogue6_on == TRUE) Dialogue6 ();
-			if (dialogue7_on == TRUE) Dialogue7 ();
-			if (dialogue8_on == TRUE) Dialogue8 ();
-			if (dialogue9_on == TRUE) Dialogue9 ();
-			if (dialogue10_on == TRUE) Dialogue10 ();
-			if (dialogue11_on == TRUE) Dialogue11 ();
-			if (dialogue12_on == TRUE) Dialogue12 ();
+		if (dialogue_txt) {
+			if (dialogue1_on) Dialogue1 ();
+			if (dialogue2_on) Dialogue2 ();
+			if (dialogue3_on) Dialogue3 ();
+			if (dialogue4_on) Dialogue4 ();
+			if (dialogue5_on) Dialogue5 ();
+			if (dialogue6_on) Dialogue6 ();
+			if (dialogue7_on) Dialogue7 ();
+			if (dialogue8_on) Dialogue8 ();
+			if (dialogue9_on) Dialogue9 ();
+			if (dialogue10_on) Dialogue10 ();
+			if (dialogue11_on) Dialogue11 ();
+			if (dialogue12_on) Dialogue12 ();
 		}
 		// Each flag is checked on its own, so more than one panel can draw in the same pass. A
 		// panel called later in this list is drawn on top.
-		if (textVenom_on == TRUE) Info1 ();
-		if (textKeyPress_on == TRUE) Info2 ();
-		if (textGun_on == TRUE) Info3 ();
-		if (textPhonograph_on == TRUE) Info4 ();
-		if (textBlood_on == TRUE) Info5 ();
-		if (textSarc_on == TRUE) Info6 ();
-		if (textWater_on == TRUE) Info7 ();
-		if (textHammer_on == TRUE) Info8 ();
-		if (textJackalope_on == TRUE) Info9 ();
-		if (textHead_on == TRUE) Info10 ();
-		if (textFlag1_on == TRUE) Info11 ();
-		if (textSword_on == TRUE) Info12 ();
-		if (textPainting1_on == TRUE) Info13 ();
-		if (textBook_on == TRUE) Info14 ();
-		if (textDrink1_on == TRUE) Info15a ();
-		if (textDrink2_on == TRUE) Info15b ();
-		if (textDrink3_on == TRUE) Info15c ();
-		if (textDrink4_on == TRUE) Info15d ();
-		if (textPower_on == TRUE) Info16 ();
-		if (textFlag3_on == TRUE) Info17 ();
-		if (textRice_on == TRUE) Info18 ();
-		if (textRegister_on == TRUE) Info19 ();
-		if (textCauldron_on == TRUE) Info20 ();
-		if (textMeteor_on == TRUE) Info23 ();
-		if (textCoffin_on == TRUE) Info24 ();
-		if (textFlag2_on == TRUE) Info25 ();
-		if (textPainting2_on == TRUE) Info26 ();
-		if (textPainting3_on == TRUE) Info27 ();
-		if (textTshirt1_on == TRUE) Info28a ();
-		if (textTshirt2_on == TRUE) Info28b ();
-		if (textMug1_on == TRUE) Info29a ();
-		if (textMug2_on == TRUE) Info29b ();
-		if (textMug3_on == TRUE) Info29c ();
-		if (textMug4_on == TRUE) Info29d ();
-		if (textThermometer1_on == TRUE) Info30a ();
-		if (textThermometer2_on == TRUE) Info30b ();
-		if (textThermometer3_on == TRUE) Info30c ();
-		if (textThermometer4_on == TRUE) Info30d ();
-		if (textWheel_on == TRUE) Info31 ();
-		if (textScrew_on == TRUE) Info32 ();
-		if (textTorch1_on == TRUE) Info33a ();
-		if (textTorch2_on == TRUE) Info33b ();
-		if (textKey_on == TRUE) Info34 ();
-		if (textBone1_on == TRUE) Info35a ();
-		if (textBone2_on == TRUE) Info35b ();
-		if (textGold_on == TRUE) Info36 ();
-		if (textChunk1_on == TRUE) Info37a ();
-		if (textChunk2_on == TRUE) Info37b ();
-		if (textChunk3_on == TRUE) Info37c ();
-		if (textChunk4_on == TRUE) Info37d ();
-		if (textBooth_on == TRUE) Info38 ();
-		if (textTicket_on == TRUE) Info39 ();
-		if (textLock_on == TRUE) Info21 ();
-		if (textScope_on == TRUE) Info40 ();
-		if (textCube1_on == TRUE) Info41 ();
-		if (textCube2_on == TRUE) Info42 ();
-		if (textCube3_on == TRUE) Info43 ();
-		if (textCube4_on == TRUE) Info44 ();
-		if (textCube5_on == TRUE) Info45 ();
-		if (textfountain_on == TRUE) Info46 ();
-		if (texttrash_on == TRUE) Info47 ();
-		if (textsculpture_on == TRUE) Info48 ();
-		if (textTray1_on == TRUE) Info49 ();
-		if (textTray2_on == TRUE) Info50 ();
-		if (textTray3_on == TRUE) Info51 ();
-		if (textTray4_on == TRUE) Info52 ();
-		if (textTray5_on == TRUE) Info53 ();
-		if (textTray6_on == TRUE) Info54 ();
-		if (textTray7_on == TRUE) Info55 ();
-		if (textdoor1_on == TRUE) Info56 ();
-		if (textdoor2_on == TRUE) Info57 ();
+		if (textVenom_on) Info1 ();
+		if (textKeyPress_on) Info2 ();
+		if (textGun_on) Info3 ();
+		if (textPhonograph_on) Info4 ();
+		if (textBlood_on) Info5 ();
+		if (textSarc_on) Info6 ();
+		if (textWater_on) Info7 ();
+		if (textHammer_on) Info8 ();
+		if (textJackalope_on) Info9 ();
+		if (textHead_on) Info10 ();
+		if (textFlag1_on) Info11 ();
+		if (textSword_on) Info12 ();
+		if (textPainting1_on) Info13 ();
+		if (textBook_on) Info14 ();
+		if (textDrink1_on) Info15a ();
+		if (textDrink2_on) Info15b ();
+		if (textDrink3_on) Info15c ();
+		if (textDrink4_on) Info15d ();
+		if (textPower_on) Info16 ();
+		if (textFlag3_on) Info17 ();
+		if (textRice_on) Info18 ();
+		if (textRegister_on) Info19 ();
+		if (textCauldron_on) Info20 ();
+		if (textMeteor_on) Info23 ();
+		if (textCoffin_on) Info24 ();
+		if (textFlag2_on) Info25 ();
+		if (textPainting2_on) Info26 ();
+		if (textPainting3_on) Info27 ();
+		if (textTshirt1_on) Info28a ();
+		if (textTshirt2_on) Info28b ();
+		if (textMug1_on) Info29a ();
+		if (textMug2_on) Info29b ();
+		if (textMug3_on) Info29c ();
+		if (textMug4_on) Info29d ();
+		if (textThermometer1_on) Info30a ();
+		if (textThermometer2_on) Info30b ();
+		if (textThermometer3_on) Info30c ();
+		if (textThermometer4_on) Info30d ();
+		if (textWheel_on) Info31 ();
+		if (textScrew_on) Info32 ();
+		if (textTorch1_on) Info33a ();
+		if (textTorch2_on) Info33b ();
+		if (textKey_on) Info34 ();
+		if (textBone1_on) Info35a ();
+		if (textBone2_on) Info35b ();
+		if (textGold_on) Info36 ();
+		if (textChunk1_on) Info37a ();
+		if (textChunk2_on) Info37b ();
+		if (textChunk3_on) Info37c ();
+		if (textChunk4_on) Info37d ();
+		if (textBooth_on) Info38 ();
+		if (textTicket_on) Info39 ();
+		if (textLock_on) Info21 ();
+		if (textScope_on) Info40 ();
+		if (textCube1_on) Info41 ();
+		if (textCube2_on) Info42 ();
+		if (textCube3_on) Info43 ();
+		if (textCube4_on) Info44 ();
+		if (textCube5_on) Info45 ();
+		if (textfountain_on) Info46 ();
+		if (texttrash_on) Info47 ();
+		if (textsculpture_on) Info48 ();
+		if (textTray1_on) Info49 ();
+		if (textTray2_on) Info50 ();
+		if (textTray3_on) Info51 ();
+		if (textTray4_on) Info52 ();
+		if (textTray5_on) Info53 ();
+		if (textTray6_on) Info54 ();
+		if (textTray7_on) Info55 ();
+		if (textdoor1_on) Info56 ();
+		if (textdoor2_on) Info57 ();
 	}
 	
 	public virtual void  Main ()

@@ -655,9 +655,6 @@ public partial class raycast2 : MonoBehaviour
 	/// </summary>
 	public void Info1 ()
 	{
-		// ic is always true, so every comparison with ic below just tests whether that flag is
-		// true.
-		bool ic = true;
 		// Make a group on the center of the screen
 		GUI.BeginGroup (new Rect (Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		// All rectangles are now adjusted to the group. (0,0) is the topleft corner of the group.
@@ -693,16 +690,16 @@ public partial class raycast2 : MonoBehaviour
 			// optional.
 			item_picked = true;
 			// Pick up sound if true.
-			if (pick_sound_on == ic)
+			if (pick_sound_on)
 			{
 				audio.PlayOneShot(pickup_sound);
 				// Cleared after the first play so the pickup sound plays only on the first pickup.
 				pick_sound_on = false;
 			}
 			// Let fire timer run.
-			if (fire_on == ic) fireTimer_on = true;
+			if (fire_on) fireTimer_on = true;
 			// Plays this sound only when power_off is true.
-			if (power_off == ic) audio.PlayOneShot(vo11);
+			if (power_off) audio.PlayOneShot(vo11);
 			
 			// Make textVenom_on GUI disappear.
 			textVenom_on = false;

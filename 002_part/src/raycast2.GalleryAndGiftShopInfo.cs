@@ -42,15 +42,13 @@ public partial class raycast2 : MonoBehaviour
 	}
 
 	public virtual void Info22 () {
-		// Always true, so the check below only asks whether pick_sound_on is still true.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Welcome to the Tower of Mystery!");
 		if (GUI.Button (new Rect (30, 430, 350, 60), "Do Nothing")) {
 			// pick_sound_on acts as a one-shot latch. The pickup sound plays at most once until
 			// other code sets it true again.
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;
 				}
@@ -72,15 +70,13 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info23 () {
-		// Always true, so the check below only tests pick_sound_on.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Meteor");
 		if (GUI.Button (new Rect (30, 430, 350, 60), "Do Nothing")) {
 			// Same one-shot latch as the pickup panels. Closing this panel consumes the pickup
 			// sound if it has not played yet.
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;
 				}
@@ -184,8 +180,6 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info28a () {
-		// Always true; the comparisons below reduce to pick_sound_on being true.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Jackalope T-Shirt");
@@ -216,7 +210,7 @@ public partial class raycast2 : MonoBehaviour
 			item_picked = true;
 			// Plays the pickup sound only on the first pickup while the latch is set, then clears
 			// it. The button click sound below still plays every time.
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;	
 				}				
@@ -243,8 +237,6 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info28b () {
-		// Always true, so this only tests pick_sound_on.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Jackalope T-Shirt");
@@ -261,7 +253,7 @@ public partial class raycast2 : MonoBehaviour
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			tshirt2.renderer.material.shader = shader2;
 			item_picked = true;
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;	
 				}				
@@ -287,8 +279,6 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info29a () {
-		// Always true, so this only tests pick_sound_on.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Souvenir Mug");
@@ -305,7 +295,7 @@ public partial class raycast2 : MonoBehaviour
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug1.renderer.material.shader = shader2;
 			item_picked = true;
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;	
 				}				
@@ -331,8 +321,6 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info29b () {
-		// Always true, so this only tests pick_sound_on.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Souvenir Mug");
@@ -349,7 +337,7 @@ public partial class raycast2 : MonoBehaviour
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug2.renderer.material.shader = shader2;
 			item_picked = true;
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;	
 				}				
@@ -375,8 +363,6 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info29c () {
-		// Always true, so this only tests pick_sound_on.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Souvenir Mug");
@@ -393,7 +379,7 @@ public partial class raycast2 : MonoBehaviour
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug3.renderer.material.shader = shader2;
 			item_picked = true;
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;	
 				}				
@@ -419,8 +405,6 @@ public partial class raycast2 : MonoBehaviour
 		GUI.EndGroup();
 	}
 	public virtual void Info29d () {
-		// Always true, so this only tests pick_sound_on.
-		bool Out_of_Inventory = true;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
 		GUI.Box(new Rect(0, 0, 800, 520), "");
 		GUI.Label (new Rect (30, 20, 800, 68), "Souvenir Mug");
@@ -437,7 +421,7 @@ public partial class raycast2 : MonoBehaviour
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug4.renderer.material.shader = shader2;
 			item_picked = true;
-			if (pick_sound_on == Out_of_Inventory) {
+			if (pick_sound_on) {
 				audio.PlayOneShot(pickup_sound);
 				pick_sound_on = false;	
 				}				

@@ -28,11 +28,9 @@ public partial class raycast2 : MonoBehaviour
             // Color is a struct and material.color is a property. The alpha must be changed on a
             // copy and the copy assigned back. Writing material.color.a directly does not compile.
             var _local = gold.renderer.material.color;
-            float _local1;
             // Alpha 0.4 makes the held object partly see-through. RGB stays as it was.
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            gold.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            gold.renderer.material.color = (Color) ((Color) _local);
             gold.gameObject.layer = 11;
             // Each component works out to 0.5 (255 / 2 / 255), with alpha 1. The result is an
             // opaque mid grey that marks the slot as occupied.
@@ -102,10 +100,8 @@ public partial class raycast2 : MonoBehaviour
             chunk1.parent = CubePos;
             chunk1.rigidbody.isKinematic = true;
             var _local = chunk1.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            chunk1.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            chunk1.renderer.material.color = (Color) ((Color) _local);
             chunk1.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             chunk1.renderer.material.shader = shader2;
@@ -152,10 +148,8 @@ public partial class raycast2 : MonoBehaviour
             chunk2.parent = CubePos;
             chunk2.rigidbody.isKinematic = true;
             var _local = chunk2.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            chunk2.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            chunk2.renderer.material.color = (Color) ((Color) _local);
             chunk2.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             chunk2.renderer.material.shader = shader2;
@@ -202,10 +196,8 @@ public partial class raycast2 : MonoBehaviour
             chunk3.parent = CubePos;
             chunk3.rigidbody.isKinematic = true;
             var _local = chunk3.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            chunk3.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            chunk3.renderer.material.color = (Color) ((Color) _local);
             chunk3.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             chunk3.renderer.material.shader = shader2;
@@ -252,10 +244,8 @@ public partial class raycast2 : MonoBehaviour
             chunk4.parent = CubePos;
             chunk4.rigidbody.isKinematic = true;
             var _local = chunk4.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            chunk4.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            chunk4.renderer.material.color = (Color) ((Color) _local);
             chunk4.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             chunk4.renderer.material.shader = shader2;
@@ -344,7 +334,6 @@ public partial class raycast2 : MonoBehaviour
     /// </summary>
     public virtual void  Info39()
     {
-        pause0 pau = (pause0) this.GetComponent(typeof(pause0));
         UnityEngine.GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
         UnityEngine.GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
         UnityEngine.GUI.Label(new Rect(30, 20, 800, 68), "Ticket");
@@ -413,10 +402,8 @@ public partial class raycast2 : MonoBehaviour
             scope2.parent = CubePos;
             scope2.rigidbody.isKinematic = true;
             var _local = scope2.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            scope2.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            scope2.renderer.material.color = (Color) ((Color) _local);
             scope2.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             scope2.renderer.material.shader = shader2;
@@ -463,10 +450,8 @@ public partial class raycast2 : MonoBehaviour
             cube1.parent = CubePos;
             cube1.rigidbody.isKinematic = true;
             var _local = cube1.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            cube1.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            cube1.renderer.material.color = (Color) ((Color) _local);
             cube1.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             cube1.renderer.material.shader = shader2;
@@ -513,10 +498,8 @@ public partial class raycast2 : MonoBehaviour
             cube2.parent = CubePos;
             cube2.rigidbody.isKinematic = true;
             var _local = cube2.renderer.material.color;
-            float _local1;
-            _local.a = (float) (_local1 = (float) 0.4f);
-            Color _local2;
-            cube2.renderer.material.color = (Color) (_local2 = (Color) _local);
+            _local.a = (float) ((float) 0.4f);
+            cube2.renderer.material.color = (Color) ((Color) _local);
             cube2.gameObject.layer = 11;
             HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
             cube2.renderer.material.shader = shader2;

@@ -8,8 +8,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// </summary>
 	public void Info14(){
 		
-			// ic is always true, so the check below just tests pick_sound_on.
-			bool ic = true;
 			// Centres the 800x520 panel on screen. On a 1920x1080 screen the corner is (960-400,
 			// 540-260) = (560, 280). Every Rect after this is relative to that corner and clipped
 			// to the 800x520 box, until EndGroup.
@@ -35,10 +33,8 @@ public partial class raycast2 : MonoBehaviour {
 				// .material gives this renderer its own material instance, so other objects that
 				// share the asset keep their alpha.
 				Color w = book.renderer.material.color;
-				float y;
-				w.a = y = a;
-				Color z;
-				book.renderer.material.color = z = w;
+				w.a = a;
+				book.renderer.material.color = w;
 				// Setting gameObject.layer changes only this object, not its children. Child
 				// meshes keep their old layer.
 				book.gameObject.layer = 11;
@@ -53,7 +49,7 @@ public partial class raycast2 : MonoBehaviour {
 				// pick_sound_on gates the pickup sound. After the first pickup it stays false, so
 				// later pickups are silent until other code sets it back to true. The button click
 				// below is not gated and plays every time.
-				if(pick_sound_on == ic){
+				if(pick_sound_on){
 					// PlayOneShot mixes sounds over each other on one AudioSource. On the first
 					// pickup this sound and btn_click play together.
 					audio.PlayOneShot(pickup_sound);
@@ -107,7 +103,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// </summary>
 	public void Info15a(){
 		
-			bool ic = true;
 			GUI.BeginGroup(new Rect(Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 			GUI.Box(new Rect(0, 0, 800, 520), "");
 			GUI.Label(new Rect(30, 20, 800, 68), "Beverage - Cola");
@@ -118,15 +113,13 @@ public partial class raycast2 : MonoBehaviour {
 				bottle1.rigidbody.isKinematic = true;
 				float a = 0.4f;
 				Color w = bottle1.renderer.material.color;
-				float y;
-				w.a = y = a;
-				Color z;
-				bottle1.renderer.material.color = z = w;
+				w.a = a;
+				bottle1.renderer.material.color = w;
 				bottle1.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle1.renderer.material.shader = shader2;
 				item_picked = true;
-				if(pick_sound_on == ic){
+				if(pick_sound_on){
 					audio.PlayOneShot(pickup_sound);
 					pick_sound_on = false;
 				}
@@ -158,7 +151,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// </summary>
 	public void Info15b(){
 		
-			bool ic = true;
 			GUI.BeginGroup(new Rect(Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 			GUI.Box(new Rect(0, 0, 800, 520), "");
 			GUI.Label(new Rect(30, 20, 800, 68), "Beverage - Grape");
@@ -169,15 +161,13 @@ public partial class raycast2 : MonoBehaviour {
 				bottle2.rigidbody.isKinematic = true;
 				float a = 0.4f;
 				Color w = bottle2.renderer.material.color;
-				float y;
-				w.a = y = a;
-				Color z;
-				bottle2.renderer.material.color = z = w;
+				w.a = a;
+				bottle2.renderer.material.color = w;
 				bottle2.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle2.renderer.material.shader = shader2;
 				item_picked = true;
-				if(pick_sound_on == ic){
+				if(pick_sound_on){
 					audio.PlayOneShot(pickup_sound);
 					pick_sound_on = false;
 				}
@@ -207,7 +197,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// </summary>
 	public void Info15c(){
 		
-			bool ic = true;
 			GUI.BeginGroup(new Rect(Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 			GUI.Box(new Rect(0, 0, 800, 520), "");
 			GUI.Label(new Rect(30, 20, 800, 68), "Beverage - Pink Lemonade");
@@ -218,15 +207,13 @@ public partial class raycast2 : MonoBehaviour {
 				bottle3.rigidbody.isKinematic = true;
 				float a = 0.4f;
 				Color w = bottle3.renderer.material.color;
-				float y;
-				w.a = y = a;
-				Color z;
-				bottle3.renderer.material.color = z = w;
+				w.a = a;
+				bottle3.renderer.material.color = w;
 				bottle3.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle3.renderer.material.shader = shader2;
 				item_picked = true;
-				if(pick_sound_on == ic){
+				if(pick_sound_on){
 					audio.PlayOneShot(pickup_sound);
 					pick_sound_on = false;
 				}
@@ -256,7 +243,6 @@ public partial class raycast2 : MonoBehaviour {
 	/// </summary>
 	public void Info15d(){
 		
-			bool ic = true;
 			GUI.BeginGroup(new Rect(Screen.width/2 - 400, Screen.height/2 - 260, 800, 520));
 			GUI.Box(new Rect(0, 0, 800, 520), "");
 			GUI.Label(new Rect(30, 20, 800, 68), "Beverage - Mint-Chocolate");
@@ -267,15 +253,13 @@ public partial class raycast2 : MonoBehaviour {
 				bottle4.rigidbody.isKinematic = true;
 				float a = 0.4f;
 				Color w = bottle4.renderer.material.color;
-				float y;
-				w.a = y = a;
-				Color z;
-				bottle4.renderer.material.color = z = w;
+				w.a = a;
+				bottle4.renderer.material.color = w;
 				bottle4.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle4.renderer.material.shader = shader2;
 				item_picked = true;
-				if(pick_sound_on == ic){
+				if(pick_sound_on){
 					audio.PlayOneShot(pickup_sound);
 					pick_sound_on = false;
 				}

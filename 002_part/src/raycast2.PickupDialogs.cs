@@ -7,7 +7,6 @@ public partial class raycast2 : MonoBehaviour {
 	public void Info30a (){
 		// Pickup dialog for thermo1. Picking up moves, fades and re-shades it, then resumes play.
 		// Either button clears textThermometer1_on.
-		bool ic = true;
 
 			// The dialog is an 800x520 group centred on screen. On 1920x1080 its corner is
 			// (960-400, 540-260) = (560, 280). Every Rect below is relative to that corner, and
@@ -47,10 +46,10 @@ public partial class raycast2 : MonoBehaviour {
 				    
 				    // These dialogs only ever set item_picked to true. Nothing here clears it.
 				    item_picked = true;
-				    // ic is always true, so this tests pick_sound_on alone. Clearing it means
+				    // This tests pick_sound_on alone. Clearing it means
 				    // later pickups through any of these dialogs skip the clip unless other code
 				    // sets it again.
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -102,7 +101,6 @@ public partial class raycast2 : MonoBehaviour {
             //2nd Level
 	public void Info30b (){
 		// Same dialog as Info30a, acting on thermo2 and clearing textThermometer2_on.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -127,7 +125,7 @@ public partial class raycast2 : MonoBehaviour {
 				    thermo2.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -166,7 +164,6 @@ public partial class raycast2 : MonoBehaviour {
             //3rd level
 	public void Info30c (){
 		// Same dialog as Info30a, acting on thermo3 and clearing textThermometer3_on.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -191,7 +188,7 @@ public partial class raycast2 : MonoBehaviour {
 				    thermo3.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -230,7 +227,6 @@ public partial class raycast2 : MonoBehaviour {
             //4th level
 	public void Info30d (){
 		// Same dialog as Info30a, acting on thermo4 and clearing textThermometer4_on.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -255,7 +251,7 @@ public partial class raycast2 : MonoBehaviour {
 				    thermo4.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -294,7 +290,6 @@ public partial class raycast2 : MonoBehaviour {
             //Wheel
 	public void Info31 (){
 		// Same pickup dialog, acting on wheel and clearing textWheel_on.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -319,7 +314,7 @@ public partial class raycast2 : MonoBehaviour {
 				    wheel.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -359,7 +354,6 @@ public partial class raycast2 : MonoBehaviour {
                 //Screwdriver
 	public void Info32 (){
 		// Same pickup dialog, acting on sdriver and clearing textScrew_on.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -384,7 +378,7 @@ public partial class raycast2 : MonoBehaviour {
 				    sdriver.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -505,7 +499,6 @@ public partial class raycast2 : MonoBehaviour {
 	public void Info34 (){
 		// Same pickup dialog, acting on key and clearing textKey_on. Dismissing also sets
 		// timeScale to 1.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -530,7 +523,7 @@ public partial class raycast2 : MonoBehaviour {
 				    key.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -574,7 +567,6 @@ public partial class raycast2 : MonoBehaviour {
 	public void Info35a (){
 		// Same pickup dialog, acting on skull and clearing textBone1_on. Dismissing also sets
 		// timeScale to 1.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -599,7 +591,7 @@ public partial class raycast2 : MonoBehaviour {
 				    skull.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}
@@ -641,7 +633,6 @@ public partial class raycast2 : MonoBehaviour {
 	public void Info35b (){
 		// Same pickup dialog, acting on arm and clearing textBone2_on. It shows the same text as
 		// Info35a.
-		bool ic = true;
 
 			GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520)); 
 		
@@ -666,7 +657,7 @@ public partial class raycast2 : MonoBehaviour {
 				    arm.renderer.material.shader = shader2;
 				    
 				    item_picked = true;
-				    if (pick_sound_on == ic){
+				    if (pick_sound_on){
 						audio.PlayOneShot(pickup_sound);
 						pick_sound_on = false;
 					}

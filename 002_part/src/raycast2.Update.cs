@@ -10,24 +10,21 @@ public partial class raycast2 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        // Always true, so every "== trueValue" test below is the same as testing the flag itself.
-        bool trueValue = true;
-
         // Pauses every frame while power_off holds. The music_on check below runs after this one,
         // so a frame with both flags set still plays, and the pause takes effect again on the next
         // frame.
-        if (power_off == trueValue)
+        if (power_off)
             this.audio.Pause();
         // One-shot request. Play restarts the clip, so the flag is cleared at once to avoid
         // restarting it on every frame.
-        if (music_on == trueValue)
+        if (music_on)
         {
             this.audio.Play();
             music_on = false;
         }
 
         // One-shot like music_on, cleared right after the pause.
-        if (music_off == trueValue)
+        if (music_off)
         {
             this.audio.Pause();
             music_off = false;
@@ -35,26 +32,26 @@ public partial class raycast2 : MonoBehaviour
 
         // Together the two branches set the overlay on every frame: alpha 1 while jackalope_on
         // holds, alpha 0 otherwise, rgb always 0.5.
-        if (this.jackalope_on == trueValue)
+        if (this.jackalope_on)
             this.jack.color = new Color(0.5f, 0.5f, 0.5f, 1f);
         if (!this.jackalope_on)
             this.jack.color = new Color(0.5f, 0.5f, 0.5f, 0f);
         // Fire sequence timer in seconds. Example at 60 fps: x4 passes 4 after about 241 frames
         // and passes 5 about 60 frames later, when the timer stops.
-        if (this.fireTimer_on == trueValue)
+        if (this.fireTimer_on)
         {
             this.x4 += 1 * Time.deltaTime;
 
             // This is x4 > 4, strictly. From 4 s until the reset, leak emission is set true on
             // every frame, and nothing in this method sets it back to false.
             if (!(this.x4 <= 4))
-                if (leak_on == trueValue)
+                if (leak_on)
                     this.leak.particleEmitter.emit = true;
             // At 5 s the timer stops and resets whether or not fire_on holds. fire_on must already
             // be set at that moment, or this run ends with no fire.
             if (!(this.x4 <= 5))
             {
-                if (fire_on == trueValue)
+                if (fire_on)
                 {
                     this.fire4a.particleEmitter.emit = true;
                     this.fire4b.particleEmitter.emit = true;
@@ -75,7 +72,7 @@ public partial class raycast2 : MonoBehaviour
         // turns true later in the cycle, the haunt starts on that frame instead.
         if (!(this.x3 <= 50.0f))
             if (!this.haunt_on)
-                if (ticket_taken == trueValue)
+                if (ticket_taken)
                 {
                     this.haunt_on = true;
                     this.haunting();
@@ -129,7 +126,7 @@ public partial class raycast2 : MonoBehaviour
         // jackalope5 vanish sequence, started by the ray check in the first zone. x2 is shared
         // with the jackTalk block below. With both flags on, x2 advances twice per frame, and
         // whichever block ends first zeroes it for the other.
-        if (this.jackalope5_on == trueValue)
+        if (this.jackalope5_on)
         {
             this.x2 += 1 * Time.deltaTime;
 
@@ -161,7 +158,7 @@ public partial class raycast2 : MonoBehaviour
         // A 1.5 s cool-down, started by every drop below. While it runs, pick-up taps are ignored
         // and the pick hint over items stays hidden, so the tap that dropped an item cannot pick
         // it straight back up.
-        if (this.count_on == trueValue)
+        if (this.count_on)
         {
             this.x += 1 * Time.deltaTime;
 
@@ -177,7 +174,7 @@ public partial class raycast2 : MonoBehaviour
         // jackTalk sequence, measured on the shared x2. Example with num = 5: smoke3 is off
         // between 2 s and 3 s, the camera renderers are hidden and smoke3 is on from 5 s, and
         // everything ends after 6 s.
-        if (this.jackTalk_on == trueValue)
+        if (this.jackTalk_on)
         {
             this.x2 += 1 * Time.deltaTime;
 
@@ -208,7 +205,7 @@ public partial class raycast2 : MonoBehaviour
         // Moves the booth arm toward world x = -2.458 at 1.25 units/s. Translate moves along the
         // arm's own local x axis by default, while the stop test reads world x. The move therefore
         // only reaches the bound if local +x points toward world +x.
-        if (this.arm1_on == trueValue)
+        if (this.arm1_on)
         {
             // The arm moves while x < -2.458, so it can pass the bound by one step of 1.25 ×
             // deltaTime, about 0.02 units at 60 fps. The full travel from -3.139 is 0.681 units,
@@ -228,7 +225,7 @@ public partial class raycast2 : MonoBehaviour
         // The reverse move, toward world x = -3.139, with the same speed and the same local-axis
         // condition. If arm1_on and arm2_on both hold, the two moves cancel while x is between the
         // two bounds.
-        if (this.arm2_on == trueValue)
+        if (this.arm2_on)
         {
             if (!(this.booth_arm.transform.position.x <= -3.139f))
                 this.booth_arm.transform.Translate(new Vector3(-1, 0, 0) *
@@ -244,7 +241,7 @@ public partial class raycast2 : MonoBehaviour
         // Whole seconds left, truncated toward zero: 2.7 gives 2 and -0.9 gives 0. timeLeft only
         // goes negative once Time.time is a full second past endTime. Time.time does not advance
         // while timeScale is 0.
-        if (this.tapTimer == trueValue)
+        if (this.tapTimer)
             this.timeLeft = (int)(this.endTime - Time.time);
 
         // Ending tapTimer is what unlocks every drop branch below, since they all need !tapTimer.
@@ -278,14 +275,14 @@ public partial class raycast2 : MonoBehaviour
         // The raycast runs even when ray_on is false. With no hit within rayWidth, or with ray_on
         // false, the hints and the whole tap section below are skipped. A tap therefore only
         // counts while the ray is on something.
-        if (Physics.Raycast(ray, out hit, rayWidth) && this.ray_on == trueValue)
+        if (Physics.Raycast(ray, out hit, rayWidth) && this.ray_on)
         {
             // Checked in both zones. It plays one random voice line the first time the ray meets
             // jackalope3 while the jackalope2 set is shown. jackalopeAudio_on blocks repeats until
             // the 75 s reset.
             if (hit.collider.gameObject.tag == "jackalope3")
                 if (!this.jackalopeAudio_on)
-                    if (this.jackalope2a.renderer.enabled == trueValue)
+                    if (this.jackalope2a.renderer.enabled)
                     {
                         // The int overload of Range excludes its upper bound, giving 0 to 6: seven
                         // clips with equal chance. Adding a clip means raising 7 and adding a
@@ -361,7 +358,7 @@ public partial class raycast2 : MonoBehaviour
                 // check on 5a's renderer stops it after 5a is hidden.
                 if (hit.collider.gameObject.tag == "jackalope5")
                     if (!this.jackalope5_on)
-                        if (this.jackalope5a.renderer.enabled == trueValue)
+                        if (this.jackalope5a.renderer.enabled)
                         {
                             this.audio.PlayOneShot(this.vo19);
                             this.jackalope5_on = true;
@@ -532,7 +529,7 @@ public partial class raycast2 : MonoBehaviour
                 {
                     // The drop hint shows over every item tag while anything is held. A drop tap
                     // below only acts on the item whose own picked_up flag is set.
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -550,7 +547,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "venom")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -570,7 +567,7 @@ public partial class raycast2 : MonoBehaviour
                 // so the crosshair and the drop hint show together.
                 if (hit.collider.gameObject.tag == "bigfoot_blood")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -587,7 +584,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "head")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -605,7 +602,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "gun")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -623,7 +620,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "key")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -647,7 +644,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "gold")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -665,7 +662,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bone1")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -683,7 +680,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bone2")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -701,7 +698,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "wheel")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -719,7 +716,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk1")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -737,7 +734,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk2")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -755,7 +752,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk3")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -773,7 +770,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "chunk4")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -791,7 +788,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "tshirt1")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -809,7 +806,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "tshirt2")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -827,7 +824,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug1")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -845,7 +842,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug2")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -863,7 +860,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug3")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -881,7 +878,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "mug4")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -902,7 +899,7 @@ public partial class raycast2 : MonoBehaviour
                 if (hit.collider.gameObject.tag == "scope2")
                     if (this.magRice.color == new Color(0.5f, 0.5f, 0.5f, 0f))
                     {
-                        if (item_picked == trueValue)
+                        if (item_picked)
                         {
                             this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                             this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -920,7 +917,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle1")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -938,7 +935,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle2")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -956,7 +953,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle3")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -974,7 +971,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "bottle4")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -992,7 +989,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "book")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1010,7 +1007,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "hammer")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1028,7 +1025,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo1")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1046,7 +1043,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo2")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1064,7 +1061,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo3")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1082,7 +1079,7 @@ public partial class raycast2 : MonoBehaviour
 
                 if (hit.collider.gameObject.tag == "thermo4")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1147,7 +1144,7 @@ public partial class raycast2 : MonoBehaviour
                 // water_jar follows the item pattern; the object dropped for this tag is jar.
                 if (hit.collider.gameObject.tag == "water_jar")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1185,7 +1182,7 @@ public partial class raycast2 : MonoBehaviour
                 // sword follows the item pattern; the object dropped for this tag is sword1.
                 if (hit.collider.gameObject.tag == "sword")
                 {
-                    if (item_picked == trueValue)
+                    if (item_picked)
                     {
                         this.dimmedHintTexture.color = new Color(0.5f, 0.5f, 0.5f, 0f);
                         this.HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
@@ -1459,7 +1456,7 @@ public partial class raycast2 : MonoBehaviour
                             // Drop: hands the item back to physics and pushes it along world -z.
                             // It needs tapTimer to have ended, which happens only once timeLeft
                             // has gone below zero.
-                            if (this.picked_up1 == trueValue)
+                            if (this.picked_up1)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "hammer")
                                     {
@@ -1506,7 +1503,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textWater_on = true;
                                     }
 
-                            if (this.picked_up2 == trueValue)
+                            if (this.picked_up2)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "water_jar")
                                     {
@@ -1536,7 +1533,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textSword_on = true;
                                     }
 
-                            if (this.picked_up4 == trueValue)
+                            if (this.picked_up4)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "sword")
                                     {
@@ -1566,7 +1563,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textVenom_on = true;
                                     }
 
-                            if (picked_up5 == trueValue)
+                            if (picked_up5)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "venom")
                                     {
@@ -1596,7 +1593,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textBlood_on = true;
                                     }
 
-                            if (this.picked_up6 == trueValue)
+                            if (this.picked_up6)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bigfoot_blood")
                                     {
@@ -1626,7 +1623,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textHead_on = true;
                                     }
 
-                            if (this.picked_up7 == trueValue)
+                            if (this.picked_up7)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "head")
                                     {
@@ -1657,7 +1654,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textKey_on = true;
                                     }
 
-                            if (picked_up10 == trueValue)
+                            if (picked_up10)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "key")
                                     {
@@ -1687,7 +1684,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textGold_on = true;
                                     }
 
-                            if (this.picked_up11 == trueValue)
+                            if (this.picked_up11)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "gold")
                                     {
@@ -1717,7 +1714,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textBone1_on = true;
                                     }
 
-                            if (picked_up12 == trueValue)
+                            if (picked_up12)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bone1")
                                     {
@@ -1748,7 +1745,7 @@ public partial class raycast2 : MonoBehaviour
 
                             // This drop keeps the current shader and leaves item_picked as it is,
                             // unlike the other item drops.
-                            if (picked_key2 == trueValue)
+                            if (picked_key2)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "step_key2")
                                     {
@@ -1777,7 +1774,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textBone2_on = true;
                                     }
 
-                            if (picked_up13 == trueValue)
+                            if (picked_up13)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bone2")
                                     {
@@ -1807,7 +1804,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textWheel_on = true;
                                     }
 
-                            if (this.picked_up14 == trueValue)
+                            if (this.picked_up14)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "wheel")
                                     {
@@ -1838,7 +1835,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textChunk1_on = true;
                                     }
 
-                            if (picked_up15 == trueValue)
+                            if (picked_up15)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk1")
                                     {
@@ -1867,7 +1864,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textChunk2_on = true;
                                     }
 
-                            if (picked_up16 == trueValue)
+                            if (picked_up16)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk2")
                                     {
@@ -1896,7 +1893,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textChunk3_on = true;
                                     }
 
-                            if (picked_up17 == trueValue)
+                            if (picked_up17)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk3")
                                     {
@@ -1925,7 +1922,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textChunk4_on = true;
                                     }
 
-                            if (picked_up18 == trueValue)
+                            if (picked_up18)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "chunk4")
                                     {
@@ -1956,7 +1953,7 @@ public partial class raycast2 : MonoBehaviour
 
                             // Like the step_key2 drop, this keeps the shader and leaves
                             // item_picked untouched.
-                            if (picked_key3 == trueValue)
+                            if (picked_key3)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "step_key3")
                                     {
@@ -1984,7 +1981,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTshirt1_on = true;
                                     }
 
-                            if (this.picked_up31 == trueValue)
+                            if (this.picked_up31)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tshirt1")
                                     {
@@ -2013,7 +2010,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTshirt2_on = true;
                                     }
 
-                            if (this.picked_up32 == trueValue)
+                            if (this.picked_up32)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tshirt2")
                                     {
@@ -2043,7 +2040,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textMug1_on = true;
                                     }
 
-                            if (this.picked_up33 == trueValue)
+                            if (this.picked_up33)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "mug1")
                                     {
@@ -2072,7 +2069,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textMug2_on = true;
                                     }
 
-                            if (this.picked_up34 == trueValue)
+                            if (this.picked_up34)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "mug2")
                                     {
@@ -2101,7 +2098,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textMug3_on = true;
                                     }
 
-                            if (this.picked_up35 == trueValue)
+                            if (this.picked_up35)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "mug3")
                                     {
@@ -2130,7 +2127,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textMug4_on = true;
                                     }
 
-                            if (this.picked_up36 == trueValue)
+                            if (this.picked_up36)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "mug4")
                                     {
@@ -2160,7 +2157,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textScrew_on = true;
                                     }
 
-                            if (this.picked_up37 == trueValue)
+                            if (this.picked_up37)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "screwd2")
                                     {
@@ -2190,7 +2187,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textGun_on = true;
                                     }
 
-                            if (this.picked_up38 == trueValue)
+                            if (this.picked_up38)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "gun")
                                     {
@@ -2222,7 +2219,7 @@ public partial class raycast2 : MonoBehaviour
                                             this.textScope_on = true;
                                         }
 
-                            if (this.picked_up39 == trueValue)
+                            if (this.picked_up39)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "scope2")
                                     {
@@ -2253,7 +2250,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textDrink1_on = true;
                                     }
 
-                            if (this.picked_up40 == trueValue)
+                            if (this.picked_up40)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bottle1")
                                     {
@@ -2282,7 +2279,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textDrink2_on = true;
                                     }
 
-                            if (this.picked_up41 == trueValue)
+                            if (this.picked_up41)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bottle2")
                                     {
@@ -2311,7 +2308,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textDrink3_on = true;
                                     }
 
-                            if (picked_up42 == trueValue)
+                            if (picked_up42)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bottle3")
                                     {
@@ -2342,7 +2339,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textDrink4_on = true;
                                     }
 
-                            if (this.picked_up48 == trueValue)
+                            if (this.picked_up48)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "bottle4")
                                     {
@@ -2372,7 +2369,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textBook_on = true;
                                     }
 
-                            if (this.picked_up43 == trueValue)
+                            if (this.picked_up43)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "book")
                                     {
@@ -2403,7 +2400,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textThermometer1_on = true;
                                     }
 
-                            if (picked_up44 == trueValue)
+                            if (picked_up44)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo1")
                                     {
@@ -2432,7 +2429,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textThermometer2_on = true;
                                     }
 
-                            if (picked_up45 == trueValue)
+                            if (picked_up45)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo2")
                                     {
@@ -2461,7 +2458,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textThermometer3_on = true;
                                     }
 
-                            if (picked_up46 == trueValue)
+                            if (picked_up46)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo3")
                                     {
@@ -2490,7 +2487,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textThermometer4_on = true;
                                     }
 
-                            if (picked_up47 == trueValue)
+                            if (picked_up47)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "thermo4")
                                     {
@@ -2523,7 +2520,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textCube1_on = true;
                                     }
 
-                            if (this.picked_up49 == trueValue)
+                            if (this.picked_up49)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "cube_false1")
                                     {
@@ -2552,7 +2549,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textCube2_on = true;
                                     }
 
-                            if (this.picked_up50 == trueValue)
+                            if (this.picked_up50)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "cube_false2")
                                     {
@@ -2581,7 +2578,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textCube3_on = true;
                                     }
 
-                            if (this.picked_up51 == trueValue)
+                            if (this.picked_up51)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "cube_top")
                                     {
@@ -2610,7 +2607,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textCube4_on = true;
                                     }
 
-                            if (this.picked_up52 == trueValue)
+                            if (this.picked_up52)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "cube_right")
                                     {
@@ -2639,7 +2636,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textCube5_on = true;
                                     }
 
-                            if (this.picked_up53 == trueValue)
+                            if (this.picked_up53)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "cube_left")
                                     {
@@ -2670,7 +2667,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray1_on = true;
                                     }
 
-                            if (this.picked_up54 == trueValue)
+                            if (this.picked_up54)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray1")
                                     {
@@ -2699,7 +2696,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray2_on = true;
                                     }
 
-                            if (this.picked_up55 == trueValue)
+                            if (this.picked_up55)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray2")
                                     {
@@ -2728,7 +2725,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray3_on = true;
                                     }
 
-                            if (this.picked_up56 == trueValue)
+                            if (this.picked_up56)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray3")
                                     {
@@ -2757,7 +2754,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray4_on = true;
                                     }
 
-                            if (this.picked_up57 == trueValue)
+                            if (this.picked_up57)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray4")
                                     {
@@ -2786,7 +2783,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray5_on = true;
                                     }
 
-                            if (this.picked_up58 == trueValue)
+                            if (this.picked_up58)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray5")
                                     {
@@ -2815,7 +2812,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray6_on = true;
                                     }
 
-                            if (this.picked_up59 == trueValue)
+                            if (this.picked_up59)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray6")
                                     {
@@ -2844,7 +2841,7 @@ public partial class raycast2 : MonoBehaviour
                                         this.textTray7_on = true;
                                     }
 
-                            if (this.picked_up60 == trueValue)
+                            if (this.picked_up60)
                                 if (!this.tapTimer)
                                     if (hit.collider.gameObject.tag == "tray7")
                                     {
