@@ -29,12 +29,12 @@ public partial class raycast2 : MonoBehaviour
             // copy and the copy assigned back. Writing material.color.a directly does not compile.
             var _local = gold.renderer.material.color;
             // Alpha 0.4 makes the held object partly see-through. RGB stays as it was.
-            _local.a = (float) ((float) 0.4f);
-            gold.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            gold.renderer.material.color = _local;
             gold.gameObject.layer = 11;
             // Each component works out to 0.5 (255 / 2 / 255), with alpha 1. The result is an
             // opaque mid grey that marks the slot as occupied.
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             // The shader is swapped after the colour is set. Whether shader2 uses that alpha
             // depends on the shader asset itself.
             gold.renderer.material.shader = shader2;
@@ -100,10 +100,10 @@ public partial class raycast2 : MonoBehaviour
             chunk1.parent = CubePos;
             chunk1.rigidbody.isKinematic = true;
             var _local = chunk1.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            chunk1.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            chunk1.renderer.material.color = _local;
             chunk1.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk1.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
@@ -148,10 +148,10 @@ public partial class raycast2 : MonoBehaviour
             chunk2.parent = CubePos;
             chunk2.rigidbody.isKinematic = true;
             var _local = chunk2.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            chunk2.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            chunk2.renderer.material.color = _local;
             chunk2.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk2.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
@@ -196,10 +196,10 @@ public partial class raycast2 : MonoBehaviour
             chunk3.parent = CubePos;
             chunk3.rigidbody.isKinematic = true;
             var _local = chunk3.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            chunk3.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            chunk3.renderer.material.color = _local;
             chunk3.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk3.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
@@ -244,10 +244,10 @@ public partial class raycast2 : MonoBehaviour
             chunk4.parent = CubePos;
             chunk4.rigidbody.isKinematic = true;
             var _local = chunk4.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            chunk4.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            chunk4.renderer.material.color = _local;
             chunk4.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk4.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
@@ -402,10 +402,10 @@ public partial class raycast2 : MonoBehaviour
             scope2.parent = CubePos;
             scope2.rigidbody.isKinematic = true;
             var _local = scope2.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            scope2.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            scope2.renderer.material.color = _local;
             scope2.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             scope2.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
@@ -450,10 +450,10 @@ public partial class raycast2 : MonoBehaviour
             cube1.parent = CubePos;
             cube1.rigidbody.isKinematic = true;
             var _local = cube1.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            cube1.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            cube1.renderer.material.color = _local;
             cube1.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             cube1.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
@@ -498,10 +498,10 @@ public partial class raycast2 : MonoBehaviour
             cube2.parent = CubePos;
             cube2.rigidbody.isKinematic = true;
             var _local = cube2.renderer.material.color;
-            _local.a = (float) ((float) 0.4f);
-            cube2.renderer.material.color = (Color) ((Color) _local);
+            _local.a = 0.4f;
+            cube2.renderer.material.color = _local;
             cube2.gameObject.layer = 11;
-            HighlightTexture.color = new Color((float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) (255f / 2f / 255f), (float) 255f / 255f);
+            HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             cube2.renderer.material.shader = shader2;
             item_picked = true;
             if(pick_sound_on == true)
