@@ -22,14 +22,14 @@ public partial class raycast2 : MonoBehaviour
             // A kinematic body ignores gravity and collisions. Without this the held item would
             // fall away from CubePos or be pushed by the player.
             cube3.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            // Color is a struct, so f2 is a copy. The alpha change only takes effect once it is
+            float alpha = 0.4f;
+            // Color is a struct, so color is a copy. The alpha change only takes effect once it is
             // written back to the material.
-            Color f2 = cube3.renderer.material.color;
+            Color color = cube3.renderer.material.color;
             // Alpha 0.4 leaves the held item 40 percent opaque, so it doesn't block the view in
             // front of the player.
-            f2.a = as1;
-            cube3.renderer.material.color = f2;
+            color.a = alpha;
+            cube3.renderer.material.color = color;
             // Moving the item to layer 11 makes any layer-based raycast or camera mask treat the
             // held item apart from the scene objects.
             cube3.gameObject.layer = 11;
@@ -111,10 +111,10 @@ public partial class raycast2 : MonoBehaviour
             cube4.transform.position = CubePos.transform.position;
             cube4.parent = CubePos;
             cube4.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = cube4.renderer.material.color;
-            f2.a = as1;
-            cube4.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = cube4.renderer.material.color;
+            color.a = alpha;
+            cube4.renderer.material.color = color;
             cube4.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -174,10 +174,10 @@ public partial class raycast2 : MonoBehaviour
             cube5.transform.position = CubePos.transform.position;
             cube5.parent = CubePos;
             cube5.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = cube5.renderer.material.color;
-            f2.a = as1;
-            cube5.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = cube5.renderer.material.color;
+            color.a = alpha;
+            cube5.renderer.material.color = color;
             cube5.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -336,10 +336,10 @@ public partial class raycast2 : MonoBehaviour
             tray1.transform.position = CubePos.transform.position;
             tray1.parent = CubePos;
             tray1.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = tray1.renderer.material.color;
-            f2.a = as1;
-            tray1.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = tray1.renderer.material.color;
+            color.a = alpha;
+            tray1.renderer.material.color = color;
             tray1.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -398,10 +398,10 @@ public partial class raycast2 : MonoBehaviour
             tray2.transform.position = CubePos.transform.position;
             tray2.parent = CubePos;
             tray2.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = tray2.renderer.material.color;
-            f2.a = as1;
-            tray2.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = tray2.renderer.material.color;
+            color.a = alpha;
+            tray2.renderer.material.color = color;
             tray2.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -459,10 +459,10 @@ public partial class raycast2 : MonoBehaviour
             tray3.transform.position = CubePos.transform.position;
             tray3.parent = CubePos;
             tray3.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = tray3.renderer.material.color;
-            f2.a = as1;
-            tray3.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = tray3.renderer.material.color;
+            color.a = alpha;
+            tray3.renderer.material.color = color;
             tray3.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -520,10 +520,10 @@ public partial class raycast2 : MonoBehaviour
             tray4.transform.position = CubePos.transform.position;
             tray4.parent = CubePos;
             tray4.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = tray4.renderer.material.color;
-            f2.a = as1;
-            tray4.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = tray4.renderer.material.color;
+            color.a = alpha;
+            tray4.renderer.material.color = color;
             tray4.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -581,10 +581,10 @@ public partial class raycast2 : MonoBehaviour
             tray5.transform.position = CubePos.transform.position;
             tray5.parent = CubePos;
             tray5.rigidbody.isKinematic = true;
-            float as1 = 0.4f;
-            Color f2 = tray5.renderer.material.color;
-            f2.a = as1;
-            tray5.renderer.material.color = f2;
+            float alpha = 0.4f;
+            Color color = tray5.renderer.material.color;
+            color.a = alpha;
+            tray5.renderer.material.color = color;
             tray5.gameObject.layer = 11;
             
             HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);

@@ -19,13 +19,13 @@ public partial class raycast2:MonoBehaviour
 			// Kinematic keeps gravity and collisions from pulling the carried tray away from its
 			// parent.
 			tray6.rigidbody.isKinematic = true;
-			var a = 0.4f;
+			var alpha = 0.4f;
 			// Material color is a struct, so it is read, changed and written back. Setting .a on
 			// the property directly would change only a temporary copy.
 			var trayColor = tray6.renderer.material.color;
 			// An alpha of 0.4 makes the carried tray partly see-through so it does not block the
 			// view.
-			trayColor.a = a;
+			trayColor.a = alpha;
 			tray6.renderer.material.color = trayColor;
 			// Layer 11 is whatever layer the rest of the scene treats held items as being on.
 			// Changing the number here alone would break that match.
@@ -77,9 +77,9 @@ public partial class raycast2:MonoBehaviour
 			tray7.transform.position = CubePos.transform.position;
 			tray7.parent = CubePos;
 			tray7.rigidbody.isKinematic = true;
-			var a = 0.4f;
+			var alpha = 0.4f;
 			var trayColor = tray7.renderer.material.color;
-			trayColor.a = a;
+			trayColor.a = alpha;
 			tray7.renderer.material.color = trayColor;
 			tray7.gameObject.layer = 11;
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -187,68 +187,68 @@ public partial class raycast2:MonoBehaviour
 		jackalope1c.renderer.enabled = false;
 		jackalope1d.renderer.enabled = false;
 		jackalope1e.renderer.enabled = false;
-		var a = 2.5f;
+		var height = 2.5f;
 		// transform.position returns a copy. Each axis is edited on a local copy and then written
 		// back.
 		var position = jackalope2.transform.position;
-		position.y = a;
+		position.y = height;
 		jackalope2.transform.position = position;
 		// x is chosen anywhere in -25..25 and y is fixed at 2.5. Only z depends on where the
 		// player is.
-		var i = Random.Range(-25f, 25f);
+		var randomX = Random.Range(-25f, 25f);
 		position = jackalope2.transform.position;
-		position.x = i;
+		position.x = randomX;
 		jackalope2.transform.position = position;
 		// The jackalope is placed in the same z band as the player, at a random point in that
 		// band. For example, a player at z = 120 gets a z in 107..135. The first band that matches
 		// returns, so only one band applies. The checks are strict. At exactly 85, 107, 135, 170,
 		// 196, 227, 252, 276, or outside 85..276, no band matches and z keeps its old value.
 		if (CubePos.transform.position.z > 85) if (CubePos.transform.position.z < 107) {
-			var c = Random.Range(85f, 107f);
+			var randomZ = Random.Range(85f, 107f);
 			position = jackalope2.transform.position;
-			position.z = c;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 			return;
 		}
 		if (CubePos.transform.position.z > 107) if (CubePos.transform.position.z < 135) {
-			var d = Random.Range(107f, 135f);
+			var randomZ = Random.Range(107f, 135f);
 			position = jackalope2.transform.position;
-			position.z = d;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 			return;
 		}
 		if (CubePos.transform.position.z > 135) if (CubePos.transform.position.z < 170) {
-			var e = Random.Range(135f, 170f);
+			var randomZ = Random.Range(135f, 170f);
 			position = jackalope2.transform.position;
-			position.z = e;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 			return;
 		}
 		if (CubePos.transform.position.z > 170) if (CubePos.transform.position.z < 196) {
-			var f = Random.Range(170f, 196f);
+			var randomZ = Random.Range(170f, 196f);
 			position = jackalope2.transform.position;
-			position.z = f;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 			return;
 		}
 		if (CubePos.transform.position.z > 196) if (CubePos.transform.position.z < 227) {
-			var h = Random.Range(196f, 227f);
+			var randomZ = Random.Range(196f, 227f);
 			position = jackalope2.transform.position;
-			position.z = h;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 			return;
 		}
 		if (CubePos.transform.position.z > 227) if (CubePos.transform.position.z < 252) {
-			var k = Random.Range(227f, 252f);
+			var randomZ = Random.Range(227f, 252f);
 			position = jackalope2.transform.position;
-			position.z = k;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 			return;
 		}
 		if (CubePos.transform.position.z > 252) if (CubePos.transform.position.z < 276) {
-			var l = Random.Range(252f, 276f);
+			var randomZ = Random.Range(252f, 276f);
 			position = jackalope2.transform.position;
-			position.z = l;
+			position.z = randomZ;
 			jackalope2.transform.position = position;
 		}
 	}
@@ -262,9 +262,9 @@ public partial class raycast2:MonoBehaviour
 			// GUI.color is set to white before alpha is applied, so the fade tint is never taken
 			// from earlier state. It is reset after drawing so later GUI calls are not dimmed.
 			GUI.color = Color.white;
-			var a = fade;
+			var alpha = fade;
 			var fadeColor = GUI.color;
-			fadeColor.a = a;
+			fadeColor.a = alpha;
 			GUI.color = fadeColor;
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), theTexture);
 			GUI.color = Color.white;

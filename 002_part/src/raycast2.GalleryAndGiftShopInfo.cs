@@ -193,13 +193,13 @@ public partial class raycast2 : MonoBehaviour
 			// Kinematic keeps gravity and collisions from pulling the carried item away from
 			// CubePos.
 			tshirt1.rigidbody.isKinematic = true;
-			float Alpha = 0.4f;
+			float alpha = 0.4f;
 			// Color is a struct, so this is a copy. The alpha change only takes effect once it is
 			// written back to the material below.
-			Color Fader = tshirt1.renderer.material.color;
+			Color color = tshirt1.renderer.material.color;
 			// Alpha 0.4 means the carried item is drawn at 40% opacity.
-			Fader.a = Alpha;
-			tshirt1.renderer.material.color = Fader;
+			color.a = alpha;
+			tshirt1.renderer.material.color = color;
 			tshirt1.gameObject.layer = 11;
 			// Mid-grey with full alpha; the same value is used by every pickup panel.
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
@@ -245,10 +245,10 @@ public partial class raycast2 : MonoBehaviour
 			tshirt2.transform.position = CubePos.transform.position;
 			tshirt2.parent = CubePos;
 			tshirt2.rigidbody.isKinematic = true;
-			float Alpha2 = 0.4f;
-			Color Fader2 = tshirt2.renderer.material.color;
-			Fader2.a = Alpha2;
-			tshirt2.renderer.material.color = Fader2;
+			float alpha = 0.4f;
+			Color color = tshirt2.renderer.material.color;
+			color.a = alpha;
+			tshirt2.renderer.material.color = color;
 			tshirt2.gameObject.layer = 11;
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			tshirt2.renderer.material.shader = shader2;
@@ -287,10 +287,10 @@ public partial class raycast2 : MonoBehaviour
 			mug1.transform.position = CubePos.transform.position;
 			mug1.parent = CubePos;
 			mug1.rigidbody.isKinematic = true;
-			float Alpha3 = 0.4f;
-			Color Fader3 = mug1.renderer.material.color;
-			Fader3.a = Alpha3;
-			mug1.renderer.material.color = Fader3;
+			float alpha = 0.4f;
+			Color color = mug1.renderer.material.color;
+			color.a = alpha;
+			mug1.renderer.material.color = color;
 			mug1.gameObject.layer = 11;
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug1.renderer.material.shader = shader2;
@@ -329,10 +329,10 @@ public partial class raycast2 : MonoBehaviour
 			mug2.transform.position = CubePos.transform.position;
 			mug2.parent = CubePos;
 			mug2.rigidbody.isKinematic = true;
-			float Alpha4 = 0.4f;
-			Color Fader4 = mug2.renderer.material.color;
-			Fader4.a = Alpha4;
-			mug2.renderer.material.color = Fader4;
+			float alpha = 0.4f;
+			Color color = mug2.renderer.material.color;
+			color.a = alpha;
+			mug2.renderer.material.color = color;
 			mug2.gameObject.layer = 11;
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug2.renderer.material.shader = shader2;
@@ -371,10 +371,10 @@ public partial class raycast2 : MonoBehaviour
 			mug3.transform.position = CubePos.transform.position;
 			mug3.parent = CubePos;
 			mug3.rigidbody.isKinematic = true;
-			float Alpha5 = 0.4f;
-			Color Fader5 = mug3.renderer.material.color;
-			Fader5.a = Alpha5;
-			mug3.renderer.material.color = Fader5;
+			float alpha = 0.4f;
+			Color color = mug3.renderer.material.color;
+			color.a = alpha;
+			mug3.renderer.material.color = color;
 			mug3.gameObject.layer = 11;
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug3.renderer.material.shader = shader2;
@@ -413,10 +413,10 @@ public partial class raycast2 : MonoBehaviour
 			mug4.transform.position = CubePos.transform.position;
 			mug4.parent = CubePos;
 			mug4.rigidbody.isKinematic = true;
-			float Alpha6 = 0.4f;
-			Color Fader6 = mug4.renderer.material.color;
-			Fader6.a = Alpha6;
-			mug4.renderer.material.color = Fader6;
+			float alpha = 0.4f;
+			Color color = mug4.renderer.material.color;
+			color.a = alpha;
+			mug4.renderer.material.color = color;
 			mug4.gameObject.layer = 11;
 			HighlightTexture.color = new Color(0.5f, 0.5f, 0.5f, 1);
 			mug4.renderer.material.shader = shader2;

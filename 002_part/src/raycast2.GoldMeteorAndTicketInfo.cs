@@ -27,10 +27,10 @@ public partial class raycast2 : MonoBehaviour
             gold.rigidbody.isKinematic = true;
             // Color is a struct and material.color is a property. The alpha must be changed on a
             // copy and the copy assigned back. Writing material.color.a directly does not compile.
-            var _local = gold.renderer.material.color;
+            var color = gold.renderer.material.color;
             // Alpha 0.4 makes the held object partly see-through. RGB stays as it was.
-            _local.a = 0.4f;
-            gold.renderer.material.color = _local;
+            color.a = 0.4f;
+            gold.renderer.material.color = color;
             gold.gameObject.layer = 11;
             // Each component works out to 0.5 (255 / 2 / 255), with alpha 1. The result is an
             // opaque mid grey that marks the slot as occupied.
@@ -99,9 +99,9 @@ public partial class raycast2 : MonoBehaviour
             chunk1.transform.position = CubePos.transform.position;
             chunk1.parent = CubePos;
             chunk1.rigidbody.isKinematic = true;
-            var _local = chunk1.renderer.material.color;
-            _local.a = 0.4f;
-            chunk1.renderer.material.color = _local;
+            var color = chunk1.renderer.material.color;
+            color.a = 0.4f;
+            chunk1.renderer.material.color = color;
             chunk1.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk1.renderer.material.shader = shader2;
@@ -147,9 +147,9 @@ public partial class raycast2 : MonoBehaviour
             chunk2.transform.position = CubePos.transform.position;
             chunk2.parent = CubePos;
             chunk2.rigidbody.isKinematic = true;
-            var _local = chunk2.renderer.material.color;
-            _local.a = 0.4f;
-            chunk2.renderer.material.color = _local;
+            var color = chunk2.renderer.material.color;
+            color.a = 0.4f;
+            chunk2.renderer.material.color = color;
             chunk2.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk2.renderer.material.shader = shader2;
@@ -195,9 +195,9 @@ public partial class raycast2 : MonoBehaviour
             chunk3.transform.position = CubePos.transform.position;
             chunk3.parent = CubePos;
             chunk3.rigidbody.isKinematic = true;
-            var _local = chunk3.renderer.material.color;
-            _local.a = 0.4f;
-            chunk3.renderer.material.color = _local;
+            var color = chunk3.renderer.material.color;
+            color.a = 0.4f;
+            chunk3.renderer.material.color = color;
             chunk3.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk3.renderer.material.shader = shader2;
@@ -243,9 +243,9 @@ public partial class raycast2 : MonoBehaviour
             chunk4.transform.position = CubePos.transform.position;
             chunk4.parent = CubePos;
             chunk4.rigidbody.isKinematic = true;
-            var _local = chunk4.renderer.material.color;
-            _local.a = 0.4f;
-            chunk4.renderer.material.color = _local;
+            var color = chunk4.renderer.material.color;
+            color.a = 0.4f;
+            chunk4.renderer.material.color = color;
             chunk4.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             chunk4.renderer.material.shader = shader2;
@@ -401,9 +401,9 @@ public partial class raycast2 : MonoBehaviour
             scope2.transform.position = CubePos.transform.position;
             scope2.parent = CubePos;
             scope2.rigidbody.isKinematic = true;
-            var _local = scope2.renderer.material.color;
-            _local.a = 0.4f;
-            scope2.renderer.material.color = _local;
+            var color = scope2.renderer.material.color;
+            color.a = 0.4f;
+            scope2.renderer.material.color = color;
             scope2.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             scope2.renderer.material.shader = shader2;
@@ -449,9 +449,9 @@ public partial class raycast2 : MonoBehaviour
             cube1.transform.position = CubePos.transform.position;
             cube1.parent = CubePos;
             cube1.rigidbody.isKinematic = true;
-            var _local = cube1.renderer.material.color;
-            _local.a = 0.4f;
-            cube1.renderer.material.color = _local;
+            var color = cube1.renderer.material.color;
+            color.a = 0.4f;
+            cube1.renderer.material.color = color;
             cube1.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             cube1.renderer.material.shader = shader2;
@@ -497,9 +497,9 @@ public partial class raycast2 : MonoBehaviour
             cube2.transform.position = CubePos.transform.position;
             cube2.parent = CubePos;
             cube2.rigidbody.isKinematic = true;
-            var _local = cube2.renderer.material.color;
-            _local.a = 0.4f;
-            cube2.renderer.material.color = _local;
+            var color = cube2.renderer.material.color;
+            color.a = 0.4f;
+            cube2.renderer.material.color = color;
             cube2.gameObject.layer = 11;
             HighlightTexture.color = new Color(255f / 2f / 255f, 255f / 2f / 255f, 255f / 2f / 255f, 255f / 255f);
             cube2.renderer.material.shader = shader2;

@@ -27,14 +27,14 @@ public partial class raycast2 : MonoBehaviour {
 				// kinematic would keep simulating and drift away from the parent it now hangs
 				// from.
 				book.rigidbody.isKinematic = true;
-				float a = 0.4f;
-				// Color is a struct, so this is a copy. Changing w.a alone does nothing to the
+				float alpha = 0.4f;
+				// Color is a struct, so this is a copy. Changing color.a alone does nothing to the
 				// material; the copy must be assigned back, as the next lines do. Accessing
 				// .material gives this renderer its own material instance, so other objects that
 				// share the asset keep their alpha.
-				Color w = book.renderer.material.color;
-				w.a = a;
-				book.renderer.material.color = w;
+				Color color = book.renderer.material.color;
+				color.a = alpha;
+				book.renderer.material.color = color;
 				// Setting gameObject.layer changes only this object, not its children. Child
 				// meshes keep their old layer.
 				book.gameObject.layer = 11;
@@ -111,10 +111,10 @@ public partial class raycast2 : MonoBehaviour {
 				bottle1.transform.position = CubePos.transform.position;
 				bottle1.parent = CubePos;
 				bottle1.rigidbody.isKinematic = true;
-				float a = 0.4f;
-				Color w = bottle1.renderer.material.color;
-				w.a = a;
-				bottle1.renderer.material.color = w;
+				float alpha = 0.4f;
+				Color color = bottle1.renderer.material.color;
+				color.a = alpha;
+				bottle1.renderer.material.color = color;
 				bottle1.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle1.renderer.material.shader = shader2;
@@ -159,10 +159,10 @@ public partial class raycast2 : MonoBehaviour {
 				bottle2.transform.position = CubePos.transform.position;
 				bottle2.parent = CubePos;
 				bottle2.rigidbody.isKinematic = true;
-				float a = 0.4f;
-				Color w = bottle2.renderer.material.color;
-				w.a = a;
-				bottle2.renderer.material.color = w;
+				float alpha = 0.4f;
+				Color color = bottle2.renderer.material.color;
+				color.a = alpha;
+				bottle2.renderer.material.color = color;
 				bottle2.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle2.renderer.material.shader = shader2;
@@ -205,10 +205,10 @@ public partial class raycast2 : MonoBehaviour {
 				bottle3.transform.position = CubePos.transform.position;
 				bottle3.parent = CubePos;
 				bottle3.rigidbody.isKinematic = true;
-				float a = 0.4f;
-				Color w = bottle3.renderer.material.color;
-				w.a = a;
-				bottle3.renderer.material.color = w;
+				float alpha = 0.4f;
+				Color color = bottle3.renderer.material.color;
+				color.a = alpha;
+				bottle3.renderer.material.color = color;
 				bottle3.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle3.renderer.material.shader = shader2;
@@ -251,10 +251,10 @@ public partial class raycast2 : MonoBehaviour {
 				bottle4.transform.position = CubePos.transform.position;
 				bottle4.parent = CubePos;
 				bottle4.rigidbody.isKinematic = true;
-				float a = 0.4f;
-				Color w = bottle4.renderer.material.color;
-				w.a = a;
-				bottle4.renderer.material.color = w;
+				float alpha = 0.4f;
+				Color color = bottle4.renderer.material.color;
+				color.a = alpha;
+				bottle4.renderer.material.color = color;
 				bottle4.gameObject.layer = 11;
 				HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				bottle4.renderer.material.shader = shader2;

@@ -30,13 +30,13 @@ public partial class raycast2 : MonoBehaviour {
     				// this the child can drift or fall away from CubePos.
     				thermo1.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
+    				float alpha = 0.4f;
   					// Color is a struct, so the copy is edited and written back two lines down.
   					// renderer.material gives this object its own material instance, so the 0.4
   					// alpha does not fade other objects that share the asset.
-  					Color tempColor4 = thermo1.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				thermo1.renderer.material.color = tempColor4;
+  					Color color = thermo1.renderer.material.color;
+  				    color.a = alpha;
+    				thermo1.renderer.material.color = color;
 				    thermo1.gameObject.layer = 11;
 				    // HighlightTexture is a single marker shared by all artifacts. It turns mid
 				    // grey at full opacity whichever item was picked.
@@ -115,10 +115,10 @@ public partial class raycast2 : MonoBehaviour {
 				    thermo2.parent = CubePos;
     				thermo2.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = thermo2.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				thermo2.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = thermo2.renderer.material.color;
+  				    color.a = alpha;
+    				thermo2.renderer.material.color = color;
 				    thermo2.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
@@ -178,10 +178,10 @@ public partial class raycast2 : MonoBehaviour {
 				    thermo3.parent = CubePos;
     				thermo3.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = thermo3.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				thermo3.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = thermo3.renderer.material.color;
+  				    color.a = alpha;
+    				thermo3.renderer.material.color = color;
 				    thermo3.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
@@ -241,10 +241,10 @@ public partial class raycast2 : MonoBehaviour {
 				    thermo4.parent = CubePos;
     				thermo4.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = thermo4.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				thermo4.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = thermo4.renderer.material.color;
+  				    color.a = alpha;
+    				thermo4.renderer.material.color = color;
 				    thermo4.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
@@ -304,10 +304,10 @@ public partial class raycast2 : MonoBehaviour {
 				    wheel.parent = CubePos;
     				wheel.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = wheel.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				wheel.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = wheel.renderer.material.color;
+  				    color.a = alpha;
+    				wheel.renderer.material.color = color;
 				    wheel.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
@@ -368,10 +368,10 @@ public partial class raycast2 : MonoBehaviour {
 				    sdriver.parent = CubePos;
     				sdriver.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = sdriver.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				sdriver.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = sdriver.renderer.material.color;
+  				    color.a = alpha;
+    				sdriver.renderer.material.color = color;
 				    sdriver.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 
@@ -513,10 +513,10 @@ public partial class raycast2 : MonoBehaviour {
 				    key.parent = CubePos;
     				key.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = key.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				key.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = key.renderer.material.color;
+  				    color.a = alpha;
+    				key.renderer.material.color = color;
 				    key.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
@@ -581,10 +581,10 @@ public partial class raycast2 : MonoBehaviour {
 				    skull.parent = CubePos;
     				skull.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = skull.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				skull.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = skull.renderer.material.color;
+  				    color.a = alpha;
+    				skull.renderer.material.color = color;
 				    skull.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
@@ -647,10 +647,10 @@ public partial class raycast2 : MonoBehaviour {
 				    arm.parent = CubePos;
     				arm.rigidbody.isKinematic = true;
     
-    				float alphaValue4 = 0.4f;
-  					Color tempColor4 = arm.renderer.material.color;
-  				    tempColor4.a = alphaValue4;
-    				arm.renderer.material.color = tempColor4;
+    				float alpha = 0.4f;
+  					Color color = arm.renderer.material.color;
+  				    color.a = alpha;
+    				arm.renderer.material.color = color;
 				    arm.gameObject.layer = 11;
 				    HighlightTexture.color = new Color(0.5f,0.5f,0.5f,1);
 				    
