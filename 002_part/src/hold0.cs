@@ -37,9 +37,8 @@ public GameObject  holderdoor1;
 	// Update is called once per frame
 	public virtual void Update ()
 	{
-	bool  a  =  true ;
 	
-		if ( cube1_on  ==  a  &&  cube2_on  ==  a )
+		if ( cube1_on  &&  cube2_on )
 		{
 		
 		// The door animation is replayed every frame while both cubes are placed and the object is

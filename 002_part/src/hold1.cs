@@ -20,7 +20,6 @@ public GameObject  holderdoor1;
 	public virtual void Update ()
 	{
 
-	hold0 b =  ( hold0 ) GetComponent ( typeof ( hold0 ) ) ;
 	
 	}
 	

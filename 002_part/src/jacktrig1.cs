@@ -57,12 +57,10 @@ public Transform  jackalope1_camera;
 	public virtual void Update ()
 	{
 	
-	bool  a  =  true ;
-	
-	FirstPersonControl b =  ( FirstPersonControl ) GetComponent ( typeof ( FirstPersonControl ) ) ;
 	
 	
-		if ( jackTalk_on  ==  a )
+	
+		if ( jackTalk_on )
 		{
 		
 		//move animator off screen

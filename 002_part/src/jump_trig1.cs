@@ -32,8 +32,7 @@ public bool soundTrig_on;
 		/// </summary>
 		public virtual void OnTriggerStay ( Collider  other  )
 		{
-		bool  a  =  true ;
-		if ( soundTrig_on  ==  a )
+		if ( soundTrig_on )
 		{
 			audio.PlayOneShot(hit2);
 			soundTrig_on = false;

@@ -24,8 +24,7 @@ public class jump_trig3 : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerStay (Collider other)
 	{
-		bool on = true;
-		if( soundTrig_on == on ) {
+		if( soundTrig_on ) {
 			this.audio.PlayOneShot( HitSound );
 			this.soundTrig_on = false;
 		}

@@ -36,10 +36,7 @@ public class pause : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool on = true;
-		FirstPersonControl fp;
-		fp = (FirstPersonControl) GetComponent(typeof(FirstPersonControl));
-		if( this.tapTimer == on )
+		if( this.tapTimer )
 		{
 			// The cast truncates toward zero, so 0.9 s left gives 0, and timeLeft goes negative
 			// only a full second past endTime.
@@ -128,7 +125,6 @@ public class pause : MonoBehaviour
 	
 	public virtual void theSettingsMenu ()
 	{
-		bool on = true;
 		GUI.BeginGroup( new Rect( Screen.width / 2 - 300, Screen.height / 2 - 300, 600, 600 ) );
 		GUI.Box( new Rect( 0, 0, 600, 600 ), string.Empty );
 		GUI.Box( new Rect( 0, 0, 600, 600 ), string.Empty );
@@ -167,7 +163,7 @@ public class pause : MonoBehaviour
 				FirstPersonControl.inverty_on = true;
 				PlayerPrefs.SetInt("Invert Y", 1);
 			}
-			else if( FirstPersonControl.inverty_on == on )
+			else if( FirstPersonControl.inverty_on )
 			{
 				this.invert = "Invert-Y: OFF";
 				FirstPersonControl.inverty_on = false;
@@ -248,23 +244,22 @@ public class pause : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		bool on = true;
 		GUI.skin = newSkin;
-		if( this.menu_on == on )
+		if( this.menu_on )
 		{
-			if( this.pause_on == on )
+			if( this.pause_on )
 			{
 				thePauseMenu();
 			}
-			if( this.settings_on == on )
+			if( this.settings_on )
 			{
 				theSettingsMenu();
 			}
-			if( this.help_on == on )
+			if( this.help_on )
 			{
 				theHelpMenu();
 			}
-			if( this.credits_on == on )
+			if( this.credits_on )
 			{
 				theCreditsMenu();
 			}

@@ -43,12 +43,7 @@ public class pause0 : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool on = true;
-		FirstPersonControl fp;
-		fp = (FirstPersonControl) GetComponent(typeof(FirstPersonControl));
-		raycast2 ray;
-		ray = (raycast2) GetComponent(typeof(raycast2));
-		if( this.tapTimer == on )
+		if( this.tapTimer )
 		{
 			this.timeLeft = (int) (this.endTime - Time.time);
 		}
@@ -88,7 +83,6 @@ public class pause0 : MonoBehaviour
 	
 	public virtual void thePauseMenu ()
 	{
-		bool on = true;
 		GUI.BeginGroup( new Rect( Screen.width / 2 - 300, Screen.height / 2 - 300, 600, 600 ) );
 		GUI.Box( new Rect( 0, 0, 600, 600 ), string.Empty );
 		GUI.Box( new Rect( 0, 0, 600, 600 ), string.Empty );
@@ -105,7 +99,7 @@ public class pause0 : MonoBehaviour
 				this.menu_on = false;
 				FirstPersonControl.move_off = false;
 				// Music restarts only if power is on and the ticket has been taken.
-				if( raycast2.power_off == false && raycast2.ticket_taken == on )
+				if( raycast2.power_off == false && raycast2.ticket_taken )
 				{
 					raycast2.music_on = true;
 				}
@@ -154,7 +148,6 @@ public class pause0 : MonoBehaviour
 	
 	public virtual void theSettingsMenu ()
 	{
-		bool on = true;
 		GUI.BeginGroup( new Rect( Screen.width / 2 - 300, Screen.height / 2 - 300, 600, 600 ) );
 		GUI.Box( new Rect( 0, 0, 600, 600 ), string.Empty );
 		GUI.Box( new Rect( 0, 0, 600, 600 ), string.Empty );
@@ -181,7 +174,7 @@ public class pause0 : MonoBehaviour
 				FirstPersonControl.inverty_on = true;
 				PlayerPrefs.SetInt("Invert Y", 1);
 			}
-			else if( FirstPersonControl.inverty_on == on )
+			else if( FirstPersonControl.inverty_on )
 			{
 				this.invert = "Invert-Y: OFF";
 				FirstPersonControl.inverty_on = false;
@@ -263,23 +256,22 @@ public class pause0 : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		bool on = true;
 		GUI.skin = newSkin;
-		if( this.menu_on == on )
+		if( this.menu_on )
 		{
-			if( this.pause_on == on )
+			if( this.pause_on )
 			{
 				thePauseMenu();
 			}
-			if( this.settings_on == on )
+			if( this.settings_on )
 			{
 				theSettingsMenu();
 			}
-			if( this.help_on == on )
+			if( this.help_on )
 			{
 				theHelpMenu();
 			}
-			if( this.credits_on == on )
+			if( this.credits_on )
 			{
 				theCreditsMenu();
 			}

@@ -128,8 +128,6 @@ public class pause1 : MonoBehaviour {
 		GUI.EndGroup();
 	}
 	public void theSettingsMenu() {
-	// inv_y is always true, so the else-if below simply means "inverty_on is true".
-	bool inv_y = true;
 		GUI.BeginGroup(new Rect((Screen.width/2 - 300),(Screen.height/2 - 300),600,600));
 			GUI.Box(new Rect(0,0,600,600), "", "level1_menu_bg");
 			GUI.Box(new Rect(0,0,600,600), "", "sky_menu_bg");
@@ -170,7 +168,7 @@ public class pause1 : MonoBehaviour {
 						FirstPersonControl.inverty_on = true;
 						PlayerPrefs.SetInt ("Invert Y", 1);
 					}
-					else if(FirstPersonControl.inverty_on == inv_y) {
+					else if(FirstPersonControl.inverty_on) {
 						invert = "Invert-Y: OFF";
 						FirstPersonControl.inverty_on = false;
 						PlayerPrefs.SetInt ("Invert Y", 0);

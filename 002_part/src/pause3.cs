@@ -38,11 +38,9 @@ public AudioClip btn_click ; //btn_click sound
 	}
 	
 	 public void Update (){
-	 var btnclk = true;
-var ref3 = GetComponent<FirstPersonControl>();
 	 // Only counts down while tapTimer is true; once the value drops below zero both are cleared,
 	 // so timeLeft never goes negative.
-	 if (tapTimer==btnclk)
+	 if (tapTimer)
 	 timeLeft = (int)(endTime- Time.time); //Set timeleft to endTime - Time.time;
    if (timeLeft<0)
    {
@@ -139,7 +137,6 @@ GUI.BeginGroup(new Rect(Screen.width/2-300, Screen.height/2-300,600,600));
        }//****function thePauseMenu
      public void theSettingsMenu(){
      ////////////////////////////////////////////////////////////////////////////////
-     var bTrue= true;
        /////////// SETTINGS ///////////
 GUI.BeginGroup(new Rect(Screen.width/2-300, Screen.height/2-300,600,600));
 	      GUI.Box(new Rect(0,0,600,600),"" );//logo screen
@@ -184,7 +181,7 @@ GUI.BeginGroup(new Rect(Screen.width/2-300, Screen.height/2-300,600,600));
 	       	FirstPersonControl.inverty_on = true;
 	       	PlayerPrefs.SetInt("Invert Y" , 1);
 	       	}//inner if
-	       	else if (FirstPersonControl.inverty_on == bTrue)
+	       	else if (FirstPersonControl.inverty_on)
 	       	{
 	       	invert="Invert-Y: OFF";
 	       	FirstPersonControl.inverty_on = false;
@@ -296,21 +293,20 @@ GUI.BeginGroup(new Rect(Screen.width/2-300, Screen.height/2-300,600,600));
 	public void OnGUI() {
 	// Nothing is drawn unless menu_on is set. Each page's own flag chooses what is drawn, and only
 	// one page flag is set at a time.
-	var bTrue= true;
 	GUI.skin = newSkin;
-	if (menu_on == bTrue){
+	if (menu_on){
 	          
      /////////// PAUSE /////////
-	if (pause_on == bTrue) thePauseMenu();
+	if (pause_on) thePauseMenu();
 		
 	/////////// SETTINGS /////////
-	if (settings_on == bTrue) theSettingsMenu();
+	if (settings_on) theSettingsMenu();
 		
      /////////// HELP/CONTROLS /////////
-	if (help_on == bTrue) theHelpMenu();
+	if (help_on) theHelpMenu();
      
      /////////// CREDITS AND ****LAUNCH LINKS***** ///////////
-	if (credits_on == bTrue) theCreditsMenu();
+	if (credits_on) theCreditsMenu();
         }
       
     }//function ongui

@@ -22,19 +22,17 @@ public AudioClip door;
 	
 	// Update is called once per frame
 	 public void Update () {
-	 var ref15= GetComponent<raycast15>();
 	}//function update
 	
 
 	//function on trigger enter
 	public void OnTriggerEnter(Collider other) {
-	var ib = true;
 		if (other.gameObject.tag == "Player") {
 			play1.parent = pcube1; // pcube1 and all child points here
 			
 			// drop_on makes the barrier open only once, even if the player enters the trigger
 			// again.
-			if (raycast15.picked_key2 == ib && drop_on==false)//user has the key
+			if (raycast15.picked_key2 && drop_on==false)//user has the key
 			{
 			//destroy bars
 			plat1.animation.Play();//destroy bars

@@ -18,10 +18,9 @@ public bool move_right_on;
 	}//function start
 	
 	public void Update () {
-	var ia = true;
 	
 	// Moves 10 units a second, so one crossing of the 90 unit span takes about 9 seconds.
-	if (move_right_on==ia)//left
+	if (move_right_on)//left
 	transform.Translate(-Time.deltaTime*10, 0,0);
 	
 	if (move_right_on==false)//right

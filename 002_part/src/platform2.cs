@@ -22,9 +22,8 @@ public bool move_right_on;
 	/// Same ±45 swing as platform1 but at 15 units a second, so one crossing takes about 6 seconds.
 	/// </summary>
 	public void Update () {
-	var ia = true;
 	//slide from  -45 to 45
-	if (move_right_on==ia)//left
+	if (move_right_on)//left
 	transform.Translate(-Time.deltaTime*15, 0,0);
 	
 	if (move_right_on==false)//right

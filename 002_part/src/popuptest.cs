@@ -85,16 +85,15 @@ public AudioClip magic;
 	}
 	
 	public void Update () {
-	var y = true;
 	
 	 // cauldron_hit_on is set on the first frame of the sequence, so the sequence can only start
 	 // once.
-	 if (venom_used == y && water_used == y && meteor_used == y && themo_used == y && cauldron_hit_on==false)
+	 if (venom_used && water_used && meteor_used && themo_used && cauldron_hit_on==false)
         {
         gold_timer_on=true;
         }
         
-	if (gold_timer_on == y)
+	if (gold_timer_on)
 	{
         // Seconds since the sequence began. Fire runs from 0 to 4 s, fireworks from 2 to 4 s, and
         // the rock stays visible afterward.

@@ -55,16 +55,13 @@ public class raycast10 : MonoBehaviour
     
     public virtual void Update()
     {
-        bool go = true;
-        FirstPersonControl FirstPersonControl1 = ((FirstPersonControl)this.GetComponent(typeof(FirstPersonControl)));
-        PlayerController PlayerController1 = ((PlayerController)this.GetComponent(typeof(PlayerController)));
         Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10));
         RaycastHit hit;
         hit = new RaycastHit();
         // Once the conversation ends, the king rises 30 units per second; at 60 fps that is 0.5
         // units per frame. Crossing y = 30 starts the fade-out exactly once, because moveY_on is
         // cleared in the same frame.
-        if (moveY_on == go)
+        if (moveY_on)
         {
             king.transform.Translate(0, Time.deltaTime * 30, 0);
             if (king.transform.position.y > 30)
@@ -80,7 +77,7 @@ public class raycast10 : MonoBehaviour
         // The ray starts at the screen centre and reaches 12.5 units, so the king must be in the
         // crosshair and close. ray_on goes false after the farewell, so the king can no longer be
         // talked to.
-        if (Physics.Raycast(ray, out hit, 12.5F) && ray_on == go)
+        if (Physics.Raycast(ray, out hit, 12.5F) && ray_on)
         {
             // The prompt is made visible only when no dialogue is open and the hit object carries
             // the "charc1" tag. The tap test below applies the same two conditions.
@@ -416,7 +413,6 @@ public class raycast10 : MonoBehaviour
     
     public virtual void OnGUI()
     {
-        bool go = true;
         // Draw theTexture over the whole screen with alpha = fade before the dialogue panels, so
         // the panels are drawn on top of the fade. GUI.color is reset afterwards so the alpha does
         // not carry over into the panels.
@@ -432,29 +428,29 @@ public class raycast10 : MonoBehaviour
         GUI.skin = newSkin;
         // Each panel flag is checked separately rather than with else, so if two flags were ever
         // true at once, both panels would be drawn.
-        if (dialogue_txt == go)
+        if (dialogue_txt)
         {
-            if (dialogue1_on == go)
+            if (dialogue1_on)
             {
                 Dialogue1();
             }
-            if (dialogue2_on == go)
+            if (dialogue2_on)
             {
                 Dialogue2();
             }
-            if (dialogue3_on == go)
+            if (dialogue3_on)
             {
                 Dialogue3();
             }
-            if (dialogue4_on == go)
+            if (dialogue4_on)
             {
                 Dialogue4();
             }
-            if (dialogue5_on == go)
+            if (dialogue5_on)
             {
                 Dialogue5();
             }
-            if (dialogue6_on == go)
+            if (dialogue6_on)
             {
                 Dialogue6();
             }

@@ -161,9 +161,6 @@ public class raycast15 : MonoBehaviour {
     /// therefore attached on the next frame.
     /// </summary>
     public virtual void Update() {
-        // Always true. Each "== thisLevel" below is the same as testing the flag itself.
-        var thisLevel = true;
-        platf_trig1b platformTrigger = (platf_trig1b) this.GetComponent(typeof(platf_trig1b));
         // The roaming key is rewritten to its current spot every frame until the player carries a
         // key. So if it is ever dropped while randomkey_off is still false, it snaps back to a
         // spot.
@@ -192,7 +189,7 @@ public class raycast15 : MonoBehaviour {
         }
         // Only counts down while a pickup has just happened. The cast truncates toward zero, so
         // -0.5 becomes 0 and the window closes only once the difference reaches -1 or lower.
-        if (tapTimer == thisLevel) timeLeft = (int) (endTime - UnityEngine.Time.time);
+        if (tapTimer) timeLeft = (int) (endTime - UnityEngine.Time.time);
         // Closing the window re-enables drop taps. With endTime fixed in Start, this happens on
         // the frame after any pickup made later than two seconds into the level.
         if (timeLeft < 0) {
@@ -202,7 +199,7 @@ public class raycast15 : MonoBehaviour {
         // Carried state is reapplied every frame rather than once. The object follows CubePos,
         // becomes a kinematic trigger so it does not push the player or fall, turns 40% opaque,
         // and moves to layer 11. The same pattern repeats for every cube and key below.
-        if (picked_up1 == thisLevel) {
+        if (picked_up1) {
             // As a trigger, the carried object stops colliding physically while it overlaps the
             // player.
             this.stepCube1.collider.isTrigger = true;
@@ -221,12 +218,12 @@ public class raycast15 : MonoBehaviour {
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             // pick_sound_on gates the pickup sound to the first carried frame. Each drop sets it
             // true again, so the sound plays once per pickup and not every frame.
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up2 == thisLevel) {
+        if (picked_up2) {
             this.stepCube2.collider.isTrigger = true;
             this.stepCube2.transform.position = this.CubePos.transform.position;
             this.stepCube2.parent = CubePos;
@@ -237,12 +234,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube2.renderer.material.color = matColor2;
             this.stepCube2.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up3 == thisLevel) {
+        if (picked_up3) {
             this.stepCube3.collider.isTrigger = true;
             this.stepCube3.transform.position = this.CubePos.transform.position;
             this.stepCube3.parent = CubePos;
@@ -253,12 +250,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube3.renderer.material.color = matColor3;
             this.stepCube3.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up4 == thisLevel) {
+        if (picked_up4) {
             this.stepCube4.collider.isTrigger = true;
             this.stepCube4.transform.position = this.CubePos.transform.position;
             this.stepCube4.parent = CubePos;
@@ -269,12 +266,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube4.renderer.material.color = matColor4;
             this.stepCube4.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up5 == thisLevel) {
+        if (picked_up5) {
             this.stepCube5.collider.isTrigger = true;
             this.stepCube5.transform.position = this.CubePos.transform.position;
             this.stepCube5.parent = CubePos;
@@ -285,12 +282,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube5.renderer.material.color = matColor5;
             this.stepCube5.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up6 == thisLevel) {
+        if (picked_up6) {
             this.stepCube6.collider.isTrigger = true;
             this.stepCube6.transform.position = this.CubePos.transform.position;
             this.stepCube6.parent = CubePos;
@@ -301,14 +298,14 @@ public class raycast15 : MonoBehaviour {
             this.stepCube6.renderer.material.color = matColor6;
             this.stepCube6.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
         // Same carried handling for the first key. Its flag is static, so it is shared with other
         // instances.
-        if (picked_key1 == thisLevel) {
+        if (picked_key1) {
             this.stepkey1.collider.isTrigger = true;
             this.stepkey1.transform.position = this.CubePos.transform.position;
             this.stepkey1.parent = CubePos;
@@ -319,12 +316,12 @@ public class raycast15 : MonoBehaviour {
             this.stepkey1.renderer.material.color = matColor7;
             this.stepkey1.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up7 == thisLevel) {
+        if (picked_up7) {
             this.stepCube7.collider.isTrigger = true;
             this.stepCube7.transform.position = this.CubePos.transform.position;
             this.stepCube7.parent = CubePos;
@@ -335,12 +332,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube7.renderer.material.color = matColor8;
             this.stepCube7.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up8 == thisLevel) {
+        if (picked_up8) {
             this.stepCube8.collider.isTrigger = true;
             this.stepCube8.transform.position = this.CubePos.transform.position;
             this.stepCube8.parent = CubePos;
@@ -351,12 +348,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube8.renderer.material.color = matColor9;
             this.stepCube8.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up9 == thisLevel) {
+        if (picked_up9) {
             this.stepCube9.collider.isTrigger = true;
             this.stepCube9.transform.position = this.CubePos.transform.position;
             this.stepCube9.parent = CubePos;
@@ -367,12 +364,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube9.renderer.material.color = matColor10;
             this.stepCube9.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up10 == thisLevel) {
+        if (picked_up10) {
             this.stepCube10.collider.isTrigger = true;
             this.stepCube10.transform.position = this.CubePos.transform.position;
             this.stepCube10.parent = CubePos;
@@ -383,12 +380,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube10.renderer.material.color = matColor11;
             this.stepCube10.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up11 == thisLevel) {
+        if (picked_up11) {
             this.stepCube11.collider.isTrigger = true;
             this.stepCube11.transform.position = this.CubePos.transform.position;
             this.stepCube11.parent = CubePos;
@@ -399,12 +396,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube11.renderer.material.color = matColor12;
             this.stepCube11.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up12 == thisLevel) {
+        if (picked_up12) {
             this.stepCube12.collider.isTrigger = true;
             this.stepCube12.transform.position = this.CubePos.transform.position;
             this.stepCube12.parent = CubePos;
@@ -415,14 +412,14 @@ public class raycast15 : MonoBehaviour {
             this.stepCube12.renderer.material.color = matColor13;
             this.stepCube12.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
         // Carrying the roaming key also stops its shuffling. Otherwise the position switch above
         // would pull it out of the player's hold.
-        if (picked_key2 == thisLevel) {
+        if (picked_key2) {
             this.stepkey2.collider.isTrigger = true;
             this.stepkey2.transform.position = this.CubePos.transform.position;
             this.stepkey2.parent = CubePos;
@@ -436,12 +433,12 @@ public class raycast15 : MonoBehaviour {
             // Set every frame while carried. Dropping the key does not clear it, so the key stays
             // where it is dropped.
             randomkey_off = true;
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up13 == thisLevel) {
+        if (picked_up13) {
             this.stepCube13.collider.isTrigger = true;
             this.stepCube13.transform.position = this.CubePos.transform.position;
             this.stepCube13.parent = CubePos;
@@ -452,12 +449,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube13.renderer.material.color = matColor15;
             this.stepCube13.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up14 == thisLevel) {
+        if (picked_up14) {
             this.stepCube14.collider.isTrigger = true;
             this.stepCube14.transform.position = this.CubePos.transform.position;
             this.stepCube14.parent = CubePos;
@@ -468,12 +465,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube14.renderer.material.color = matColor16;
             this.stepCube14.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up15 == thisLevel) {
+        if (picked_up15) {
             this.stepCube15.collider.isTrigger = true;
             this.stepCube15.transform.position = this.CubePos.transform.position;
             this.stepCube15.parent = CubePos;
@@ -484,12 +481,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube15.renderer.material.color = matColor17;
             this.stepCube15.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up16 == thisLevel) {
+        if (picked_up16) {
             this.stepCube16.collider.isTrigger = true;
             this.stepCube16.transform.position = this.CubePos.transform.position;
             this.stepCube16.parent = CubePos;
@@ -500,12 +497,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube16.renderer.material.color = matColor18;
             this.stepCube16.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up17 == thisLevel) {
+        if (picked_up17) {
             this.stepCube17.collider.isTrigger = true;
             this.stepCube17.transform.position = this.CubePos.transform.position;
             this.stepCube17.parent = CubePos;
@@ -516,12 +513,12 @@ public class raycast15 : MonoBehaviour {
             this.stepCube17.renderer.material.color = matColor19;
             this.stepCube17.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up18 == thisLevel) {
+        if (picked_up18) {
             this.stepCube18.collider.isTrigger = true;
             this.stepCube18.transform.position = this.CubePos.transform.position;
             this.stepCube18.parent = CubePos;
@@ -532,13 +529,13 @@ public class raycast15 : MonoBehaviour {
             this.stepCube18.renderer.material.color = matColor20;
             this.stepCube18.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
         // Same carried handling for the third key. Its static flag is not reset in Start.
-        if (picked_key3 == thisLevel) {
+        if (picked_key3) {
             this.stepkey3.collider.isTrigger = true;
             this.stepkey3.transform.position = this.CubePos.transform.position;
             this.stepkey3.parent = CubePos;
@@ -549,13 +546,13 @@ public class raycast15 : MonoBehaviour {
             this.stepkey3.renderer.material.color = matColor21;
             this.stepkey3.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
         // The floor cubes use flags 31 to 42, which map to floorCube1 to floorCube12 in order.
-        if (picked_up31 == thisLevel) {
+        if (picked_up31) {
             this.floorCube1.collider.isTrigger = true;
             this.floorCube1.transform.position = this.CubePos.transform.position;
             this.floorCube1.parent = CubePos;
@@ -566,12 +563,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube1.renderer.material.color = matColor22;
             this.floorCube1.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up32 == thisLevel) {
+        if (picked_up32) {
             this.floorCube2.collider.isTrigger = true;
             this.floorCube2.transform.position = this.CubePos.transform.position;
             this.floorCube2.parent = CubePos;
@@ -582,12 +579,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube2.renderer.material.color = matColor23;
             this.floorCube2.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up33 == thisLevel) {
+        if (picked_up33) {
             this.floorCube3.collider.isTrigger = true;
             this.floorCube3.transform.position = this.CubePos.transform.position;
             this.floorCube3.parent = CubePos;
@@ -598,12 +595,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube3.renderer.material.color = matColor24;
             this.floorCube3.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up34 == thisLevel) {
+        if (picked_up34) {
             this.floorCube4.collider.isTrigger = true;
             this.floorCube4.transform.position = this.CubePos.transform.position;
             this.floorCube4.parent = CubePos;
@@ -614,12 +611,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube4.renderer.material.color = matColor25;
             this.floorCube4.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up35 == thisLevel) {
+        if (picked_up35) {
             this.floorCube5.collider.isTrigger = true;
             this.floorCube5.transform.position = this.CubePos.transform.position;
             this.floorCube5.parent = CubePos;
@@ -630,12 +627,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube5.renderer.material.color = matColor26;
             this.floorCube5.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up36 == thisLevel) {
+        if (picked_up36) {
             this.floorCube6.collider.isTrigger = true;
             this.floorCube6.transform.position = this.CubePos.transform.position;
             this.floorCube6.parent = CubePos;
@@ -646,12 +643,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube6.renderer.material.color = matColor27;
             this.floorCube6.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up37 == thisLevel) {
+        if (picked_up37) {
             this.floorCube7.collider.isTrigger = true;
             this.floorCube7.transform.position = this.CubePos.transform.position;
             this.floorCube7.parent = CubePos;
@@ -662,12 +659,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube7.renderer.material.color = matColor28;
             this.floorCube7.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up38 == thisLevel) {
+        if (picked_up38) {
             this.floorCube8.collider.isTrigger = true;
             this.floorCube8.transform.position = this.CubePos.transform.position;
             this.floorCube8.parent = CubePos;
@@ -678,12 +675,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube8.renderer.material.color = matColor29;
             this.floorCube8.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up39 == thisLevel) {
+        if (picked_up39) {
             this.floorCube9.collider.isTrigger = true;
             this.floorCube9.transform.position = this.CubePos.transform.position;
             this.floorCube9.parent = CubePos;
@@ -694,12 +691,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube9.renderer.material.color = matColor30;
             this.floorCube9.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up40 == thisLevel) {
+        if (picked_up40) {
             this.floorCube10.collider.isTrigger = true;
             this.floorCube10.transform.position = this.CubePos.transform.position;
             this.floorCube10.parent = CubePos;
@@ -710,12 +707,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube10.renderer.material.color = matColor31;
             this.floorCube10.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up41 == thisLevel) {
+        if (picked_up41) {
             this.floorCube11.collider.isTrigger = true;
             this.floorCube11.transform.position = this.CubePos.transform.position;
             this.floorCube11.parent = CubePos;
@@ -726,12 +723,12 @@ public class raycast15 : MonoBehaviour {
             this.floorCube11.renderer.material.color = matColor32;
             this.floorCube11.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
         }
-        if (picked_up42 == thisLevel) {
+        if (picked_up42) {
             this.floorCube12.collider.isTrigger = true;
             this.floorCube12.transform.position = this.CubePos.transform.position;
             this.floorCube12.parent = CubePos;
@@ -742,7 +739,7 @@ public class raycast15 : MonoBehaviour {
             this.floorCube12.renderer.material.color = matColor33;
             this.floorCube12.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
-            if (this.pick_sound_on == thisLevel) {
+            if (this.pick_sound_on) {
                 this.audio.PlayOneShot(this.pickup_sound);
                 this.pick_sound_on = false;
             }
@@ -756,7 +753,7 @@ public class raycast15 : MonoBehaviour {
         // above.
         this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
         // A miss, or ray_on being false, skips all highlighting and tap handling for this frame.
-        if (UnityEngine.Physics.Raycast(ray, out hit, this.rayWidth) && ray_on == thisLevel) {
+        if (UnityEngine.Physics.Raycast(ray, out hit, this.rayWidth) && ray_on) {
             // The crosshair shows for every interactive tag. The tag strings must match the tags
             // set on the scene objects exactly.
             if (hit.collider.gameObject.tag == "queen") this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
@@ -800,7 +797,7 @@ public class raycast15 : MonoBehaviour {
                             }
                             // Pickup. It sets the carry flag and opens the tap window, so the drop
                             // branch just below cannot fire on this same tap.
-                            if (this.picked_up1 != thisLevel && hit.collider.gameObject.tag == "step_cube1") {
+                            if (!this.picked_up1 && hit.collider.gameObject.tag == "step_cube1") {
                                 picked_up1 = true;
                                 tapTimer = true;
                             }
@@ -808,7 +805,7 @@ public class raycast15 : MonoBehaviour {
                             // closed, and the object itself to be under the crosshair. The carried
                             // object stays at CubePos in front of the camera, so it is usually
                             // what the ray hits.
-                            if (picked_up1 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube1") {
+                            if (picked_up1 && !tapTimer && hit.collider.gameObject.tag == "step_cube1") {
                                 // Drop undoes each carried setting. Collider, physics and parent
                                 // are restored first, then alpha 1.0 and layer 0.
                                 this.stepCube1.collider.isTrigger = false;
@@ -831,11 +828,11 @@ public class raycast15 : MonoBehaviour {
                                 // Re-arms the pickup sound for the next carry.
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up2 != thisLevel && hit.collider.gameObject.tag == "step_cube2") {
+                            if (!this.picked_up2 && hit.collider.gameObject.tag == "step_cube2") {
                                 picked_up2 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up2 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube2") {
+                            if (picked_up2 && !tapTimer && hit.collider.gameObject.tag == "step_cube2") {
                                 this.stepCube2.collider.isTrigger = false;
                                 this.stepCube2.rigidbody.isKinematic = false;
                                 this.stepCube2.parent = null;
@@ -849,11 +846,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up3 != thisLevel && hit.collider.gameObject.tag == "step_cube3") {
+                            if (!this.picked_up3 && hit.collider.gameObject.tag == "step_cube3") {
                                 picked_up3 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up3 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube3") {
+                            if (picked_up3 && !tapTimer && hit.collider.gameObject.tag == "step_cube3") {
                                 this.stepCube3.collider.isTrigger = false;
                                 this.stepCube3.rigidbody.isKinematic = false;
                                 this.stepCube3.parent = null;
@@ -867,11 +864,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up4 != thisLevel && hit.collider.gameObject.tag == "step_cube4") {
+                            if (!this.picked_up4 && hit.collider.gameObject.tag == "step_cube4") {
                                 picked_up4 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up4 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube4") {
+                            if (picked_up4 && !tapTimer && hit.collider.gameObject.tag == "step_cube4") {
                                 this.stepCube4.collider.isTrigger = false;
                                 this.stepCube4.rigidbody.isKinematic = false;
                                 this.stepCube4.parent = null;
@@ -885,11 +882,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up5 != thisLevel && hit.collider.gameObject.tag == "step_cube5") {
+                            if (!this.picked_up5 && hit.collider.gameObject.tag == "step_cube5") {
                                 picked_up5 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up5 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube5") {
+                            if (picked_up5 && !tapTimer && hit.collider.gameObject.tag == "step_cube5") {
                                 this.stepCube5.collider.isTrigger = false;
                                 this.stepCube5.rigidbody.isKinematic = false;
                                 this.stepCube5.parent = null;
@@ -903,11 +900,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up6 != thisLevel && hit.collider.gameObject.tag == "step_cube6") {
+                            if (!this.picked_up6 && hit.collider.gameObject.tag == "step_cube6") {
                                 picked_up6 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up6 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube6") {
+                            if (picked_up6 && !tapTimer && hit.collider.gameObject.tag == "step_cube6") {
                                 this.stepCube6.collider.isTrigger = false;
                                 this.stepCube6.rigidbody.isKinematic = false;
                                 this.stepCube6.parent = null;
@@ -922,12 +919,12 @@ public class raycast15 : MonoBehaviour {
                                 this.pick_sound_on = true;
                             }
                             // Picking up the first key also stops the roaming key from shuffling.
-                            if (picked_key1 != thisLevel && hit.collider.gameObject.tag == "step_key1") {
+                            if (!picked_key1 && hit.collider.gameObject.tag == "step_key1") {
                                 picked_key1 = true;
                                 this.randomkey_off = true;
                                 tapTimer = true;
                             }
-                            if (picked_key1 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_key1") {
+                            if (picked_key1 && !tapTimer && hit.collider.gameObject.tag == "step_key1") {
                                 this.stepkey1.collider.isTrigger = false;
                                 this.stepkey1.rigidbody.isKinematic = false;
                                 this.stepkey1.parent = null;
@@ -941,11 +938,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up7 != thisLevel && hit.collider.gameObject.tag == "step_cube7") {
+                            if (!this.picked_up7 && hit.collider.gameObject.tag == "step_cube7") {
                                 picked_up7 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up7 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube7") {
+                            if (picked_up7 && !tapTimer && hit.collider.gameObject.tag == "step_cube7") {
                                 this.stepCube7.collider.isTrigger = false;
                                 this.stepCube7.rigidbody.isKinematic = false;
                                 this.stepCube7.parent = null;
@@ -959,11 +956,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up8 != thisLevel && hit.collider.gameObject.tag == "step_cube8") {
+                            if (!this.picked_up8 && hit.collider.gameObject.tag == "step_cube8") {
                                 picked_up8 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up8 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube8") {
+                            if (picked_up8 && !tapTimer && hit.collider.gameObject.tag == "step_cube8") {
                                 this.stepCube8.collider.isTrigger = false;
                                 this.stepCube8.rigidbody.isKinematic = false;
                                 this.stepCube8.parent = null;
@@ -977,11 +974,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up9 != thisLevel && hit.collider.gameObject.tag == "step_cube9") {
+                            if (!this.picked_up9 && hit.collider.gameObject.tag == "step_cube9") {
                                 picked_up9 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up9 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube9") {
+                            if (picked_up9 && !tapTimer && hit.collider.gameObject.tag == "step_cube9") {
                                 this.stepCube9.collider.isTrigger = false;
                                 this.stepCube9.rigidbody.isKinematic = false;
                                 this.stepCube9.parent = null;
@@ -995,11 +992,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up10 != thisLevel && hit.collider.gameObject.tag == "step_cube10") {
+                            if (!this.picked_up10 && hit.collider.gameObject.tag == "step_cube10") {
                                 picked_up10 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up10 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube10") {
+                            if (picked_up10 && !tapTimer && hit.collider.gameObject.tag == "step_cube10") {
                                 this.stepCube10.collider.isTrigger = false;
                                 this.stepCube10.rigidbody.isKinematic = false;
                                 this.stepCube10.parent = null;
@@ -1013,11 +1010,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up11 != thisLevel && hit.collider.gameObject.tag == "step_cube11") {
+                            if (!this.picked_up11 && hit.collider.gameObject.tag == "step_cube11") {
                                 picked_up11 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up11 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube11") {
+                            if (picked_up11 && !tapTimer && hit.collider.gameObject.tag == "step_cube11") {
                                 this.stepCube11.collider.isTrigger = false;
                                 this.stepCube11.rigidbody.isKinematic = false;
                                 this.stepCube11.parent = null;
@@ -1031,11 +1028,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up12 != thisLevel && hit.collider.gameObject.tag == "step_cube12") {
+                            if (!this.picked_up12 && hit.collider.gameObject.tag == "step_cube12") {
                                 picked_up12 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up12 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube12") {
+                            if (picked_up12 && !tapTimer && hit.collider.gameObject.tag == "step_cube12") {
                                 this.stepCube12.collider.isTrigger = false;
                                 this.stepCube12.rigidbody.isKinematic = false;
                                 this.stepCube12.parent = null;
@@ -1051,12 +1048,12 @@ public class raycast15 : MonoBehaviour {
                             }
                             // Carrying the roaming key freezes its shuffling from this tap on. The
                             // carried block above keeps it frozen on later frames.
-                            if (picked_key2 != thisLevel && hit.collider.gameObject.tag == "step_key2") {
+                            if (!picked_key2 && hit.collider.gameObject.tag == "step_key2") {
                                 picked_key2 = true;
                                 this.randomkey_off = true;
                                 tapTimer = true;
                             }
-                            if (picked_key2 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_key2") {
+                            if (picked_key2 && !tapTimer && hit.collider.gameObject.tag == "step_key2") {
                                 this.stepkey2.collider.isTrigger = false;
                                 this.stepkey2.rigidbody.isKinematic = false;
                                 this.stepkey2.parent = null;
@@ -1070,11 +1067,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up13 != thisLevel && hit.collider.gameObject.tag == "step_cube13") {
+                            if (!this.picked_up13 && hit.collider.gameObject.tag == "step_cube13") {
                                 picked_up13 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up13 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube13") {
+                            if (picked_up13 && !tapTimer && hit.collider.gameObject.tag == "step_cube13") {
                                 this.stepCube13.collider.isTrigger = false;
                                 this.stepCube13.rigidbody.isKinematic = false;
                                 this.stepCube13.parent = null;
@@ -1088,11 +1085,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up14 != thisLevel && hit.collider.gameObject.tag == "step_cube14") {
+                            if (!this.picked_up14 && hit.collider.gameObject.tag == "step_cube14") {
                                 picked_up14 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up14 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube14") {
+                            if (picked_up14 && !tapTimer && hit.collider.gameObject.tag == "step_cube14") {
                                 this.stepCube14.collider.isTrigger = false;
                                 this.stepCube14.rigidbody.isKinematic = false;
                                 this.stepCube14.parent = null;
@@ -1106,11 +1103,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up15 != thisLevel && hit.collider.gameObject.tag == "step_cube15") {
+                            if (!this.picked_up15 && hit.collider.gameObject.tag == "step_cube15") {
                                 picked_up15 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up15 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube15") {
+                            if (picked_up15 && !tapTimer && hit.collider.gameObject.tag == "step_cube15") {
                                 this.stepCube15.collider.isTrigger = false;
                                 this.stepCube15.rigidbody.isKinematic = false;
                                 this.stepCube15.parent = null;
@@ -1124,11 +1121,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up16 != thisLevel && hit.collider.gameObject.tag == "step_cube16") {
+                            if (!this.picked_up16 && hit.collider.gameObject.tag == "step_cube16") {
                                 picked_up16 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up16 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube16") {
+                            if (picked_up16 && !tapTimer && hit.collider.gameObject.tag == "step_cube16") {
                                 this.stepCube16.collider.isTrigger = false;
                                 this.stepCube16.rigidbody.isKinematic = false;
                                 this.stepCube16.parent = null;
@@ -1142,11 +1139,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up17 != thisLevel && hit.collider.gameObject.tag == "step_cube17") {
+                            if (!this.picked_up17 && hit.collider.gameObject.tag == "step_cube17") {
                                 picked_up17 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up17 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube17") {
+                            if (picked_up17 && !tapTimer && hit.collider.gameObject.tag == "step_cube17") {
                                 this.stepCube17.collider.isTrigger = false;
                                 this.stepCube17.rigidbody.isKinematic = false;
                                 this.stepCube17.parent = null;
@@ -1160,11 +1157,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up18 != thisLevel && hit.collider.gameObject.tag == "step_cube18") {
+                            if (!this.picked_up18 && hit.collider.gameObject.tag == "step_cube18") {
                                 picked_up18 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up18 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_cube18") {
+                            if (picked_up18 && !tapTimer && hit.collider.gameObject.tag == "step_cube18") {
                                 this.stepCube18.collider.isTrigger = false;
                                 this.stepCube18.rigidbody.isKinematic = false;
                                 this.stepCube18.parent = null;
@@ -1180,11 +1177,11 @@ public class raycast15 : MonoBehaviour {
                             }
                             // Unlike the other two keys, picking up the third key does not freeze
                             // the roaming key.
-                            if (picked_key3 != thisLevel && hit.collider.gameObject.tag == "step_key3") {
+                            if (!picked_key3 && hit.collider.gameObject.tag == "step_key3") {
                                 picked_key3 = true;
                                 tapTimer = true;
                             }
-                            if (picked_key3 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "step_key3") {
+                            if (picked_key3 && !tapTimer && hit.collider.gameObject.tag == "step_key3") {
                                 this.stepkey3.collider.isTrigger = false;
                                 this.stepkey3.rigidbody.isKinematic = false;
                                 this.stepkey3.parent = null;
@@ -1198,11 +1195,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up31 != thisLevel && hit.collider.gameObject.tag == "floor_cube1") {
+                            if (!this.picked_up31 && hit.collider.gameObject.tag == "floor_cube1") {
                                 picked_up31 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up31 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube1") {
+                            if (picked_up31 && !tapTimer && hit.collider.gameObject.tag == "floor_cube1") {
                                 this.floorCube1.collider.isTrigger = false;
                                 this.floorCube1.rigidbody.isKinematic = false;
                                 this.floorCube1.parent = null;
@@ -1216,11 +1213,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up32 != thisLevel && hit.collider.gameObject.tag == "floor_cube2") {
+                            if (!this.picked_up32 && hit.collider.gameObject.tag == "floor_cube2") {
                                 picked_up32 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up32 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube2") {
+                            if (picked_up32 && !tapTimer && hit.collider.gameObject.tag == "floor_cube2") {
                                 this.floorCube2.collider.isTrigger = false;
                                 this.floorCube2.rigidbody.isKinematic = false;
                                 this.floorCube2.parent = null;
@@ -1234,11 +1231,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up33 != thisLevel && hit.collider.gameObject.tag == "floor_cube3") {
+                            if (!this.picked_up33 && hit.collider.gameObject.tag == "floor_cube3") {
                                 picked_up33 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up33 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube3") {
+                            if (picked_up33 && !tapTimer && hit.collider.gameObject.tag == "floor_cube3") {
                                 this.floorCube3.collider.isTrigger = false;
                                 this.floorCube3.rigidbody.isKinematic = false;
                                 this.floorCube3.parent = null;
@@ -1252,11 +1249,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up34 != thisLevel && hit.collider.gameObject.tag == "floor_cube4") {
+                            if (!this.picked_up34 && hit.collider.gameObject.tag == "floor_cube4") {
                                 picked_up34 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up34 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube4") {
+                            if (picked_up34 && !tapTimer && hit.collider.gameObject.tag == "floor_cube4") {
                                 this.floorCube4.collider.isTrigger = false;
                                 this.floorCube4.rigidbody.isKinematic = false;
                                 this.floorCube4.parent = null;
@@ -1270,11 +1267,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up35 != thisLevel && hit.collider.gameObject.tag == "floor_cube5") {
+                            if (!this.picked_up35 && hit.collider.gameObject.tag == "floor_cube5") {
                                 picked_up35 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up35 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube5") {
+                            if (picked_up35 && !tapTimer && hit.collider.gameObject.tag == "floor_cube5") {
                                 this.floorCube5.collider.isTrigger = false;
                                 this.floorCube5.rigidbody.isKinematic = false;
                                 this.floorCube5.parent = null;
@@ -1288,11 +1285,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up36 != thisLevel && hit.collider.gameObject.tag == "floor_cube6") {
+                            if (!this.picked_up36 && hit.collider.gameObject.tag == "floor_cube6") {
                                 picked_up36 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up36 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube6") {
+                            if (picked_up36 && !tapTimer && hit.collider.gameObject.tag == "floor_cube6") {
                                 this.floorCube6.collider.isTrigger = false;
                                 this.floorCube6.rigidbody.isKinematic = false;
                                 this.floorCube6.parent = null;
@@ -1306,11 +1303,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up37 != thisLevel && hit.collider.gameObject.tag == "floor_cube7") {
+                            if (!this.picked_up37 && hit.collider.gameObject.tag == "floor_cube7") {
                                 picked_up37 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up37 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube7") {
+                            if (picked_up37 && !tapTimer && hit.collider.gameObject.tag == "floor_cube7") {
                                 this.floorCube7.collider.isTrigger = false;
                                 this.floorCube7.rigidbody.isKinematic = false;
                                 this.floorCube7.parent = null;
@@ -1324,11 +1321,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up38 != thisLevel && hit.collider.gameObject.tag == "floor_cube8") {
+                            if (!this.picked_up38 && hit.collider.gameObject.tag == "floor_cube8") {
                                 picked_up38 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up38 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube8") {
+                            if (picked_up38 && !tapTimer && hit.collider.gameObject.tag == "floor_cube8") {
                                 this.floorCube8.collider.isTrigger = false;
                                 this.floorCube8.rigidbody.isKinematic = false;
                                 this.floorCube8.parent = null;
@@ -1342,11 +1339,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up39 != thisLevel && hit.collider.gameObject.tag == "floor_cube9") {
+                            if (!this.picked_up39 && hit.collider.gameObject.tag == "floor_cube9") {
                                 picked_up39 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up39 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube9") {
+                            if (picked_up39 && !tapTimer && hit.collider.gameObject.tag == "floor_cube9") {
                                 this.floorCube9.collider.isTrigger = false;
                                 this.floorCube9.rigidbody.isKinematic = false;
                                 this.floorCube9.parent = null;
@@ -1360,11 +1357,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up40 != thisLevel && hit.collider.gameObject.tag == "floor_cube10") {
+                            if (!this.picked_up40 && hit.collider.gameObject.tag == "floor_cube10") {
                                 picked_up40 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up40 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube10") {
+                            if (picked_up40 && !tapTimer && hit.collider.gameObject.tag == "floor_cube10") {
                                 this.floorCube10.collider.isTrigger = false;
                                 this.floorCube10.rigidbody.isKinematic = false;
                                 this.floorCube10.parent = null;
@@ -1378,11 +1375,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up41 != thisLevel && hit.collider.gameObject.tag == "floor_cube11") {
+                            if (!this.picked_up41 && hit.collider.gameObject.tag == "floor_cube11") {
                                 picked_up41 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up41 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube11") {
+                            if (picked_up41 && !tapTimer && hit.collider.gameObject.tag == "floor_cube11") {
                                 this.floorCube11.collider.isTrigger = false;
                                 this.floorCube11.rigidbody.isKinematic = false;
                                 this.floorCube11.parent = null;
@@ -1396,11 +1393,11 @@ public class raycast15 : MonoBehaviour {
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
                                 this.pick_sound_on = true;
                             }
-                            if (this.picked_up42 != thisLevel && hit.collider.gameObject.tag == "floor_cube12") {
+                            if (!this.picked_up42 && hit.collider.gameObject.tag == "floor_cube12") {
                                 picked_up42 = true;
                                 tapTimer = true;
                             }
-                            if (picked_up42 == thisLevel && tapTimer != thisLevel && hit.collider.gameObject.tag == "floor_cube12") {
+                            if (picked_up42 && !tapTimer && hit.collider.gameObject.tag == "floor_cube12") {
                                 this.floorCube12.collider.isTrigger = false;
                                 this.floorCube12.rigidbody.isKinematic = false;
                                 this.floorCube12.parent = null;

@@ -46,16 +46,13 @@ StartCoroutine(FadeCoroutine());
 }
 
 void Update() {
-bool go = true;
-FirstPersonControl move_script = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
-PlayerController move_script_2 = (PlayerController)GetComponent(typeof(PlayerController));
 Ray ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width / 2, Screen.height / 2, 10));
 RaycastHit hit;
 
 hit = new RaycastHit();
 // Rises 30 units per second, so from y = 0 it crosses 30 after about one second, then starts the
 // fade out once and clears the flag so it is not started again.
-if (moveY_on == go) {
+if (moveY_on) {
 king.transform.Translate(0, Time.deltaTime * 30, 0);
 if (king.transform.position.y > 30) {
 StartCoroutine(FadeCoroutine2());
@@ -67,7 +64,7 @@ moveY_on = false;
 // vanishes as soon as the aim moves off.
 gui.color = new Color(0.5f, 0.5f, 0.5f, (float)0);
 int i;
-if (Physics.Raycast (ray, out hit, 12.5f) && RayOn == go) {
+if (Physics.Raycast (ray, out hit, 12.5f) && RayOn) {
 // Not lit while a dialogue is open, so the character cannot reopen it underneath.
 if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1") {
 gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
@@ -226,7 +223,6 @@ Application.LoadLevel("ending1");
 }
 
 void OnGUI() {
-bool go = true;
 if (fade > 0) {
 GUI.color = Color.white;
 var fadeAlpha = this.fade;
@@ -238,10 +234,10 @@ GUI.color = Color.white;
 }
 GUI.skin = newSkin;
 // dialogue_txt gates all pages; page flags only select which page is drawn.
-if (dialogue_txt == go) {
-if (dialogue1_on == go) { Dialogue1(); }
-if (dialogue2_on == go) { Dialogue2(); }
-if (dialogue3_on == go) { Dialogue3(); }
+if (dialogue_txt) {
+if (dialogue1_on) { Dialogue1(); }
+if (dialogue2_on) { Dialogue2(); }
+if (dialogue3_on) { Dialogue3(); }
 }
 }
 }

@@ -49,10 +49,9 @@ StartCoroutine(FadeCoroutine());
 }
 
 void Update () {
-bool go = true;
-if (FovOn == go) { fov(); }
+if (FovOn) { fov(); }
 // Counts whole seconds left until endTime, clamped at 0, and then stops counting.
-if (tapTimer == go) { timeLeft = (int)(endTime - Time.time); }
+if (tapTimer) { timeLeft = (int)(endTime - Time.time); }
 if (timeLeft < 0) {
 tapTimer = false;
 timeLeft = 0;
@@ -62,7 +61,7 @@ RaycastHit hit;
 
 hit = new RaycastHit();
 gui.color = new Color(0.5f, 0.5f, 0.5f, (float)0);
-if (Physics.Raycast (ray, out hit, rayWidth) && RayOn == go) {
+if (Physics.Raycast (ray, out hit, rayWidth) && RayOn) {
 // The exit is not offered while drink_on is true.
 if (hit.collider.gameObject.tag == "End" && drink_on == false) {
 gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
@@ -112,13 +111,12 @@ Application.LoadLevel("level4b");
 }
 
 void fov () {
-bool go = true;
 	// Widens by 6 degrees per second; from 60 it passes 140 after about 13 seconds, when the fade
 	// and level load start once and FovOn is cleared.
 	if (Camera.main.fieldOfView < 178) {
 	Camera.main.fieldOfView = Camera.main.fieldOfView + 6*Time.deltaTime;}
 	// camera fov limited
-	if (Camera.main.fieldOfView > 140 && FovOn == go) {
+	if (Camera.main.fieldOfView > 140 && FovOn) {
 	StartCoroutine(FadeCoroutine2());
 	FovOn = false;}
 }

@@ -71,8 +71,7 @@ public class raycast3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (this.tapTimer == flag)
+		if (this.tapTimer)
 		{
 			// The cast truncates toward zero. With 0.7 s left timeLeft is 0, and at 1.2 s past
 			// endTime it is -1. So the reset below fires only once the difference falls to -1 or
@@ -88,75 +87,69 @@ public class raycast3 : MonoBehaviour
 		// A held cube is snapped to CubePos and parented to the camera every frame. It is made
 		// kinematic so physics does not pull it away. It is set to alpha 0.4 and moved to layer
 		// 11.
-		if (this.picked_up1 == flag)
+		if (this.picked_up1)
 		{
 			this.puzCube1.transform.position = this.CubePos.transform.position;
 			this.puzCube1.parent = this.cameraTransform;
 			this.puzCube1.rigidbody.isKinematic = true;
 			float num = 0.4f;
 			Color color = this.puzCube1.renderer.material.color;
-			float num2;
-			color.a = (num2 = num);
+			color.a = num;
 			this.puzCube1.renderer.material.color = color;
 			this.puzCube1.gameObject.layer = 11;
 		}
-		if (this.picked_up2 == flag)
+		if (this.picked_up2)
 		{
 			this.puzCube2.transform.position = this.CubePos.transform.position;
 			this.puzCube2.parent = this.cameraTransform;
 			this.puzCube2.rigidbody.isKinematic = true;
 			float num3 = 0.4f;
 			Color color2 = this.puzCube2.renderer.material.color;
-			float num4;
-			color2.a = (num4 = num3);
+			color2.a = num3;
 			this.puzCube2.renderer.material.color = color2;
 			this.puzCube2.gameObject.layer = 11;
 		}
-		if (this.picked_up3 == flag)
+		if (this.picked_up3)
 		{
 			this.puzCube3.transform.position = this.CubePos.transform.position;
 			this.puzCube3.parent = this.cameraTransform;
 			this.puzCube3.rigidbody.isKinematic = true;
 			float num5 = 0.4f;
 			Color color3 = this.puzCube3.renderer.material.color;
-			float num6;
-			color3.a = (num6 = num5);
+			color3.a = num5;
 			this.puzCube3.renderer.material.color = color3;
 			this.puzCube3.gameObject.layer = 11;
 		}
-		if (this.picked_up4 == flag)
+		if (this.picked_up4)
 		{
 			this.puzCube4.transform.position = this.CubePos.transform.position;
 			this.puzCube4.parent = this.cameraTransform;
 			this.puzCube4.rigidbody.isKinematic = true;
 			float num7 = 0.4f;
 			Color color4 = this.puzCube4.renderer.material.color;
-			float num8;
-			color4.a = (num8 = num7);
+			color4.a = num7;
 			this.puzCube4.renderer.material.color = color4;
 			this.puzCube4.gameObject.layer = 11;
 		}
-		if (this.picked_up5 == flag)
+		if (this.picked_up5)
 		{
 			this.puzCube5.transform.position = this.CubePos.transform.position;
 			this.puzCube5.parent = this.cameraTransform;
 			this.puzCube5.rigidbody.isKinematic = true;
 			float num9 = 0.4f;
 			Color color5 = this.puzCube5.renderer.material.color;
-			float num10;
-			color5.a = (num10 = num9);
+			color5.a = num9;
 			this.puzCube5.renderer.material.color = color5;
 			this.puzCube5.gameObject.layer = 11;
 		}
-		if (this.picked_up6 == flag)
+		if (this.picked_up6)
 		{
 			this.puzCube6.transform.position = this.CubePos.transform.position;
 			this.puzCube6.parent = this.cameraTransform;
 			this.puzCube6.rigidbody.isKinematic = true;
 			float num11 = 0.4f;
 			Color color6 = this.puzCube6.renderer.material.color;
-			float num12;
-			color6.a = (num12 = num11);
+			color6.a = num11;
 			this.puzCube6.renderer.material.color = color6;
 			this.puzCube6.gameObject.layer = 11;
 		}
@@ -180,7 +173,7 @@ public class raycast3 : MonoBehaviour
 					}
 					// This must stay after the pick-up check. That check sets tapTimer, so a cube
 					// picked up by this tap is not dropped again in the same pass.
-					if (this.picked_up1 == flag && !this.tapTimer)
+					if (this.picked_up1 && !this.tapTimer)
 					{
 						// Dropping undoes each pick-up change. Physics is turned back on, the cube
 						// is unparented, alpha returns to 1 and the layer returns to 0.
@@ -189,8 +182,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up1 = false;
 						int num13 = 1;
 						Color color7 = this.puzCube1.renderer.material.color;
-						float num14;
-						color7.a = (num14 = (float)num13);
+						color7.a = (float)num13;
 						this.puzCube1.renderer.material.color = color7;
 						this.puzCube1.gameObject.layer = 0;
 						// Vector3.back is in world space, so the push is along world -Z whatever
@@ -202,15 +194,14 @@ public class raycast3 : MonoBehaviour
 						this.picked_up2 = true;
 						this.tapTimer = true;
 					}
-					if (this.picked_up2 == flag && !this.tapTimer)
+					if (this.picked_up2 && !this.tapTimer)
 					{
 						this.puzCube2.rigidbody.isKinematic = false;
 						this.puzCube2.parent = null;
 						this.picked_up2 = false;
 						int num15 = 1;
 						Color color8 = this.puzCube2.renderer.material.color;
-						float num16;
-						color8.a = (num16 = (float)num15);
+						color8.a = (float)num15;
 						this.puzCube2.renderer.material.color = color8;
 						this.puzCube2.gameObject.layer = 0;
 						this.puzCube2.rigidbody.AddForce(Vector3.back * 50f);
@@ -220,15 +211,14 @@ public class raycast3 : MonoBehaviour
 						this.picked_up3 = true;
 						this.tapTimer = true;
 					}
-					if (this.picked_up3 == flag && !this.tapTimer)
+					if (this.picked_up3 && !this.tapTimer)
 					{
 						this.puzCube3.rigidbody.isKinematic = false;
 						this.puzCube3.parent = null;
 						this.picked_up3 = false;
 						int num17 = 1;
 						Color color9 = this.puzCube3.renderer.material.color;
-						float num18;
-						color9.a = (num18 = (float)num17);
+						color9.a = (float)num17;
 						this.puzCube3.renderer.material.color = color9;
 						this.puzCube3.gameObject.layer = 0;
 						this.puzCube3.rigidbody.AddForce(Vector3.back * 50f);
@@ -238,15 +228,14 @@ public class raycast3 : MonoBehaviour
 						this.picked_up4 = true;
 						this.tapTimer = true;
 					}
-					if (this.picked_up4 == flag && !this.tapTimer)
+					if (this.picked_up4 && !this.tapTimer)
 					{
 						this.puzCube4.rigidbody.isKinematic = false;
 						this.puzCube4.parent = null;
 						this.picked_up4 = false;
 						int num19 = 1;
 						Color color10 = this.puzCube4.renderer.material.color;
-						float num20;
-						color10.a = (num20 = (float)num19);
+						color10.a = (float)num19;
 						this.puzCube4.renderer.material.color = color10;
 						this.puzCube4.gameObject.layer = 0;
 						this.puzCube4.rigidbody.AddForce(Vector3.back * 50f);
@@ -256,15 +245,14 @@ public class raycast3 : MonoBehaviour
 						this.picked_up5 = true;
 						this.tapTimer = true;
 					}
-					if (this.picked_up5 == flag && !this.tapTimer)
+					if (this.picked_up5 && !this.tapTimer)
 					{
 						this.puzCube5.rigidbody.isKinematic = false;
 						this.puzCube5.parent = null;
 						this.picked_up5 = false;
 						int num21 = 1;
 						Color color11 = this.puzCube5.renderer.material.color;
-						float num22;
-						color11.a = (num22 = (float)num21);
+						color11.a = (float)num21;
 						this.puzCube5.renderer.material.color = color11;
 						this.puzCube5.gameObject.layer = 0;
 						this.puzCube5.rigidbody.AddForce(Vector3.back * 50f);
@@ -274,15 +262,14 @@ public class raycast3 : MonoBehaviour
 						this.picked_up6 = true;
 						this.tapTimer = true;
 					}
-					if (this.picked_up6 == flag && !this.tapTimer)
+					if (this.picked_up6 && !this.tapTimer)
 					{
 						this.puzCube6.rigidbody.isKinematic = false;
 						this.puzCube6.parent = null;
 						this.picked_up6 = false;
 						int num23 = 1;
 						Color color12 = this.puzCube6.renderer.material.color;
-						float num24;
-						color12.a = (num24 = (float)num23);
+						color12.a = (float)num23;
 						this.puzCube6.renderer.material.color = color12;
 						this.puzCube6.gameObject.layer = 0;
 						this.puzCube6.rigidbody.AddForce(Vector3.back * 50f);

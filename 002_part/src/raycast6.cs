@@ -56,10 +56,7 @@ public class raycast6 : MonoBehaviour {
 		}
 
 	public void  Update (){
-		bool a = true;
 
-		FirstPersonControl FPSC;
-		FPSC = GetComponent("FirstPersonControl") as FirstPersonControl;
 
 					
 		Ray ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width/2, Screen.height/2, 10));
@@ -68,7 +65,7 @@ public class raycast6 : MonoBehaviour {
 
 		// Both ray_on and a hit within 12.5 units are needed before any highlight or tap is
 		// handled.
-		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on == a){
+		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on){
 			if (dialogue_txt == false) {
 				if (hit.collider.gameObject.tag == "charc1") {
 					gui.color = new Color (0.5f, 0.5f, 0.5f, 0.75f);
@@ -451,8 +448,6 @@ public class raycast6 : MonoBehaviour {
 	}
 
 	public void OnGUI () {
-		bool a = true;
-		bool c = true;
 
 		GUI.skin = newSkin;
 
@@ -467,38 +462,38 @@ public class raycast6 : MonoBehaviour {
 			GUI.color = Color.white;
 		}
 
-		if (start_on == a) {
+		if (start_on) {
 			Start1 ();
 		}
 		
 		// Panels are drawn only while dialogue_txt is true, and a panel's own flag chooses which
 		// one appears.
-		if (dialogue_txt == a) {
-			if (dialogue1_on == c) {
+		if (dialogue_txt) {
+			if (dialogue1_on) {
 				Dialogue1 ();
 			}
 				
-			if (dialogue2_on == c) {
+			if (dialogue2_on) {
 				Dialogue2 ();
 			}
 				
-			if (dialogue3_on == c) {
+			if (dialogue3_on) {
 				Dialogue3 ();
 			}
 				
-			if (dialogue4_on == c) {
+			if (dialogue4_on) {
 				Dialogue4 ();
 			}
 
-			if (dialogue8_on == c) {
+			if (dialogue8_on) {
 				Dialogue8 ();
 			}
 
-			if (dialogue9_on == c) {
+			if (dialogue9_on) {
 				Dialogue9 ();
 			}
 
-			if (dialogue10_on == c) {
+			if (dialogue10_on) {
 				Dialogue10 ();
 			}
 		}

@@ -69,8 +69,6 @@ public class raycast7 : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		bool @do = true;
-		FirstPersonControl firstPersonControl = base.GetComponent<FirstPersonControl>();
 		Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
 		RaycastHit raycastHit = default(RaycastHit);
 		// The marker is hidden at the start of every frame and only made visible again while the
@@ -79,7 +77,7 @@ public class raycast7 : MonoBehaviour {
 		// The ray leaves from the screen centre and only reaches 12.5 units, so the player has to
 		// stand close and face the character. With RayEnabled false, after a level-ending choice,
 		// neither the marker nor its taps respond.
-		if (Physics.Raycast(ray, out raycastHit, 12.5f) && this.RayEnabled == @do)
+		if (Physics.Raycast(ray, out raycastHit, 12.5f) && this.RayEnabled)
 		{
 			// While a dialogue is open the marker stays hidden, and the tap check below applies the
 			// same two conditions.
@@ -526,7 +524,6 @@ public class raycast7 : MonoBehaviour {
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool go = true; //just a bool used to make the following code easier to read.
 
 		// The overlay is skipped when fade is 0 or less, so the scene shows normally once the
 		// fade-in ends and before any fade-out starts.
@@ -549,37 +546,37 @@ public class raycast7 : MonoBehaviour {
 
 		// Panel flags only matter while dialogue_txt is true; each "X" and ending choice clears it
 		// along with its own flag.
-		if (this.dialogue_txt == go) //if a dialogue is up
+		if (this.dialogue_txt) //if a dialogue is up
 		{
-			if (this.dialogue1_on == go)
+			if (this.dialogue1_on)
 			{
 				Dialogue1(); //open dialogue1 window
 			}	    
-			if (this.dialogue2_on == go)
+			if (this.dialogue2_on)
 			{
 				Dialogue2(); //open dialogue2 window
 			}	    
-			if (this.dialogue3_on == go)
+			if (this.dialogue3_on)
 			{
 				Dialogue3(); //open dialogue3 window
 			}
-			if (this.dialogue4_on == go)
+			if (this.dialogue4_on)
 			{
 				Dialogue4(); //open dialogue4 window
 			}	
-			if (this.dialogue5_on == go)
+			if (this.dialogue5_on)
 			{
 				Dialogue5(); //open dialogue5 window
 			}	    
-			if (this.dialogue6_on == go)
+			if (this.dialogue6_on)
 			{
 				Dialogue6(); //open dialogue6 window
 			}	    
-			if (this.dialogue7_on == go)
+			if (this.dialogue7_on)
 			{
 				Dialogue7(); //open dialogue7 window
 			}
-			if (this.dialogue8_on == go)
+			if (this.dialogue8_on)
 			{
 				Dialogue8(); //open dialogue8 window
 			}

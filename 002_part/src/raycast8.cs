@@ -51,8 +51,6 @@ public class raycast8 : MonoBehaviour{
 	}
 	
 	public void Update (){
-		bool @do = true;
-		FirstPersonControl McontrollerScript = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
 		Ray cam = Camera.main.ScreenPointToRay (new Vector3(Screen.width / 2,Screen.height / 2,10));
 		RaycastHit hit;
 		
@@ -62,7 +60,7 @@ public class raycast8 : MonoBehaviour{
 	
 		// Cast from the screen centre, reaching at most 12.5 units. Once a leave-choice sets
 		// RayEnabled to false, the prompt and the tap both stay off for the rest of the scene.
-		if(Physics.Raycast (cam, out hit, 12.5f) && RayEnabled == @do){
+		if(Physics.Raycast (cam, out hit, 12.5f) && RayEnabled){
 			
 			// While dialogue_txt is set, the prompt stays hidden, so an open conversation does not
 			// advertise itself again.
@@ -460,7 +458,6 @@ public class raycast8 : MonoBehaviour{
  }
  
  public void OnGUI () {
-	bool go = true;
     
 	// reduce the alpha from here
 	if(this.fade > 0){
@@ -468,8 +465,7 @@ public class raycast8 : MonoBehaviour{
 		Color c = GUI.color;
 		c.a = this.fade;
 		
-		Color tempColor;
-		GUI.color = tempColor = c;
+		GUI.color = c;
 		
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), theTexture);
@@ -484,14 +480,14 @@ public class raycast8 : MonoBehaviour{
 		
 		// dialogue_txt gates every page. Each button sets just one page flag, so only one page
 		// draws in a frame.
-		if(dialogue_txt == go){
-		if(dialogue1_on == go) Dialogue1();
-		if(dialogue2_on == go) Dialogue2();
-		if(dialogue3_on == go) Dialogue3();
-		if(dialogue4_on == go) Dialogue4();
-		if(dialogue5_on == go) Dialogue5();
-		if(dialogue6_on == go) Dialogue6();
-		if(dialogue7_on == go) Dialogue7();
+		if(dialogue_txt){
+		if(dialogue1_on) Dialogue1();
+		if(dialogue2_on) Dialogue2();
+		if(dialogue3_on) Dialogue3();
+		if(dialogue4_on) Dialogue4();
+		if(dialogue5_on) Dialogue5();
+		if(dialogue6_on) Dialogue6();
+		if(dialogue7_on) Dialogue7();
 		}
 		
  }

@@ -603,7 +603,6 @@ public class raycast9 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		
-		bool go = true;
 
 
 		
@@ -627,16 +626,16 @@ public class raycast9 : MonoBehaviour
 
 		// dialogue_txt gates every page, so clearing it hides the dialogue whatever page flags
 		// remain set.
-		if (dialogue_txt == go)
+		if (dialogue_txt)
 		{
 
-		if (dialogue1_on == go) Dialogue1();
-		if (dialogue2_on == go) Dialogue2();
-		if (dialogue3_on == go) Dialogue3();
-		if (dialogue4_on == go) Dialogue4();
-		if (dialogue5_on == go) Dialogue5();
-		if (dialogue6_on == go) Dialogue6();
-		if (dialogue7_on == go) Dialogue7();
+		if (dialogue1_on) Dialogue1();
+		if (dialogue2_on) Dialogue2();
+		if (dialogue3_on) Dialogue3();
+		if (dialogue4_on) Dialogue4();
+		if (dialogue5_on) Dialogue5();
+		if (dialogue6_on) Dialogue6();
+		if (dialogue7_on) Dialogue7();
 
 
 

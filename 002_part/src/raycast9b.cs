@@ -56,9 +56,7 @@ public class raycast9b : MonoBehaviour {
 	
 	void Update ()
 	{
-		bool go = true;
 
-		FirstPersonControl fp = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
 		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width/2, Screen.height/2, 10));
    		RaycastHit hit = new RaycastHit();
 		
@@ -67,7 +65,7 @@ public class raycast9b : MonoBehaviour {
    		gui.color = new Color(.5f, .5f, .5f, 0);
    		// The ray runs from the screen centre out to 12.5 units, and ray_on turns false once the
    		// level change has begun.
-   		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on == go) 
+   		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on) 
 			{
    		// The button is hidden while a dialogue is already open, and a tap on its area is then
    		// ignored.
@@ -524,7 +522,6 @@ public class raycast9b : MonoBehaviour {
 		
 void OnGUI()
 	{			
-	bool go = true;
 
 // The overlay is drawn first so that the dialogue panels are drawn on top of it.
 if (fade > 0)
@@ -543,21 +540,21 @@ if (fade > 0)
 	
  GUI.skin = newSkin;
        
-	if (dialogue_txt == go)
+	if (dialogue_txt)
 		{
-	   if (dialogue1_on == go)
+	   if (dialogue1_on)
 		Dialogue1();
-		if (dialogue2_on == go)
+		if (dialogue2_on)
 		Dialogue2();
-		if (dialogue3_on == go)
+		if (dialogue3_on)
 		Dialogue3();
-		if (dialogue4_on == go)
+		if (dialogue4_on)
 		Dialogue4();
-		if (dialogue5_on == go)
+		if (dialogue5_on)
 		Dialogue5();
-		if (dialogue6_on == go)
+		if (dialogue6_on)
 		Dialogue6();
-		if (dialogue7_on == go)
+		if (dialogue7_on)
 		Dialogue7();
 		
 		}

@@ -18,8 +18,6 @@ public class save0 : MonoBehaviour
 		PlayerPrefs.Save(); // save check
 		
 		
-   			// Load
-   		 float highestScore = PlayerPrefs.GetFloat("Save Game", save_game);
 		}
 	
 	// Update is called once per frame

@@ -27,8 +27,7 @@ public class save2 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		// savetxt_on turns false after 3 seconds. Nothing here draws a message from it.
 		x += 1 * Time.deltaTime;

@@ -27,8 +27,7 @@ public class save3 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		// The flag clears after 3 seconds of fixed steps, and nothing in this class reads it for
 		// display.

@@ -27,8 +27,7 @@ public class save4 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		// The 3-second flag timer starts at Start. This OnGUI only applies the skin.
 		x += 1 * Time.deltaTime;

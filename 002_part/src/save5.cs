@@ -27,8 +27,7 @@ public class save5 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		// The 3-second flag timer runs here, but no text is drawn from it in this class.
 		x += 1 * Time.deltaTime;

@@ -34,8 +34,7 @@ public class save6 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		x += 1 * Time.deltaTime;
 		

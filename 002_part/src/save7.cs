@@ -40,8 +40,7 @@ public class save7 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		// The "Saving..." text shows for about 3 seconds and then hides.
 		x += 1 * Time.deltaTime;
@@ -56,9 +55,8 @@ public class save7 : MonoBehaviour
 	
 	void OnGUI ()
 	{
-	bool go = true;	
 		GUI.skin = newSkin;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		theSaveText();
 	}
 }

@@ -39,8 +39,7 @@ public class save8 : MonoBehaviour
 	// Update is called once per frame
 	void FixedUpdate ()
 	{
-		bool go = true;
-		if (savetxt_on == go)
+		if (savetxt_on)
 		{
 		x += 1 * Time.deltaTime;
 		
@@ -54,10 +53,9 @@ public class save8 : MonoBehaviour
 	
 	void OnGUI ()
 	{
-	bool go = true;
 		GUI.skin = newSkin;
 		// This draws nothing unless savetxt_on is set from outside this class.
-		if (savetxt_on == go)
+		if (savetxt_on)
 		theSaveText();
 	}
 }

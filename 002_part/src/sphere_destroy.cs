@@ -6,7 +6,5 @@ public class sphere_destroy : UnityEngine.MonoBehaviour {
     public void Start() {
     }
     public void Update() {
-        // The component is fetched on every frame, but the result is never read.
-        PlayerController script = this.GetComponent<PlayerController>();
     }
 }

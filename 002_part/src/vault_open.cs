@@ -10,7 +10,6 @@ public class vault_open : UnityEngine.MonoBehaviour {
     /// </summary>
     public vault_open() => this.open_on = true;
     public void Update() {
-        bool play_sound = true;
         // Acts only while this object's y is strictly between -30 and 120.
         if (!(this.transform.position.y >= (float)120))
             if (!(this.transform.position.y <= (-30)))
@@ -22,7 +21,7 @@ public class vault_open : UnityEngine.MonoBehaviour {
                     this.cube2.transform.Translate(new UnityEngine.Vector3((float)1, (float)0, (float)0) * Time.deltaTime * 1.62f);
                 }
                 // open_on is then cleared, so the sound plays only once per instance.
-                if (this.open_on == play_sound) {
+                if (this.open_on) {
                     this.audio.PlayOneShot(this.door);
                     this.open_on = false;
                 }

@@ -11,10 +11,8 @@ public class vault_open2 : UnityEngine.MonoBehaviour {
         this.gkey1 = UnityEngine.GameObject.FindWithTag("step_key1");
     }
     public void Update() {
-        bool play_sound = true;
-        raycast2 raycast = this.GetComponent<raycast2>();
         // Once the key has been used, the static picked_key1 flag is cleared on every frame.
-        if (this.destroy_key1 == play_sound)
+        if (this.destroy_key1)
             raycast15.picked_key1 = false;
     }
     public void OnTriggerStay(UnityEngine.Collider other) {

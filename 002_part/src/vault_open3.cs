@@ -11,10 +11,8 @@ public class vault_open3 : UnityEngine.MonoBehaviour {
         this.gkey2 = UnityEngine.GameObject.FindWithTag("step_key2");
     }
     public void Update() {
-        bool play_sound = true;
-        raycast2 raycast = this.GetComponent<raycast2>();
         // After the key is used, picked_key2 is forced false on every frame.
-        if (this.destroy_key2 == play_sound)
+        if (this.destroy_key2)
             raycast15.picked_key2 = false;
     }
     public void OnTriggerStay(UnityEngine.Collider other) {

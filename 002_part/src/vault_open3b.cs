@@ -18,9 +18,8 @@ public class vault_open3b : UnityEngine.MonoBehaviour {
         this.lock_on = false;
     }
     public void Update() {
-        bool play_sound = true;
         // lock_on latches, so the animations and sound happen only once.
-        if (this.lock_open == play_sound && !this.lock_on) {
+        if (this.lock_open && !this.lock_on) {
             // The machines animate only if machine_r is left of x = 23; the sound plays either
             // way.
             if (!(this.machiner.transform.position.x >= (float)23)) {

@@ -11,10 +11,8 @@ public class vault_open4 : UnityEngine.MonoBehaviour {
         this.gkey3 = UnityEngine.GameObject.FindWithTag("step_key3");
     }
     public void Update() {
-        bool play_sound = true;
-        raycast2 raycast = this.GetComponent<raycast2>();
         // Clears the static picked_key3 flag on every frame after the key is used.
-        if (this.destroy_key3 == play_sound)
+        if (this.destroy_key3)
             raycast15.picked_key3 = false;
     }
     public void OnTriggerStay(UnityEngine.Collider other) {
