@@ -44,7 +44,7 @@ public class loadlevel1 : MonoBehaviour
 		float time = 0;
 		while( time < 3 )
 		{
-			yield return (object) null;
+			yield return null;
 			this.fade += Time.deltaTime / 3;
 			time += Time.deltaTime;
 		}

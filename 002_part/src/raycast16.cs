@@ -39,7 +39,7 @@ cameraTransform = Camera.main.transform;
 void Start() {
 oldTexture = gui.texture;
 moveY_on = false;
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)0);
+gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 RayOn = true;
 fade = 1;
 StartCoroutine(FadeCoroutine());
@@ -62,12 +62,12 @@ moveY_on = false;
 
 // Hidden every frame and shown again only while the ray is on the character, so the button
 // vanishes as soon as the aim moves off.
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)0);
+gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 int i;
 if (Physics.Raycast (ray, out hit, 12.5f) && RayOn) {
 // Not lit while a dialogue is open, so the character cannot reopen it underneath.
 if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1") {
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
+gui.color = new Color(0.5f, 0.5f, 0.5f, 1);}
 for (i = 0; i < Input.touchCount; i++) {
 if (Input.touchCount > 0) {
 if (Input.GetTouch(i).phase == TouchPhase.Began) {

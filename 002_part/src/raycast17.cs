@@ -60,19 +60,19 @@ Ray ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width / 2, Screen.hei
 RaycastHit hit;
 
 hit = new RaycastHit();
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)0);
+gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
 if (Physics.Raycast (ray, out hit, rayWidth) && RayOn) {
 // The exit is not offered while drink_on is true.
 if (hit.collider.gameObject.tag == "End" && drink_on == false) {
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
+gui.color = new Color(0.5f, 0.5f, 0.5f, 1);}
 if (hit.collider.gameObject.tag == "step_cube1" || hit.collider.gameObject.tag == "step_cube2" || hit.collider.gameObject.tag == "step_cube3" || hit.collider.gameObject.tag == "step_cube4" || hit.collider.gameObject.tag == "step_cube5" || hit.collider.gameObject.tag == "step_cube6" || hit.collider.gameObject.tag == "step_key1") {
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
+gui.color = new Color(0.5f, 0.5f, 0.5f, 1);}
 if (hit.collider.gameObject.tag == "step_cube7" || hit.collider.gameObject.tag == "step_cube8" || hit.collider.gameObject.tag == "step_cube9" || hit.collider.gameObject.tag == "step_cube10" || hit.collider.gameObject.tag == "step_cube11" || hit.collider.gameObject.tag == "step_cube12" || hit.collider.gameObject.tag == "step_key2") {
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
+gui.color = new Color(0.5f, 0.5f, 0.5f, 1);}
 if (hit.collider.gameObject.tag == "step_cube13" || hit.collider.gameObject.tag == "step_cube14" || hit.collider.gameObject.tag == "step_cube15" || hit.collider.gameObject.tag == "step_cube16" || hit.collider.gameObject.tag == "step_cube17" || hit.collider.gameObject.tag == "step_cube18" || hit.collider.gameObject.tag == "step_key3") {
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
+gui.color = new Color(0.5f, 0.5f, 0.5f, 1);}
 if (hit.collider.gameObject.tag == "floor_cube1" || hit.collider.gameObject.tag == "floor_cube2" || hit.collider.gameObject.tag == "floor_cube3" || hit.collider.gameObject.tag == "floor_cube4" || hit.collider.gameObject.tag == "floor_cube5" || hit.collider.gameObject.tag == "floor_cube6" || hit.collider.gameObject.tag == "floor_cube7" || hit.collider.gameObject.tag == "floor_cube8" || hit.collider.gameObject.tag == "floor_cube9" || hit.collider.gameObject.tag == "floor_cube10" || hit.collider.gameObject.tag == "floor_cube11" || hit.collider.gameObject.tag == "floor_cube12") {
-gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);}
+gui.color = new Color(0.5f, 0.5f, 0.5f, 1);}
 for(int i=0;i<Input.touchCount;++i) {
 if (Input.touchCount > 0) {
 if (Input.GetTouch(i).phase == TouchPhase.Began) {

@@ -156,7 +156,7 @@ public class raycast3 : MonoBehaviour
 		// The ray goes through the middle of the screen, using integer pixel division. Only
 		// colliders within 12.5 units count. With no hit, taps are ignored entirely, including
 		// drop taps.
-		Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), (float)10));
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10));
 		RaycastHit raycastHit = default(RaycastHit);
 		if (Physics.Raycast(ray, out raycastHit, 12.5f))
 		{
@@ -182,7 +182,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up1 = false;
 						int num13 = 1;
 						Color color7 = this.puzCube1.renderer.material.color;
-						color7.a = (float)num13;
+						color7.a = num13;
 						this.puzCube1.renderer.material.color = color7;
 						this.puzCube1.gameObject.layer = 0;
 						// Vector3.back is in world space, so the push is along world -Z whatever
@@ -201,7 +201,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up2 = false;
 						int num15 = 1;
 						Color color8 = this.puzCube2.renderer.material.color;
-						color8.a = (float)num15;
+						color8.a = num15;
 						this.puzCube2.renderer.material.color = color8;
 						this.puzCube2.gameObject.layer = 0;
 						this.puzCube2.rigidbody.AddForce(Vector3.back * 50f);
@@ -218,7 +218,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up3 = false;
 						int num17 = 1;
 						Color color9 = this.puzCube3.renderer.material.color;
-						color9.a = (float)num17;
+						color9.a = num17;
 						this.puzCube3.renderer.material.color = color9;
 						this.puzCube3.gameObject.layer = 0;
 						this.puzCube3.rigidbody.AddForce(Vector3.back * 50f);
@@ -235,7 +235,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up4 = false;
 						int num19 = 1;
 						Color color10 = this.puzCube4.renderer.material.color;
-						color10.a = (float)num19;
+						color10.a = num19;
 						this.puzCube4.renderer.material.color = color10;
 						this.puzCube4.gameObject.layer = 0;
 						this.puzCube4.rigidbody.AddForce(Vector3.back * 50f);
@@ -252,7 +252,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up5 = false;
 						int num21 = 1;
 						Color color11 = this.puzCube5.renderer.material.color;
-						color11.a = (float)num21;
+						color11.a = num21;
 						this.puzCube5.renderer.material.color = color11;
 						this.puzCube5.gameObject.layer = 0;
 						this.puzCube5.rigidbody.AddForce(Vector3.back * 50f);
@@ -269,7 +269,7 @@ public class raycast3 : MonoBehaviour
 						this.picked_up6 = false;
 						int num23 = 1;
 						Color color12 = this.puzCube6.renderer.material.color;
-						color12.a = (float)num23;
+						color12.a = num23;
 						this.puzCube6.renderer.material.color = color12;
 						this.puzCube6.gameObject.layer = 0;
 						this.puzCube6.rigidbody.AddForce(Vector3.back * 50f);

@@ -95,7 +95,7 @@ public class raycast5 : MonoBehaviour {
 		for(var i = 0; i < Input.touchCount; i++) {
 			if(Input.touchCount > 0) {
 			if(Input.GetTouch(i).phase == TouchPhase.Began) {
-						if (((GUIElement)gui).HitTest(Input.GetTouch(i).position)) {
+						if (gui.HitTest(Input.GetTouch(i).position)) {
 
 					// The pickup check comes before the throw check, and tapTimer is set on
 					// pickup. This keeps the throw block from releasing the sphere in the same tap

@@ -76,7 +76,7 @@ public class raycast6 : MonoBehaviour {
 			if(Input.touchCount > 0) {
 				if(Input.GetTouch(i).phase == TouchPhase.Began) {
 										
-					if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1" && ((GUIElement)gui).HitTest(Input.GetTouch(i).position)) {
+					if (dialogue_txt == false && hit.collider.gameObject.tag == "charc1" && gui.HitTest(Input.GetTouch(i).position)) {
 						dialogue1_on = true;
 						dialogue_txt = true;
 						// The static move_off flag is set here to hold the player still while a

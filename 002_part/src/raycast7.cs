@@ -69,7 +69,7 @@ public class raycast7 : MonoBehaviour {
 	
 	public virtual void Update()
 	{
-		Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10f));
 		RaycastHit raycastHit = default(RaycastHit);
 		// The marker is hidden at the start of every frame and only made visible again while the
 		// ray is on a "charc1" object, so it vanishes as soon as the player looks away.
@@ -536,7 +536,7 @@ public class raycast7 : MonoBehaviour {
 			color.a = this.fade;
 			GUI.color = color;
 			
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.theTexture);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.theTexture);
 			GUI.color = Color.white;
 		}
 		

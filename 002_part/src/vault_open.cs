@@ -11,14 +11,14 @@ public class vault_open : UnityEngine.MonoBehaviour {
     public vault_open() => this.open_on = true;
     public void Update() {
         // Acts only while this object's y is strictly between -30 and 120.
-        if (!(this.transform.position.y >= (float)120))
+        if (!(this.transform.position.y >= 120))
             if (!(this.transform.position.y <= (-30)))
             {
                 // The doors slide apart at 1.62 units per second until this object reaches z =
                 // 1100.
-                if (!(this.transform.position.z >= (float)1100)) {
-                    this.cube1.transform.Translate(new UnityEngine.Vector3((float)(-1), (float)0, (float)0) * Time.deltaTime * 1.62f);
-                    this.cube2.transform.Translate(new UnityEngine.Vector3((float)1, (float)0, (float)0) * Time.deltaTime * 1.62f);
+                if (!(this.transform.position.z >= 1100)) {
+                    this.cube1.transform.Translate(new UnityEngine.Vector3(-1, 0, 0) * Time.deltaTime * 1.62f);
+                    this.cube2.transform.Translate(new UnityEngine.Vector3(1, 0, 0) * Time.deltaTime * 1.62f);
                 }
                 // open_on is then cleared, so the sound plays only once per instance.
                 if (this.open_on) {

@@ -22,7 +22,7 @@ public class vault_open3b : UnityEngine.MonoBehaviour {
         if (this.lock_open && !this.lock_on) {
             // The machines animate only if machine_r is left of x = 23; the sound plays either
             // way.
-            if (!(this.machiner.transform.position.x >= (float)23)) {
+            if (!(this.machiner.transform.position.x >= 23)) {
                 this.machiner.animation.Play();
                 this.machinel.animation.Play();
             }

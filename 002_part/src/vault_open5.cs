@@ -6,5 +6,5 @@ public class vault_open5 : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Sinks at 0.15 units per second, on every frame, with no lower limit.
     /// </summary>
-    public void Update() => this.platform1.transform.Translate(new UnityEngine.Vector3((float)0, (float)(-1), (float)0) * Time.deltaTime * 0.15f);
+    public void Update() => this.platform1.transform.Translate(new UnityEngine.Vector3(0, -1, 0) * Time.deltaTime * 0.15f);
 }

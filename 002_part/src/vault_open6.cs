@@ -23,7 +23,7 @@ public class vault_open6 : UnityEngine.MonoBehaviour {
             this.machine_r.animation.Play();
             this.machine_l.animation.Play();
             // Places machine_r at a fixed world position every time it is triggered.
-            this.machine_r.transform.position = new UnityEngine.Vector3(-280.11f, (float)(-158), 529.8f);
+            this.machine_r.transform.position = new UnityEngine.Vector3(-280.11f, -158, 529.8f);
         }
     }
 }

@@ -4,7 +4,7 @@ public class wallDrop : UnityEngine.MonoBehaviour {
     private UnityEngine.Vector3 speed;
     public UnityEngine.Transform player;
     public UnityEngine.Transform walldropPos;
-    public wallDrop() => this.speed = new UnityEngine.Vector3((float)0, 0.1f, (float)0);
+    public wallDrop() => this.speed = new UnityEngine.Vector3(0, 0.1f, 0);
     /// <summary>
     /// Rises at 0.1 units per second through MovePosition, which works with physics interpolation.
     /// </summary>

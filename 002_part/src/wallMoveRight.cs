@@ -3,7 +3,7 @@ using UnityEngine;
 public class wallMoveRight : UnityEngine.MonoBehaviour {
     private UnityEngine.Vector3 speed;
     public float x;
-    public wallMoveRight() => this.speed = new UnityEngine.Vector3(-0.12f, (float)0, (float)0);
+    public wallMoveRight() => this.speed = new UnityEngine.Vector3(-0.12f, 0, 0);
     public void Start() {
         this.x = 0;
         this.audio.Play();
