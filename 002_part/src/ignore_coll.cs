@@ -15,14 +15,14 @@ public class ignore_coll : MonoBehaviour
 	//Ignore collisions with every other collider carrying the given tag
     public virtual void ignoreCollision (string tag )
     {
-	GameObject[] tempX;
-        tempX = GameObject.FindGameObjectsWithTag(tag);
-        foreach (GameObject ua in tempX)
+	GameObject[] taggedObjects;
+        taggedObjects = GameObject.FindGameObjectsWithTag(tag);
+        foreach (GameObject taggedObject in taggedObjects)
         {
             // The object's own collider is skipped, and only objects that carry a collider are
             // used.
-            if (ua.GetComponent("Collider") && ua!=gameObject)
-            Physics.IgnoreCollision(collider, ua.collider);
+            if (taggedObject.GetComponent("Collider") && taggedObject!=gameObject)
+            Physics.IgnoreCollision(collider, taggedObject.collider);
         }
     }
 }

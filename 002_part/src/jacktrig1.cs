@@ -143,13 +143,13 @@ public Transform  jackalope1_camera;
 		
 		smoke3.particleEmitter.emit = true;
 		
-		Vector3 y;
-		y =  trig1.transform.position;
+		Vector3 position;
+		position =  trig1.transform.position;
 		
-		float  x;
-		x =  5000f;
-		y.y = x;
-		trig1.transform.position = y;
+		float  height;
+		height =  5000f;
+		position.y = height;
+		trig1.transform.position = position;
 		
 		trigHit_on = true;
 		

@@ -40,9 +40,9 @@ public AudioClip door;
 			// move the jump object out of sight
 			int heightY= -5000;
            // Moved far below the level instead of being destroyed, so the reference stays valid.
-           Vector3 temp8 = jump_object2.transform.position;
-           temp8.y = heightY;
-           jump_object2.transform.position = temp8;
+           Vector3 position = jump_object2.transform.position;
+           position.y = heightY;
+           jump_object2.transform.position = position;
            drop_on= true;
 			}
 			

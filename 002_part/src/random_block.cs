@@ -11,18 +11,18 @@ public class random_block : MonoBehaviour {
 	// The float overload of Random.Range is used, so the values are continuous rather than whole
 	// numbers.
 	var x=Random.Range(-15f, 15f);
-			Vector3 hit = transform.position;
-               hit.x = x;
-               transform.position = hit;
+			Vector3 posX = transform.position;
+               posX.x = x;
+               transform.position = posX;
 		//random coordinate points for meteors
 		var y=Random.Range(15f, 20f);
-			Vector3 hit1 = transform.position;
-               hit1.y = y;
-               transform.position = hit1;
+			Vector3 posY = transform.position;
+               posY.y = y;
+               transform.position = posY;
 		var z=Random.Range(20f, 170f);
-			Vector3 hit2 = transform.position;
-               hit2.z = z;
-               transform.position = hit2;
+			Vector3 posZ = transform.position;
+               posZ.z = z;
+               transform.position = posZ;
 	}//function start
 	
 	// Update is called once per frame

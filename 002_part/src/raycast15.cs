@@ -228,10 +228,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube2.transform.position = this.CubePos.transform.position;
             this.stepCube2.parent = CubePos;
             this.stepCube2.rigidbody.isKinematic = true;
-            var opacity2 = 0.4f;
-            var matColor2 = this.stepCube2.renderer.material.color;
-            matColor2.a = opacity2;
-            this.stepCube2.renderer.material.color = matColor2;
+            var opacity = 0.4f;
+            var matColor = this.stepCube2.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube2.renderer.material.color = matColor;
             this.stepCube2.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -244,10 +244,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube3.transform.position = this.CubePos.transform.position;
             this.stepCube3.parent = CubePos;
             this.stepCube3.rigidbody.isKinematic = true;
-            var opacity3 = 0.4f;
-            var matColor3 = this.stepCube3.renderer.material.color;
-            matColor3.a = opacity3;
-            this.stepCube3.renderer.material.color = matColor3;
+            var opacity = 0.4f;
+            var matColor = this.stepCube3.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube3.renderer.material.color = matColor;
             this.stepCube3.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -260,10 +260,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube4.transform.position = this.CubePos.transform.position;
             this.stepCube4.parent = CubePos;
             this.stepCube4.rigidbody.isKinematic = true;
-            var opacity4 = 0.4f;
-            var matColor4 = this.stepCube4.renderer.material.color;
-            matColor4.a = opacity4;
-            this.stepCube4.renderer.material.color = matColor4;
+            var opacity = 0.4f;
+            var matColor = this.stepCube4.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube4.renderer.material.color = matColor;
             this.stepCube4.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -276,10 +276,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube5.transform.position = this.CubePos.transform.position;
             this.stepCube5.parent = CubePos;
             this.stepCube5.rigidbody.isKinematic = true;
-            var opacity5 = 0.4f;
-            var matColor5 = this.stepCube5.renderer.material.color;
-            matColor5.a = opacity5;
-            this.stepCube5.renderer.material.color = matColor5;
+            var opacity = 0.4f;
+            var matColor = this.stepCube5.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube5.renderer.material.color = matColor;
             this.stepCube5.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -292,10 +292,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube6.transform.position = this.CubePos.transform.position;
             this.stepCube6.parent = CubePos;
             this.stepCube6.rigidbody.isKinematic = true;
-            var opacity6 = 0.4f;
-            var matColor6 = this.stepCube6.renderer.material.color;
-            matColor6.a = opacity6;
-            this.stepCube6.renderer.material.color = matColor6;
+            var opacity = 0.4f;
+            var matColor = this.stepCube6.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube6.renderer.material.color = matColor;
             this.stepCube6.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -310,10 +310,10 @@ public class raycast15 : MonoBehaviour {
             this.stepkey1.transform.position = this.CubePos.transform.position;
             this.stepkey1.parent = CubePos;
             this.stepkey1.rigidbody.isKinematic = true;
-            var opacity7 = 0.4f;
-            var matColor7 = this.stepkey1.renderer.material.color;
-            matColor7.a = opacity7;
-            this.stepkey1.renderer.material.color = matColor7;
+            var opacity = 0.4f;
+            var matColor = this.stepkey1.renderer.material.color;
+            matColor.a = opacity;
+            this.stepkey1.renderer.material.color = matColor;
             this.stepkey1.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -326,10 +326,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube7.transform.position = this.CubePos.transform.position;
             this.stepCube7.parent = CubePos;
             this.stepCube7.rigidbody.isKinematic = true;
-            var opacity8 = 0.4f;
-            var matColor8 = this.stepCube7.renderer.material.color;
-            matColor8.a = opacity8;
-            this.stepCube7.renderer.material.color = matColor8;
+            var opacity = 0.4f;
+            var matColor = this.stepCube7.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube7.renderer.material.color = matColor;
             this.stepCube7.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -342,10 +342,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube8.transform.position = this.CubePos.transform.position;
             this.stepCube8.parent = CubePos;
             this.stepCube8.rigidbody.isKinematic = true;
-            var opacity9 = 0.4f;
-            var matColor9 = this.stepCube8.renderer.material.color;
-            matColor9.a = opacity9;
-            this.stepCube8.renderer.material.color = matColor9;
+            var opacity = 0.4f;
+            var matColor = this.stepCube8.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube8.renderer.material.color = matColor;
             this.stepCube8.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -358,10 +358,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube9.transform.position = this.CubePos.transform.position;
             this.stepCube9.parent = CubePos;
             this.stepCube9.rigidbody.isKinematic = true;
-            var opacity10 = 0.4f;
-            var matColor10 = this.stepCube9.renderer.material.color;
-            matColor10.a = opacity10;
-            this.stepCube9.renderer.material.color = matColor10;
+            var opacity = 0.4f;
+            var matColor = this.stepCube9.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube9.renderer.material.color = matColor;
             this.stepCube9.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -374,10 +374,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube10.transform.position = this.CubePos.transform.position;
             this.stepCube10.parent = CubePos;
             this.stepCube10.rigidbody.isKinematic = true;
-            var opacity11 = 0.4f;
-            var matColor11 = this.stepCube10.renderer.material.color;
-            matColor11.a = opacity11;
-            this.stepCube10.renderer.material.color = matColor11;
+            var opacity = 0.4f;
+            var matColor = this.stepCube10.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube10.renderer.material.color = matColor;
             this.stepCube10.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -390,10 +390,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube11.transform.position = this.CubePos.transform.position;
             this.stepCube11.parent = CubePos;
             this.stepCube11.rigidbody.isKinematic = true;
-            var opacity12 = 0.4f;
-            var matColor12 = this.stepCube11.renderer.material.color;
-            matColor12.a = opacity12;
-            this.stepCube11.renderer.material.color = matColor12;
+            var opacity = 0.4f;
+            var matColor = this.stepCube11.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube11.renderer.material.color = matColor;
             this.stepCube11.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -406,10 +406,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube12.transform.position = this.CubePos.transform.position;
             this.stepCube12.parent = CubePos;
             this.stepCube12.rigidbody.isKinematic = true;
-            var opacity13 = 0.4f;
-            var matColor13 = this.stepCube12.renderer.material.color;
-            matColor13.a = opacity13;
-            this.stepCube12.renderer.material.color = matColor13;
+            var opacity = 0.4f;
+            var matColor = this.stepCube12.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube12.renderer.material.color = matColor;
             this.stepCube12.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -424,10 +424,10 @@ public class raycast15 : MonoBehaviour {
             this.stepkey2.transform.position = this.CubePos.transform.position;
             this.stepkey2.parent = CubePos;
             this.stepkey2.rigidbody.isKinematic = true;
-            var opacity14 = 0.4f;
-            var matColor14 = this.stepkey2.renderer.material.color;
-            matColor14.a = opacity14;
-            this.stepkey2.renderer.material.color = matColor14;
+            var opacity = 0.4f;
+            var matColor = this.stepkey2.renderer.material.color;
+            matColor.a = opacity;
+            this.stepkey2.renderer.material.color = matColor;
             this.stepkey2.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             // Set every frame while carried. Dropping the key does not clear it, so the key stays
@@ -443,10 +443,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube13.transform.position = this.CubePos.transform.position;
             this.stepCube13.parent = CubePos;
             this.stepCube13.rigidbody.isKinematic = true;
-            var opacity15 = 0.4f;
-            var matColor15 = this.stepCube13.renderer.material.color;
-            matColor15.a = opacity15;
-            this.stepCube13.renderer.material.color = matColor15;
+            var opacity = 0.4f;
+            var matColor = this.stepCube13.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube13.renderer.material.color = matColor;
             this.stepCube13.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -459,10 +459,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube14.transform.position = this.CubePos.transform.position;
             this.stepCube14.parent = CubePos;
             this.stepCube14.rigidbody.isKinematic = true;
-            var opacity16 = 0.4f;
-            var matColor16 = this.stepCube14.renderer.material.color;
-            matColor16.a = opacity16;
-            this.stepCube14.renderer.material.color = matColor16;
+            var opacity = 0.4f;
+            var matColor = this.stepCube14.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube14.renderer.material.color = matColor;
             this.stepCube14.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -475,10 +475,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube15.transform.position = this.CubePos.transform.position;
             this.stepCube15.parent = CubePos;
             this.stepCube15.rigidbody.isKinematic = true;
-            var opacity17 = 0.4f;
-            var matColor17 = this.stepCube15.renderer.material.color;
-            matColor17.a = opacity17;
-            this.stepCube15.renderer.material.color = matColor17;
+            var opacity = 0.4f;
+            var matColor = this.stepCube15.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube15.renderer.material.color = matColor;
             this.stepCube15.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -491,10 +491,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube16.transform.position = this.CubePos.transform.position;
             this.stepCube16.parent = CubePos;
             this.stepCube16.rigidbody.isKinematic = true;
-            var opacity18 = 0.4f;
-            var matColor18 = this.stepCube16.renderer.material.color;
-            matColor18.a = opacity18;
-            this.stepCube16.renderer.material.color = matColor18;
+            var opacity = 0.4f;
+            var matColor = this.stepCube16.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube16.renderer.material.color = matColor;
             this.stepCube16.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -507,10 +507,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube17.transform.position = this.CubePos.transform.position;
             this.stepCube17.parent = CubePos;
             this.stepCube17.rigidbody.isKinematic = true;
-            var opacity19 = 0.4f;
-            var matColor19 = this.stepCube17.renderer.material.color;
-            matColor19.a = opacity19;
-            this.stepCube17.renderer.material.color = matColor19;
+            var opacity = 0.4f;
+            var matColor = this.stepCube17.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube17.renderer.material.color = matColor;
             this.stepCube17.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -523,10 +523,10 @@ public class raycast15 : MonoBehaviour {
             this.stepCube18.transform.position = this.CubePos.transform.position;
             this.stepCube18.parent = CubePos;
             this.stepCube18.rigidbody.isKinematic = true;
-            var opacity20 = 0.4f;
-            var matColor20 = this.stepCube18.renderer.material.color;
-            matColor20.a = opacity20;
-            this.stepCube18.renderer.material.color = matColor20;
+            var opacity = 0.4f;
+            var matColor = this.stepCube18.renderer.material.color;
+            matColor.a = opacity;
+            this.stepCube18.renderer.material.color = matColor;
             this.stepCube18.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -540,10 +540,10 @@ public class raycast15 : MonoBehaviour {
             this.stepkey3.transform.position = this.CubePos.transform.position;
             this.stepkey3.parent = CubePos;
             this.stepkey3.rigidbody.isKinematic = true;
-            var opacity21 = 0.4f;
-            var matColor21 = this.stepkey3.renderer.material.color;
-            matColor21.a = opacity21;
-            this.stepkey3.renderer.material.color = matColor21;
+            var opacity = 0.4f;
+            var matColor = this.stepkey3.renderer.material.color;
+            matColor.a = opacity;
+            this.stepkey3.renderer.material.color = matColor;
             this.stepkey3.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -557,10 +557,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube1.transform.position = this.CubePos.transform.position;
             this.floorCube1.parent = CubePos;
             this.floorCube1.rigidbody.isKinematic = true;
-            var opacity22 = 0.4f;
-            var matColor22 = this.floorCube1.renderer.material.color;
-            matColor22.a = opacity22;
-            this.floorCube1.renderer.material.color = matColor22;
+            var opacity = 0.4f;
+            var matColor = this.floorCube1.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube1.renderer.material.color = matColor;
             this.floorCube1.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -573,10 +573,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube2.transform.position = this.CubePos.transform.position;
             this.floorCube2.parent = CubePos;
             this.floorCube2.rigidbody.isKinematic = true;
-            var opacity23 = 0.4f;
-            var matColor23 = this.floorCube2.renderer.material.color;
-            matColor23.a = opacity23;
-            this.floorCube2.renderer.material.color = matColor23;
+            var opacity = 0.4f;
+            var matColor = this.floorCube2.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube2.renderer.material.color = matColor;
             this.floorCube2.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -589,10 +589,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube3.transform.position = this.CubePos.transform.position;
             this.floorCube3.parent = CubePos;
             this.floorCube3.rigidbody.isKinematic = true;
-            var opacity24 = 0.4f;
-            var matColor24 = this.floorCube3.renderer.material.color;
-            matColor24.a = opacity24;
-            this.floorCube3.renderer.material.color = matColor24;
+            var opacity = 0.4f;
+            var matColor = this.floorCube3.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube3.renderer.material.color = matColor;
             this.floorCube3.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -605,10 +605,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube4.transform.position = this.CubePos.transform.position;
             this.floorCube4.parent = CubePos;
             this.floorCube4.rigidbody.isKinematic = true;
-            var opacity25 = 0.4f;
-            var matColor25 = this.floorCube4.renderer.material.color;
-            matColor25.a = opacity25;
-            this.floorCube4.renderer.material.color = matColor25;
+            var opacity = 0.4f;
+            var matColor = this.floorCube4.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube4.renderer.material.color = matColor;
             this.floorCube4.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -621,10 +621,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube5.transform.position = this.CubePos.transform.position;
             this.floorCube5.parent = CubePos;
             this.floorCube5.rigidbody.isKinematic = true;
-            var opacity26 = 0.4f;
-            var matColor26 = this.floorCube5.renderer.material.color;
-            matColor26.a = opacity26;
-            this.floorCube5.renderer.material.color = matColor26;
+            var opacity = 0.4f;
+            var matColor = this.floorCube5.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube5.renderer.material.color = matColor;
             this.floorCube5.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -637,10 +637,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube6.transform.position = this.CubePos.transform.position;
             this.floorCube6.parent = CubePos;
             this.floorCube6.rigidbody.isKinematic = true;
-            var opacity27 = 0.4f;
-            var matColor27 = this.floorCube6.renderer.material.color;
-            matColor27.a = opacity27;
-            this.floorCube6.renderer.material.color = matColor27;
+            var opacity = 0.4f;
+            var matColor = this.floorCube6.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube6.renderer.material.color = matColor;
             this.floorCube6.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -653,10 +653,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube7.transform.position = this.CubePos.transform.position;
             this.floorCube7.parent = CubePos;
             this.floorCube7.rigidbody.isKinematic = true;
-            var opacity28 = 0.4f;
-            var matColor28 = this.floorCube7.renderer.material.color;
-            matColor28.a = opacity28;
-            this.floorCube7.renderer.material.color = matColor28;
+            var opacity = 0.4f;
+            var matColor = this.floorCube7.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube7.renderer.material.color = matColor;
             this.floorCube7.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -669,10 +669,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube8.transform.position = this.CubePos.transform.position;
             this.floorCube8.parent = CubePos;
             this.floorCube8.rigidbody.isKinematic = true;
-            var opacity29 = 0.4f;
-            var matColor29 = this.floorCube8.renderer.material.color;
-            matColor29.a = opacity29;
-            this.floorCube8.renderer.material.color = matColor29;
+            var opacity = 0.4f;
+            var matColor = this.floorCube8.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube8.renderer.material.color = matColor;
             this.floorCube8.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -685,10 +685,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube9.transform.position = this.CubePos.transform.position;
             this.floorCube9.parent = CubePos;
             this.floorCube9.rigidbody.isKinematic = true;
-            var opacity30 = 0.4f;
-            var matColor30 = this.floorCube9.renderer.material.color;
-            matColor30.a = opacity30;
-            this.floorCube9.renderer.material.color = matColor30;
+            var opacity = 0.4f;
+            var matColor = this.floorCube9.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube9.renderer.material.color = matColor;
             this.floorCube9.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -701,10 +701,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube10.transform.position = this.CubePos.transform.position;
             this.floorCube10.parent = CubePos;
             this.floorCube10.rigidbody.isKinematic = true;
-            var opacity31 = 0.4f;
-            var matColor31 = this.floorCube10.renderer.material.color;
-            matColor31.a = opacity31;
-            this.floorCube10.renderer.material.color = matColor31;
+            var opacity = 0.4f;
+            var matColor = this.floorCube10.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube10.renderer.material.color = matColor;
             this.floorCube10.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -717,10 +717,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube11.transform.position = this.CubePos.transform.position;
             this.floorCube11.parent = CubePos;
             this.floorCube11.rigidbody.isKinematic = true;
-            var opacity32 = 0.4f;
-            var matColor32 = this.floorCube11.renderer.material.color;
-            matColor32.a = opacity32;
-            this.floorCube11.renderer.material.color = matColor32;
+            var opacity = 0.4f;
+            var matColor = this.floorCube11.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube11.renderer.material.color = matColor;
             this.floorCube11.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -733,10 +733,10 @@ public class raycast15 : MonoBehaviour {
             this.floorCube12.transform.position = this.CubePos.transform.position;
             this.floorCube12.parent = CubePos;
             this.floorCube12.rigidbody.isKinematic = true;
-            var opacity33 = 0.4f;
-            var matColor33 = this.floorCube12.renderer.material.color;
-            matColor33.a = opacity33;
-            this.floorCube12.renderer.material.color = matColor33;
+            var opacity = 0.4f;
+            var matColor = this.floorCube12.renderer.material.color;
+            matColor.a = opacity;
+            this.floorCube12.renderer.material.color = matColor;
             this.floorCube12.gameObject.layer = 11;
             this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 1);
             if (this.pick_sound_on) {
@@ -814,10 +814,10 @@ public class raycast15 : MonoBehaviour {
                                 // where the physics engine takes over.
                                 this.stepCube1.parent = null;
                                 picked_up1 = false;
-                                var opacity34 = 1.0f;
-                                var matColor34 = this.stepCube1.renderer.material.color;
-                                matColor34.a = opacity34;
-                                this.stepCube1.renderer.material.color = matColor34;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube1.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube1.renderer.material.color = matColor;
                                 this.stepCube1.gameObject.layer = 0;
                                 // Gives the dropped object a small push toward world -z. It uses
                                 // AddForce's default Force mode, so the push is scaled by the
@@ -837,10 +837,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube2.rigidbody.isKinematic = false;
                                 this.stepCube2.parent = null;
                                 picked_up2 = false;
-                                var opacity35 = 1.0f;
-                                var matColor35 = this.stepCube2.renderer.material.color;
-                                matColor35.a = opacity35;
-                                this.stepCube2.renderer.material.color = matColor35;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube2.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube2.renderer.material.color = matColor;
                                 this.stepCube2.gameObject.layer = 0;
                                 this.stepCube2.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -855,10 +855,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube3.rigidbody.isKinematic = false;
                                 this.stepCube3.parent = null;
                                 picked_up3 = false;
-                                var opacity36 = 1.0f;
-                                var matColor36 = this.stepCube3.renderer.material.color;
-                                matColor36.a = opacity36;
-                                this.stepCube3.renderer.material.color = matColor36;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube3.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube3.renderer.material.color = matColor;
                                 this.stepCube3.gameObject.layer = 0;
                                 this.stepCube3.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -873,10 +873,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube4.rigidbody.isKinematic = false;
                                 this.stepCube4.parent = null;
                                 picked_up4 = false;
-                                var opacity37 = 1.0f;
-                                var matColor37 = this.stepCube4.renderer.material.color;
-                                matColor37.a = opacity37;
-                                this.stepCube4.renderer.material.color = matColor37;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube4.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube4.renderer.material.color = matColor;
                                 this.stepCube4.gameObject.layer = 0;
                                 this.stepCube4.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -891,10 +891,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube5.rigidbody.isKinematic = false;
                                 this.stepCube5.parent = null;
                                 picked_up5 = false;
-                                var opacity38 = 1.0f;
-                                var matColor38 = this.stepCube5.renderer.material.color;
-                                matColor38.a = opacity38;
-                                this.stepCube5.renderer.material.color = matColor38;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube5.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube5.renderer.material.color = matColor;
                                 this.stepCube5.gameObject.layer = 0;
                                 this.stepCube5.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -909,10 +909,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube6.rigidbody.isKinematic = false;
                                 this.stepCube6.parent = null;
                                 picked_up6 = false;
-                                var opacity39 = 1.0f;
-                                var matColor39 = this.stepCube6.renderer.material.color;
-                                matColor39.a = opacity39;
-                                this.stepCube6.renderer.material.color = matColor39;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube6.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube6.renderer.material.color = matColor;
                                 this.stepCube6.gameObject.layer = 0;
                                 this.stepCube6.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -929,10 +929,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepkey1.rigidbody.isKinematic = false;
                                 this.stepkey1.parent = null;
                                 picked_key1 = false;
-                                var opacity40 = 1.0f;
-                                var matColor40 = this.stepkey1.renderer.material.color;
-                                matColor40.a = opacity40;
-                                this.stepkey1.renderer.material.color = matColor40;
+                                var opacity = 1.0f;
+                                var matColor = this.stepkey1.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepkey1.renderer.material.color = matColor;
                                 this.stepkey1.gameObject.layer = 0;
                                 this.stepkey1.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -947,10 +947,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube7.rigidbody.isKinematic = false;
                                 this.stepCube7.parent = null;
                                 picked_up7 = false;
-                                var opacity41 = 1.0f;
-                                var matColor41 = this.stepCube7.renderer.material.color;
-                                matColor41.a = opacity41;
-                                this.stepCube7.renderer.material.color = matColor41;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube7.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube7.renderer.material.color = matColor;
                                 this.stepCube7.gameObject.layer = 0;
                                 this.stepCube7.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -965,10 +965,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube8.rigidbody.isKinematic = false;
                                 this.stepCube8.parent = null;
                                 picked_up8 = false;
-                                var opacity42 = 1.0f;
-                                var matColor42 = this.stepCube8.renderer.material.color;
-                                matColor42.a = opacity42;
-                                this.stepCube8.renderer.material.color = matColor42;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube8.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube8.renderer.material.color = matColor;
                                 this.stepCube8.gameObject.layer = 0;
                                 this.stepCube8.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -983,10 +983,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube9.rigidbody.isKinematic = false;
                                 this.stepCube9.parent = null;
                                 picked_up9 = false;
-                                var opacity43 = 1.0f;
-                                var matColor43 = this.stepCube9.renderer.material.color;
-                                matColor43.a = opacity43;
-                                this.stepCube9.renderer.material.color = matColor43;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube9.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube9.renderer.material.color = matColor;
                                 this.stepCube9.gameObject.layer = 0;
                                 this.stepCube9.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1001,10 +1001,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube10.rigidbody.isKinematic = false;
                                 this.stepCube10.parent = null;
                                 picked_up10 = false;
-                                var opacity44 = 1.0f;
-                                var matColor44 = this.stepCube10.renderer.material.color;
-                                matColor44.a = opacity44;
-                                this.stepCube10.renderer.material.color = matColor44;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube10.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube10.renderer.material.color = matColor;
                                 this.stepCube10.gameObject.layer = 0;
                                 this.stepCube10.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1019,10 +1019,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube11.rigidbody.isKinematic = false;
                                 this.stepCube11.parent = null;
                                 picked_up11 = false;
-                                var opacity45 = 1.0f;
-                                var matColor45 = this.stepCube11.renderer.material.color;
-                                matColor45.a = opacity45;
-                                this.stepCube11.renderer.material.color = matColor45;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube11.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube11.renderer.material.color = matColor;
                                 this.stepCube11.gameObject.layer = 0;
                                 this.stepCube11.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1037,10 +1037,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube12.rigidbody.isKinematic = false;
                                 this.stepCube12.parent = null;
                                 picked_up12 = false;
-                                var opacity46 = 1.0f;
-                                var matColor46 = this.stepCube12.renderer.material.color;
-                                matColor46.a = opacity46;
-                                this.stepCube12.renderer.material.color = matColor46;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube12.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube12.renderer.material.color = matColor;
                                 this.stepCube12.gameObject.layer = 0;
                                 this.stepCube12.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1058,10 +1058,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepkey2.rigidbody.isKinematic = false;
                                 this.stepkey2.parent = null;
                                 picked_key2 = false;
-                                var opacity47 = 1.0f;
-                                var matColor47 = this.stepkey2.renderer.material.color;
-                                matColor47.a = opacity47;
-                                this.stepkey2.renderer.material.color = matColor47;
+                                var opacity = 1.0f;
+                                var matColor = this.stepkey2.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepkey2.renderer.material.color = matColor;
                                 this.stepkey2.gameObject.layer = 0;
                                 this.stepkey2.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1076,10 +1076,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube13.rigidbody.isKinematic = false;
                                 this.stepCube13.parent = null;
                                 picked_up13 = false;
-                                var opacity48 = 1.0f;
-                                var matColor48 = this.stepCube13.renderer.material.color;
-                                matColor48.a = opacity48;
-                                this.stepCube13.renderer.material.color = matColor48;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube13.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube13.renderer.material.color = matColor;
                                 this.stepCube13.gameObject.layer = 0;
                                 this.stepCube13.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1094,10 +1094,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube14.rigidbody.isKinematic = false;
                                 this.stepCube14.parent = null;
                                 picked_up14 = false;
-                                var opacity49 = 1.0f;
-                                var matColor49 = this.stepCube14.renderer.material.color;
-                                matColor49.a = opacity49;
-                                this.stepCube14.renderer.material.color = matColor49;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube14.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube14.renderer.material.color = matColor;
                                 this.stepCube14.gameObject.layer = 0;
                                 this.stepCube14.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1112,10 +1112,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube15.rigidbody.isKinematic = false;
                                 this.stepCube15.parent = null;
                                 picked_up15 = false;
-                                var opacity50 = 1.0f;
-                                var matColor50 = this.stepCube15.renderer.material.color;
-                                matColor50.a = opacity50;
-                                this.stepCube15.renderer.material.color = matColor50;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube15.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube15.renderer.material.color = matColor;
                                 this.stepCube15.gameObject.layer = 0;
                                 this.stepCube15.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1130,10 +1130,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube16.rigidbody.isKinematic = false;
                                 this.stepCube16.parent = null;
                                 picked_up16 = false;
-                                var opacity51 = 1.0f;
-                                var matColor51 = this.stepCube16.renderer.material.color;
-                                matColor51.a = opacity51;
-                                this.stepCube16.renderer.material.color = matColor51;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube16.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube16.renderer.material.color = matColor;
                                 this.stepCube16.gameObject.layer = 0;
                                 this.stepCube16.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1148,10 +1148,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube17.rigidbody.isKinematic = false;
                                 this.stepCube17.parent = null;
                                 picked_up17 = false;
-                                var opacity52 = 1.0f;
-                                var matColor52 = this.stepCube17.renderer.material.color;
-                                matColor52.a = opacity52;
-                                this.stepCube17.renderer.material.color = matColor52;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube17.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube17.renderer.material.color = matColor;
                                 this.stepCube17.gameObject.layer = 0;
                                 this.stepCube17.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1166,10 +1166,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepCube18.rigidbody.isKinematic = false;
                                 this.stepCube18.parent = null;
                                 picked_up18 = false;
-                                var opacity53 = 1.0f;
-                                var matColor53 = this.stepCube18.renderer.material.color;
-                                matColor53.a = opacity53;
-                                this.stepCube18.renderer.material.color = matColor53;
+                                var opacity = 1.0f;
+                                var matColor = this.stepCube18.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepCube18.renderer.material.color = matColor;
                                 this.stepCube18.gameObject.layer = 0;
                                 this.stepCube18.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1186,10 +1186,10 @@ public class raycast15 : MonoBehaviour {
                                 this.stepkey3.rigidbody.isKinematic = false;
                                 this.stepkey3.parent = null;
                                 picked_key3 = false;
-                                var opacity54 = 1.0f;
-                                var matColor54 = this.stepkey3.renderer.material.color;
-                                matColor54.a = opacity54;
-                                this.stepkey3.renderer.material.color = matColor54;
+                                var opacity = 1.0f;
+                                var matColor = this.stepkey3.renderer.material.color;
+                                matColor.a = opacity;
+                                this.stepkey3.renderer.material.color = matColor;
                                 this.stepkey3.gameObject.layer = 0;
                                 this.stepkey3.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1204,10 +1204,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube1.rigidbody.isKinematic = false;
                                 this.floorCube1.parent = null;
                                 picked_up31 = false;
-                                var opacity55 = 1.0f;
-                                var matColor55 = this.floorCube1.renderer.material.color;
-                                matColor55.a = opacity55;
-                                this.floorCube1.renderer.material.color = matColor55;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube1.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube1.renderer.material.color = matColor;
                                 this.floorCube1.gameObject.layer = 0;
                                 this.floorCube1.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1222,10 +1222,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube2.rigidbody.isKinematic = false;
                                 this.floorCube2.parent = null;
                                 picked_up32 = false;
-                                var opacity56 = 1.0f;
-                                var matColor56 = this.floorCube2.renderer.material.color;
-                                matColor56.a = opacity56;
-                                this.floorCube2.renderer.material.color = matColor56;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube2.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube2.renderer.material.color = matColor;
                                 this.floorCube2.gameObject.layer = 0;
                                 this.floorCube2.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1240,10 +1240,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube3.rigidbody.isKinematic = false;
                                 this.floorCube3.parent = null;
                                 picked_up33 = false;
-                                var opacity57 = 1.0f;
-                                var matColor57 = this.floorCube3.renderer.material.color;
-                                matColor57.a = opacity57;
-                                this.floorCube3.renderer.material.color = matColor57;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube3.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube3.renderer.material.color = matColor;
                                 this.floorCube3.gameObject.layer = 0;
                                 this.floorCube3.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1258,10 +1258,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube4.rigidbody.isKinematic = false;
                                 this.floorCube4.parent = null;
                                 picked_up34 = false;
-                                var opacity58 = 1.0f;
-                                var matColor58 = this.floorCube4.renderer.material.color;
-                                matColor58.a = opacity58;
-                                this.floorCube4.renderer.material.color = matColor58;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube4.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube4.renderer.material.color = matColor;
                                 this.floorCube4.gameObject.layer = 0;
                                 this.floorCube4.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1276,10 +1276,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube5.rigidbody.isKinematic = false;
                                 this.floorCube5.parent = null;
                                 picked_up35 = false;
-                                var opacity59 = 1.0f;
-                                var matColor59 = this.floorCube5.renderer.material.color;
-                                matColor59.a = opacity59;
-                                this.floorCube5.renderer.material.color = matColor59;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube5.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube5.renderer.material.color = matColor;
                                 this.floorCube5.gameObject.layer = 0;
                                 this.floorCube5.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1294,10 +1294,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube6.rigidbody.isKinematic = false;
                                 this.floorCube6.parent = null;
                                 picked_up36 = false;
-                                var opacity60 = 1.0f;
-                                var matColor60 = this.floorCube6.renderer.material.color;
-                                matColor60.a = opacity60;
-                                this.floorCube6.renderer.material.color = matColor60;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube6.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube6.renderer.material.color = matColor;
                                 this.floorCube6.gameObject.layer = 0;
                                 this.floorCube6.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1312,10 +1312,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube7.rigidbody.isKinematic = false;
                                 this.floorCube7.parent = null;
                                 picked_up37 = false;
-                                var opacity61 = 1.0f;
-                                var matColor61 = this.floorCube7.renderer.material.color;
-                                matColor61.a = opacity61;
-                                this.floorCube7.renderer.material.color = matColor61;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube7.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube7.renderer.material.color = matColor;
                                 this.floorCube7.gameObject.layer = 0;
                                 this.floorCube7.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1330,10 +1330,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube8.rigidbody.isKinematic = false;
                                 this.floorCube8.parent = null;
                                 picked_up38 = false;
-                                var opacity62 = 1.0f;
-                                var matColor62 = this.floorCube8.renderer.material.color;
-                                matColor62.a = opacity62;
-                                this.floorCube8.renderer.material.color = matColor62;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube8.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube8.renderer.material.color = matColor;
                                 this.floorCube8.gameObject.layer = 0;
                                 this.floorCube8.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1348,10 +1348,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube9.rigidbody.isKinematic = false;
                                 this.floorCube9.parent = null;
                                 picked_up39 = false;
-                                var opacity63 = 1.0f;
-                                var matColor63 = this.floorCube9.renderer.material.color;
-                                matColor63.a = opacity63;
-                                this.floorCube9.renderer.material.color = matColor63;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube9.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube9.renderer.material.color = matColor;
                                 this.floorCube9.gameObject.layer = 0;
                                 this.floorCube9.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1366,10 +1366,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube10.rigidbody.isKinematic = false;
                                 this.floorCube10.parent = null;
                                 picked_up40 = false;
-                                var opacity64 = 1.0f;
-                                var matColor64 = this.floorCube10.renderer.material.color;
-                                matColor64.a = opacity64;
-                                this.floorCube10.renderer.material.color = matColor64;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube10.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube10.renderer.material.color = matColor;
                                 this.floorCube10.gameObject.layer = 0;
                                 this.floorCube10.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1384,10 +1384,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube11.rigidbody.isKinematic = false;
                                 this.floorCube11.parent = null;
                                 picked_up41 = false;
-                                var opacity65 = 1.0f;
-                                var matColor65 = this.floorCube11.renderer.material.color;
-                                matColor65.a = opacity65;
-                                this.floorCube11.renderer.material.color = matColor65;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube11.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube11.renderer.material.color = matColor;
                                 this.floorCube11.gameObject.layer = 0;
                                 this.floorCube11.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);
@@ -1402,10 +1402,10 @@ public class raycast15 : MonoBehaviour {
                                 this.floorCube12.rigidbody.isKinematic = false;
                                 this.floorCube12.parent = null;
                                 picked_up42 = false;
-                                var opacity66 = 1.0f;
-                                var matColor66 = this.floorCube12.renderer.material.color;
-                                matColor66.a = opacity66;
-                                this.floorCube12.renderer.material.color = matColor66;
+                                var opacity = 1.0f;
+                                var matColor = this.floorCube12.renderer.material.color;
+                                matColor.a = opacity;
+                                this.floorCube12.renderer.material.color = matColor;
                                 this.floorCube12.gameObject.layer = 0;
                                 this.floorCube12.rigidbody.AddForce(UnityEngine.Vector3.back * 50);
                                 this.gui.color = new UnityEngine.Color(0.5f, 0.5f, 0.5f, 0);

@@ -92,9 +92,9 @@ public class raycast3 : MonoBehaviour
 			this.puzCube1.transform.position = this.CubePos.transform.position;
 			this.puzCube1.parent = this.cameraTransform;
 			this.puzCube1.rigidbody.isKinematic = true;
-			float num = 0.4f;
+			float alpha = 0.4f;
 			Color color = this.puzCube1.renderer.material.color;
-			color.a = num;
+			color.a = alpha;
 			this.puzCube1.renderer.material.color = color;
 			this.puzCube1.gameObject.layer = 11;
 		}
@@ -103,10 +103,10 @@ public class raycast3 : MonoBehaviour
 			this.puzCube2.transform.position = this.CubePos.transform.position;
 			this.puzCube2.parent = this.cameraTransform;
 			this.puzCube2.rigidbody.isKinematic = true;
-			float num3 = 0.4f;
-			Color color2 = this.puzCube2.renderer.material.color;
-			color2.a = num3;
-			this.puzCube2.renderer.material.color = color2;
+			float alpha = 0.4f;
+			Color color = this.puzCube2.renderer.material.color;
+			color.a = alpha;
+			this.puzCube2.renderer.material.color = color;
 			this.puzCube2.gameObject.layer = 11;
 		}
 		if (this.picked_up3)
@@ -114,10 +114,10 @@ public class raycast3 : MonoBehaviour
 			this.puzCube3.transform.position = this.CubePos.transform.position;
 			this.puzCube3.parent = this.cameraTransform;
 			this.puzCube3.rigidbody.isKinematic = true;
-			float num5 = 0.4f;
-			Color color3 = this.puzCube3.renderer.material.color;
-			color3.a = num5;
-			this.puzCube3.renderer.material.color = color3;
+			float alpha = 0.4f;
+			Color color = this.puzCube3.renderer.material.color;
+			color.a = alpha;
+			this.puzCube3.renderer.material.color = color;
 			this.puzCube3.gameObject.layer = 11;
 		}
 		if (this.picked_up4)
@@ -125,10 +125,10 @@ public class raycast3 : MonoBehaviour
 			this.puzCube4.transform.position = this.CubePos.transform.position;
 			this.puzCube4.parent = this.cameraTransform;
 			this.puzCube4.rigidbody.isKinematic = true;
-			float num7 = 0.4f;
-			Color color4 = this.puzCube4.renderer.material.color;
-			color4.a = num7;
-			this.puzCube4.renderer.material.color = color4;
+			float alpha = 0.4f;
+			Color color = this.puzCube4.renderer.material.color;
+			color.a = alpha;
+			this.puzCube4.renderer.material.color = color;
 			this.puzCube4.gameObject.layer = 11;
 		}
 		if (this.picked_up5)
@@ -136,10 +136,10 @@ public class raycast3 : MonoBehaviour
 			this.puzCube5.transform.position = this.CubePos.transform.position;
 			this.puzCube5.parent = this.cameraTransform;
 			this.puzCube5.rigidbody.isKinematic = true;
-			float num9 = 0.4f;
-			Color color5 = this.puzCube5.renderer.material.color;
-			color5.a = num9;
-			this.puzCube5.renderer.material.color = color5;
+			float alpha = 0.4f;
+			Color color = this.puzCube5.renderer.material.color;
+			color.a = alpha;
+			this.puzCube5.renderer.material.color = color;
 			this.puzCube5.gameObject.layer = 11;
 		}
 		if (this.picked_up6)
@@ -147,10 +147,10 @@ public class raycast3 : MonoBehaviour
 			this.puzCube6.transform.position = this.CubePos.transform.position;
 			this.puzCube6.parent = this.cameraTransform;
 			this.puzCube6.rigidbody.isKinematic = true;
-			float num11 = 0.4f;
-			Color color6 = this.puzCube6.renderer.material.color;
-			color6.a = num11;
-			this.puzCube6.renderer.material.color = color6;
+			float alpha = 0.4f;
+			Color color = this.puzCube6.renderer.material.color;
+			color.a = alpha;
+			this.puzCube6.renderer.material.color = color;
 			this.puzCube6.gameObject.layer = 11;
 		}
 		// The ray goes through the middle of the screen, using integer pixel division. Only
@@ -180,10 +180,10 @@ public class raycast3 : MonoBehaviour
 						this.puzCube1.rigidbody.isKinematic = false;
 						this.puzCube1.parent = null;
 						this.picked_up1 = false;
-						int num13 = 1;
-						Color color7 = this.puzCube1.renderer.material.color;
-						color7.a = num13;
-						this.puzCube1.renderer.material.color = color7;
+						int alpha = 1;
+						Color color = this.puzCube1.renderer.material.color;
+						color.a = alpha;
+						this.puzCube1.renderer.material.color = color;
 						this.puzCube1.gameObject.layer = 0;
 						// Vector3.back is in world space, so the push is along world -Z whatever
 						// way the camera faces. It is 50 units of force for a single physics step.
@@ -199,10 +199,10 @@ public class raycast3 : MonoBehaviour
 						this.puzCube2.rigidbody.isKinematic = false;
 						this.puzCube2.parent = null;
 						this.picked_up2 = false;
-						int num15 = 1;
-						Color color8 = this.puzCube2.renderer.material.color;
-						color8.a = num15;
-						this.puzCube2.renderer.material.color = color8;
+						int alpha = 1;
+						Color color = this.puzCube2.renderer.material.color;
+						color.a = alpha;
+						this.puzCube2.renderer.material.color = color;
 						this.puzCube2.gameObject.layer = 0;
 						this.puzCube2.rigidbody.AddForce(Vector3.back * 50f);
 					}
@@ -216,10 +216,10 @@ public class raycast3 : MonoBehaviour
 						this.puzCube3.rigidbody.isKinematic = false;
 						this.puzCube3.parent = null;
 						this.picked_up3 = false;
-						int num17 = 1;
-						Color color9 = this.puzCube3.renderer.material.color;
-						color9.a = num17;
-						this.puzCube3.renderer.material.color = color9;
+						int alpha = 1;
+						Color color = this.puzCube3.renderer.material.color;
+						color.a = alpha;
+						this.puzCube3.renderer.material.color = color;
 						this.puzCube3.gameObject.layer = 0;
 						this.puzCube3.rigidbody.AddForce(Vector3.back * 50f);
 					}
@@ -233,10 +233,10 @@ public class raycast3 : MonoBehaviour
 						this.puzCube4.rigidbody.isKinematic = false;
 						this.puzCube4.parent = null;
 						this.picked_up4 = false;
-						int num19 = 1;
-						Color color10 = this.puzCube4.renderer.material.color;
-						color10.a = num19;
-						this.puzCube4.renderer.material.color = color10;
+						int alpha = 1;
+						Color color = this.puzCube4.renderer.material.color;
+						color.a = alpha;
+						this.puzCube4.renderer.material.color = color;
 						this.puzCube4.gameObject.layer = 0;
 						this.puzCube4.rigidbody.AddForce(Vector3.back * 50f);
 					}
@@ -250,10 +250,10 @@ public class raycast3 : MonoBehaviour
 						this.puzCube5.rigidbody.isKinematic = false;
 						this.puzCube5.parent = null;
 						this.picked_up5 = false;
-						int num21 = 1;
-						Color color11 = this.puzCube5.renderer.material.color;
-						color11.a = num21;
-						this.puzCube5.renderer.material.color = color11;
+						int alpha = 1;
+						Color color = this.puzCube5.renderer.material.color;
+						color.a = alpha;
+						this.puzCube5.renderer.material.color = color;
 						this.puzCube5.gameObject.layer = 0;
 						this.puzCube5.rigidbody.AddForce(Vector3.back * 50f);
 					}
@@ -267,10 +267,10 @@ public class raycast3 : MonoBehaviour
 						this.puzCube6.rigidbody.isKinematic = false;
 						this.puzCube6.parent = null;
 						this.picked_up6 = false;
-						int num23 = 1;
-						Color color12 = this.puzCube6.renderer.material.color;
-						color12.a = num23;
-						this.puzCube6.renderer.material.color = color12;
+						int alpha = 1;
+						Color color = this.puzCube6.renderer.material.color;
+						color.a = alpha;
+						this.puzCube6.renderer.material.color = color;
 						this.puzCube6.gameObject.layer = 0;
 						this.puzCube6.rigidbody.AddForce(Vector3.back * 50f);
 					}

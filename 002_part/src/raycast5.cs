@@ -55,9 +55,9 @@ public class raycast5 : MonoBehaviour {
 			redSphere.parent = CubePos;
 			redSphere.rigidbody.isKinematic = true;
 
-			float	a = 0.4f;
+			float	redAlpha = 0.4f;
 			Color redColor = (redSphere).renderer.material.color;
-			redColor.a = a;
+			redColor.a = redAlpha;
 			(redSphere).renderer.material.color = redColor;
 
 			(redSphere).gameObject.layer = 11;
@@ -69,9 +69,9 @@ public class raycast5 : MonoBehaviour {
 			blueSphere.parent = CubePos;
 			blueSphere.rigidbody.isKinematic = true;
 
-			float	b = 0.4f;
+			float	blueAlpha = 0.4f;
 			Color blueColor = (blueSphere).renderer.material.color;
-			blueColor.a = b;
+			blueColor.a = blueAlpha;
 			(blueSphere).renderer.material.color = blueColor;
 			
 			(blueSphere).gameObject.layer = 11;
@@ -115,9 +115,9 @@ public class raycast5 : MonoBehaviour {
 							redSphere.parent = null;
 							picked_up1 = false;
 
-							float	a = 1;
+							float	redAlpha = 1;
 							Color redColor = (redSphere).renderer.material.color;
-							redColor.a = a;
+							redColor.a = redAlpha;
 							(redSphere).renderer.material.color = redColor;
 
 							(redSphere).gameObject.layer = 0;
@@ -140,9 +140,9 @@ public class raycast5 : MonoBehaviour {
 							blueSphere.parent = null;
 							picked_up2 = false;
 
-							float	b = 1;
+							float	blueAlpha = 1;
 							Color blueColor = (blueSphere).renderer.material.color;
-							blueColor.a = b;
+							blueColor.a = blueAlpha;
 							(blueSphere).renderer.material.color = blueColor;
 
 							(blueSphere).gameObject.layer = 0;

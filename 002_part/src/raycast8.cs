@@ -51,7 +51,7 @@ public class raycast8 : MonoBehaviour{
 	}
 	
 	public void Update (){
-		Ray cam = Camera.main.ScreenPointToRay (new Vector3(Screen.width / 2,Screen.height / 2,10));
+		Ray ray = Camera.main.ScreenPointToRay (new Vector3(Screen.width / 2,Screen.height / 2,10));
 		RaycastHit hit;
 		
 		// Hide the prompt every frame. It only shows again below, when the ray is on a "charc1"
@@ -60,7 +60,7 @@ public class raycast8 : MonoBehaviour{
 	
 		// Cast from the screen centre, reaching at most 12.5 units. Once a leave-choice sets
 		// RayEnabled to false, the prompt and the tap both stay off for the rest of the scene.
-		if(Physics.Raycast (cam, out hit, 12.5f) && RayEnabled){
+		if(Physics.Raycast (ray, out hit, 12.5f) && RayEnabled){
 			
 			// While dialogue_txt is set, the prompt stays hidden, so an open conversation does not
 			// advertise itself again.
@@ -462,10 +462,10 @@ public class raycast8 : MonoBehaviour{
 	// reduce the alpha from here
 	if(this.fade > 0){
 		GUI.color = Color.white;
-		Color c = GUI.color;
-		c.a = this.fade;
+		Color fadeColor = GUI.color;
+		fadeColor.a = this.fade;
 		
-		GUI.color = c;
+		GUI.color = fadeColor;
 		
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), theTexture);

@@ -530,9 +530,9 @@ if (fade > 0)
     // the dialogue widgets.
     GUI.color = Color.white;
     Color tempColor = GUI.color;
-    float tempFloat;
-    tempFloat = fade;
-    tempColor.a = tempFloat;
+    float alpha;
+    alpha = fade;
+    tempColor.a = alpha;
     GUI.color = tempColor;
     GUI.DrawTexture(new Rect(0,0, Screen.width, Screen.height), theTexture);
     GUI.color = Color.white;
