@@ -73,7 +73,6 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        FirstPersonControl firstPersonControl = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
         Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
         RaycastHit raycastHit = default(RaycastHit);
         // The button is hidden by default every frame. Without this reset it would stay visible
@@ -332,27 +331,26 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool flag = true;
         GUI.skin = newSkin;
-        if (dialogue_txt == flag)
+        if (dialogue_txt)
         {
-            if (dialogue1_on == flag)
+            if (dialogue1_on)
             {
                 Dialogue1();
             }
-            if (dialogue2_on == flag)
+            if (dialogue2_on)
             {
                 Dialogue2();
             }
-            if (dialogue3_on == flag)
+            if (dialogue3_on)
             {
                 Dialogue3();
             }
-            if (dialogue4_on == flag)
+            if (dialogue4_on)
             {
                 Dialogue4();
             }
-            if (dialogue5_on == flag)
+            if (dialogue5_on)
             {
                 Dialogue5();
             }

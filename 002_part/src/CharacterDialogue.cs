@@ -42,7 +42,6 @@ public class CharacterDialogue : MonoBehaviour
     /// </summary>
     void Update()
     {
-        FirstPersonControl control = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
         Ray mouseRay = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10));
         RaycastHit hit = new RaycastHit();
         // The prompt is hidden by default and shown again only while the character is hit.
@@ -391,21 +390,20 @@ public class CharacterDialogue : MonoBehaviour
     /// </summary>
     void OnGUI()
     {
-        bool isTrue = true;
         GUI.skin = newSkin;
-        if (dialogue_txt == isTrue)
+        if (dialogue_txt)
         {
-            if (dialogue1_on == isTrue)
+            if (dialogue1_on)
                 Dialogue1();
-            if (dialogue2_on == isTrue)
+            if (dialogue2_on)
                 Dialogue2();
-            if (dialogue3_on == isTrue)
+            if (dialogue3_on)
                 Dialogue3();
-            if (dialogue4_on == isTrue)
+            if (dialogue4_on)
                 Dialogue4();
-            if (dialogue5_on == isTrue)
+            if (dialogue5_on)
                 Dialogue5();
-            if (dialogue6_on == isTrue)
+            if (dialogue6_on)
                 Dialogue6();
         }
     }

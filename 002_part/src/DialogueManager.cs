@@ -43,7 +43,6 @@ public class DialogueManager : MonoBehaviour
 
 	public void Update ()
 	 {
-		FirstPersonControl frs = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
 		// Casts the ray through the screen centre, so it follows where the player is aiming, not
 		// where they touch.
 		Ray ray_1 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10.0f));
@@ -275,31 +274,30 @@ public class DialogueManager : MonoBehaviour
 	
 	public void OnGUI()
 	{
-		bool f = true;
 		GUI.skin = newSkin;
 		// dialogue_txt gates the whole panel. Page flags alone draw nothing.
-		if(dialogue_txt == f)
+		if(dialogue_txt)
 		{
 				// Pages are checked in order 1 to 5 in the same pass. A button that switches to a
 				// later-numbered page lets that page draw in the same OnGUI call, while a switch
 				// to an earlier page shows on the next call.
-				if(dialogue1_on == f)
+				if(dialogue1_on)
 				{
 				  	Dialogue1();
 				}
-				if(dialogue2_on == f)
+				if(dialogue2_on)
 				{
 				  	Dialogue2();
 				}
-				if(dialogue3_on == f)
+				if(dialogue3_on)
 				{
 				  	Dialogue3();
 				}
-				if(dialogue4_on == f)
+				if(dialogue4_on)
 				{
 				  	Dialogue4();
 				}
-				if(dialogue5_on == f)
+				if(dialogue5_on)
 				{
 				  	Dialogue5();
 				}

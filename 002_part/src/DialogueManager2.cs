@@ -25,7 +25,6 @@ public class DialogueManager2 : MonoBehaviour
     public virtual void Update()
     {
         int i = 0;
-        FirstPersonControl firstPersonControl = (FirstPersonControl)this.GetComponent(typeof(FirstPersonControl));
         // Casts from the exact screen centre, so the player aims by looking rather than by
         // tapping. ScreenPointToRay ignores the z of 10; the 150f in the raycast sets the reach.
         Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), (float)10));
@@ -384,25 +383,24 @@ public class DialogueManager2 : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool flag = true;
         // The skin is assigned before any screen draws, so every Box, Label and Button below uses
         // newSkin.
         GUI.skin = this.newSkin;
         // dialogue_txt is the master switch. With it false, the per-screen flags are kept but
         // nothing is drawn.
-        if (this.dialogue_txt == flag)
+        if (this.dialogue_txt)
         {
             // Screens are tested in ascending order within one call. When a button on a
             // lower-numbered screen enables a higher one, that higher screen is drawn later in the
             // same OnGUI call. When it returns to a lower one, that screen appears on the next
             // call.
-            if (this.dialogue1_on == flag) this.Dialogue1();
-            if (this.dialogue2_on == flag) this.Dialogue2();
-            if (this.dialogue3_on == flag) this.Dialogue3();
-            if (this.dialogue4_on == flag) this.Dialogue4();
-            if (this.dialogue5_on == flag) this.Dialogue5();
-            if (this.dialogue6_on == flag) this.Dialogue6();
-            if (this.dialogue7_on == flag) this.Dialogue7();
+            if (this.dialogue1_on) this.Dialogue1();
+            if (this.dialogue2_on) this.Dialogue2();
+            if (this.dialogue3_on) this.Dialogue3();
+            if (this.dialogue4_on) this.Dialogue4();
+            if (this.dialogue5_on) this.Dialogue5();
+            if (this.dialogue6_on) this.Dialogue6();
+            if (this.dialogue7_on) this.Dialogue7();
         }
     }
 

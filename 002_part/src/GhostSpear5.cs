@@ -72,12 +72,11 @@ void Start()
 void Update()
 {
 	
-	bool b = true;
 		 
 	float distanceToDestroy = Vector3.Distance (target.position, transform.position);
 			
 	// Checked every frame, so the destroy delay keeps running even after the player walks away.
-	if (destroyTrig_on == b) //eğer heyal düştükten sonra destroy sinyali verilmişşse
+	if (destroyTrig_on) //eğer heyal düştükten sonra destroy sinyali verilmişşse
 	 WaitAndDestroy();
 	
 	
@@ -101,7 +100,7 @@ void Update()
 		}
 	
 	       // Cooldown: a new swing is ignored until 1.1 s have passed since the last one.
-	       if (anim_on5 == b)
+	       if (anim_on5)
 		 {
 			 timer2e += 1 * Time.deltaTime;
 
@@ -117,9 +116,7 @@ void Update()
 		}
 	
 	
-		FirstPersonControl fourthCharacter = (FirstPersonControl) GetComponent(typeof(FirstPersonControl));		
 		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width/2,Screen.height/2,10));
-		RaycastHit hit = new RaycastHit();
 		if (Input.touchCount > 0)
 	   {
 
@@ -139,7 +136,7 @@ void Update()
 	if( gui.HitTest( Input.GetTouch(i).position ) )// if the object that player clicks on is gameObject to which script attached to		
 	   {
 	                // A tap counts only while the button is armed and no swing is in progress.
-	                if (spear_on == b && anim_on5 == false)
+	                if (spear_on && anim_on5 == false)
 			    {
 			        spearAnim.animation.Play();
                     count();
@@ -184,8 +181,7 @@ void Update()
 	public void count()
 		{
 			
-			bool b = true;
-			if (count_on == b)
+			if (count_on)
 			{
 					x += 1;
 			if (x == num)

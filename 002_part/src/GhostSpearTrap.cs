@@ -87,10 +87,9 @@ public class GhostSpearTrap : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // Distance from target to this trap decides whether the spear button is offered.
         float num = Vector3.Distance(target.position, transform.position);
-        if (destroyTrig_on == flag)
+        if (destroyTrig_on)
         {
             WaitAndDestroy();
         }
@@ -110,7 +109,7 @@ public class GhostSpearTrap : MonoBehaviour
         }
         // Swing cooldown. New taps are ignored until 1.1 seconds of scaled time have passed since
         // the last swing.
-        if (anim_on == flag)
+        if (anim_on)
         {
             timer2 += 1f * Time.deltaTime;
             if (timer2 > 1.1f)
@@ -119,9 +118,7 @@ public class GhostSpearTrap : MonoBehaviour
                 timer2 = 0f;
             }
         }
-        FirstPersonControl firstPersonControl = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
         Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
-        RaycastHit raycastHit = default(RaycastHit);
         // Each touch is inspected in turn, so a finger held elsewhere does not hide a tap.
         for (int i = 0; i < Input.touchCount; i++)
         {
@@ -133,7 +130,7 @@ public class GhostSpearTrap : MonoBehaviour
                     switch (Input.GetTouch(i).phase)
                     {
                         case TouchPhase.Began:
-                            if (gui.HitTest(Input.GetTouch(i).position) && spear_on == flag && !anim_on)
+                            if (gui.HitTest(Input.GetTouch(i).position) && spear_on && !anim_on)
                             {
                                 spearAnim.animation.Play();
                                 // count() runs before count_on is set. The first accepted swing
@@ -166,8 +163,7 @@ public class GhostSpearTrap : MonoBehaviour
     /// </summary>
     public virtual void count()
     {
-        bool flag = true;
-        if (count_on == flag)
+        if (count_on)
         {
             HitCount++;
             // This is an exact match. After it fires once, destroyed1 keeps spear_on false, so no

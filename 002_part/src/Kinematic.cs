@@ -39,13 +39,11 @@ public class Kinematic : UnityEngine.MonoBehaviour
     
     public virtual void OnTriggerEnter(UnityEngine.Collider other)
     {
-        // The local only ever holds true, so the test below amounts to crash_on being true.
-        bool Kinematic = true;
         if ((other.gameObject.tag == "Player"))
         {
             // crash_on is never set back to true, so the crash plays at most once per component
             // instance. The blocks below are still released on every Player entry.
-            if ((this.crash_on == Kinematic))
+            if ((this.crash_on))
             {
                 // Needs an AudioSource here. If it is missing, this throws before crash_on is
                 // cleared and before any block is released.

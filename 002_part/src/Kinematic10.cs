@@ -74,11 +74,9 @@ public class Kinematic10 : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        // Local true, used only to compare the flag against.
-        bool flag = true;
         if (other.gameObject.tag == "Player")
         {
-            if (this.crash10_on == flag)
+            if (this.crash10_on)
             {
                 // Needs an AudioSource on this object. Without one, the call fails before any body
                 // is released.

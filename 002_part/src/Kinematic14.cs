@@ -22,14 +22,13 @@ public class Kinematic14 : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(Collider other)
     {
-        bool flag = true;
         if (other.gameObject.tag == "Player")
         {
             this.drops1.rigidbody.isKinematic = false;
             this.drops1.rigidbody.WakeUp();
             // The flag is never reset, so the hit sound plays at most once for the lifetime of
             // this object.
-            if (this.hit2_on == flag)
+            if (this.hit2_on)
             {
                 base.audio.PlayOneShot(this.HitSound);
                 this.hit2_on = false;

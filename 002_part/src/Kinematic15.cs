@@ -18,8 +18,7 @@ public class Kinematic15 : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.hit_on == flag)
+        if (this.hit_on)
         {
             base.audio.PlayOneShot(this.hit);
             this.hit_on = false;

@@ -65,10 +65,9 @@ public class Kinematic2 : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool flag = true;
         if (other.gameObject.tag == "Player")
         {
-            if (this.crash2_on == flag)
+            if (this.crash2_on)
             {
                 base.audio.PlayOneShot(this.crash2);
                 this.crash2_on = false;

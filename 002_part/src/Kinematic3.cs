@@ -71,12 +71,10 @@ public class Kinematic3 : MonoBehaviour
     /// same physics state again, which has no further visible effect on pieces already falling.
     /// </summary>
     public virtual void OnTriggerEnter(Collider other) {
-        // Local constant compared against the flag. Changing it would invert the one-shot gate.
-        bool a = true;
         // Only objects tagged exactly "Player" count. Any other collider entering the zone is
         // ignored.
         if (other.gameObject.tag == "Player") {
-            if (this.crash3_on == a) {
+            if (this.crash3_on) {
                 // PlayOneShot lets the clip finish even if another sound starts on the same
                 // source.
                 this.audio.PlayOneShot(this.crash3);

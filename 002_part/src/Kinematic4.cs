@@ -49,9 +49,8 @@ public class Kinematic4 : MonoBehaviour
     /// no sound plays and the physics state is simply set again.
     /// </summary>
     public virtual void OnTriggerEnter(Collider other) {
-        bool a = true;
         if (other.gameObject.tag == "Player") {
-            if (this.crash4_on == a) {
+            if (this.crash4_on) {
                 // PlayOneShot needs the AudioSource on this object. Without one the call throws
                 // and no piece is released, because the release steps come after it.
                 this.audio.PlayOneShot(this.crash4);

@@ -49,9 +49,8 @@ public class Kinematic5 : MonoBehaviour
     /// no sound plays and the physics state is simply set again.
     /// </summary>
     public virtual void OnTriggerEnter(Collider other) {
-        bool a = true;
         if (other.gameObject.tag == "Player") {
-            if (this.crash5_on == a) {
+            if (this.crash5_on) {
                 // Runs before the release steps, so a missing AudioSource throws here and no piece
                 // falls.
                 this.audio.PlayOneShot(this.crash5);

@@ -80,12 +80,11 @@ public class Kinematic6 : MonoBehaviour
   /// </summary>
   public virtual void OnTriggerEnter(Collider other)
   {
-    bool flag = true;
     // This is a plain string comparison, so the tag must match "Player" exactly, including case.
     if ((UnityRuntimeServices.Equals((object) other.gameObject.tag, (object) "Player") ? 1 : 0) == 0)
       return;
     // Compares against true, so only the first entry plays the clip.
-    if (this.crash6_on == flag)
+    if (this.crash6_on)
     {
       // PlayOneShot layers the clip over anything already playing on the source instead of cutting
       // it off.

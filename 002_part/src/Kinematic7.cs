@@ -54,10 +54,9 @@ public class Kinematic7 : MonoBehaviour
   /// </summary>
   public virtual void OnTriggerEnter(Collider other)
   {
-    bool flag = true;
     if ((UnityRuntimeServices.Equals((object) other.gameObject.tag, (object) "Player") ? 1 : 0) == 0)
       return;
-    if (this.crash7_on == flag)
+    if (this.crash7_on)
     {
       // PlayOneShot does not cut off other sounds on the same source.
       this.audio.PlayOneShot(this.crash7);

@@ -75,12 +75,11 @@ public class Kinematic8 : MonoBehaviour
   /// </summary>
   public virtual void OnTriggerEnter(Collider other)
   {
-    bool flag = true;
     // The string comparison is exact and case sensitive.
     if ((UnityRuntimeServices.Equals((object) other.gameObject.tag, (object) "Player") ? 1 : 0) == 0)
       return;
     // Only passes while the latch is still set, that is, on the first player entry.
-    if (this.crash8_on == flag)
+    if (this.crash8_on)
     {
       // PlayOneShot adds the clip on top of any sound already playing on this source.
       this.audio.PlayOneShot(this.crash8);

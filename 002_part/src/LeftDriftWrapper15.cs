@@ -17,7 +17,7 @@ public class LeftDriftWrapper15 : MonoBehaviour
         {
             int rhs = 52;
             Vector3 vector3 = transform.position;
-            float rhs1 = vector3.x = rhs;
+            vector3.x = rhs;
             transform.position = vector3;
             if (transform.position.z > 0 && transform.position.z < 50)
             {

@@ -17,7 +17,7 @@ public class LeftDriftWrapper16Sink : MonoBehaviour
         {
             int rhs = 50;
             Vector3 vector3 = transform.position;
-            float rhs1 = vector3.x = rhs;
+            vector3.x = rhs;
             transform.position = vector3;
             if (transform.position.z > 50 && transform.position.z < 90)
             {

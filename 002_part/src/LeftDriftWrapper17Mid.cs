@@ -17,7 +17,7 @@ public class LeftDriftWrapper17Mid : MonoBehaviour
         {
             int rhs = 45;
             Vector3 vector3 = transform.position;
-            float rhs1 = vector3.x = rhs;
+            vector3.x = rhs;
             transform.position = vector3;
             if (transform.position.z > 90 && transform.position.z < 120)
             {

@@ -69,7 +69,6 @@ public class MagicSpringDialogue : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        FirstPersonControl firstPersonControl = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
         // The ray starts at the centre pixel, for example (960, 540) on a 1920x1080 screen. The z
         // of 10 has no effect on the ray's direction.
         Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
@@ -329,28 +328,27 @@ public class MagicSpringDialogue : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool flag = true;
         // The skin is set before any page draws, so all boxes and buttons use newSkin.
         GUI.skin = newSkin;
-        if (dialogue_txt == flag)
+        if (dialogue_txt)
         {
-            if (dialogue1_on == flag)
+            if (dialogue1_on)
             {
                 Dialogue1();
             }
-            if (dialogue2_on == flag)
+            if (dialogue2_on)
             {
                 Dialogue2();
             }
-            if (dialogue3_on == flag)
+            if (dialogue3_on)
             {
                 Dialogue3();
             }
-            if (dialogue4_on == flag)
+            if (dialogue4_on)
             {
                 Dialogue4();
             }
-            if (dialogue5_on == flag)
+            if (dialogue5_on)
             {
                 Dialogue5();
             }

@@ -79,7 +79,6 @@ public class ObjectCollRice : MonoBehaviour
 			/// Actions that require updating from frame to frame.
 			/// </summary>
 			public virtual void Update() {
-					var script = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
 					// While zoomed, this block runs every frame, reapplying the magnified view and
 					// holding timeScale at 0 so the game stays paused.
 					if(zoom_on == true) {

@@ -100,7 +100,6 @@ public class ObjectColl_lock : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var script = (raycast2)GetComponent(typeof(raycast2));
 	}
 
 	public void OnCollisionEnter(Collision collision)
@@ -119,7 +118,7 @@ public class ObjectColl_lock : MonoBehaviour
 					var alpha = 1f;
 					var getKeyLock = key1.renderer.material.color;
 					getKeyLock.a = alpha;
-					var setKey = key1.renderer.material.color = getKeyLock;
+					key1.renderer.material.color = getKeyLock;
 					// Layer 0 is the built-in Default layer.
 					key1.gameObject.layer = 0;
 					gui2.color = new Color(0.5f, 0.5f, 0.5f, 0);
@@ -133,20 +132,20 @@ public class ObjectColl_lock : MonoBehaviour
 					// 77.96368).
 					var unlock1 = -3.160134f;				
 					var change1 = towerdoor1.transform.position;
-					var unlock2 = change1.x = unlock1;					
-					var change2 = towerdoor1.transform.position = change1;
+					change1.x = unlock1;					
+					towerdoor1.transform.position = change1;
 					var unlock3 = 57.41148f;
 
 					var change3 = towerdoor1.transform.position;
-					var unlock4 = change3.y = unlock3;
+					change3.y = unlock3;
 
-					var change4 = towerdoor1.transform.position = change3;
+					towerdoor1.transform.position = change3;
 					var unlock5 = 77.96368f;
 
 					var change5 = towerdoor1.transform.position;
-					var unlock6 = change5.z = unlock5;
+					change5.z = unlock5;
 
-					var change6 = towerdoor1.transform.position = change5;
+					towerdoor1.transform.position = change5;
 					recordAnim.animation.Stop();
 					jackalope4a.renderer.enabled = true;
 					jackalope4b.renderer.enabled = true;

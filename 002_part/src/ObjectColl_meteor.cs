@@ -84,7 +84,6 @@ public class ObjectColl_meteor : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var script = (raycast2)GetComponent(typeof(raycast2));
 	}
 
 	public void OnCollisionEnter(Collision collision)

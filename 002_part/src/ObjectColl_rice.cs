@@ -57,7 +57,6 @@ public class ObjectColl_rice : MonoBehaviour
 			/// Actions that require updating from frame to frame.
 			/// </summary>
 			public virtual void Update() {
-					var script = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
 					if(zoom_on == true) {
 							magRice.color = new Color(0.5f, 0.5f, 0.5f, 1f);
 							scope2.renderer.enabled = false;

@@ -96,9 +96,6 @@ public class ObjectColl_scuplture : MonoBehaviour
 
     public virtual void Update()
     {
-        // Compared with gravity_on below, so that branch runs whenever gravity_on is true.
-        bool moveOn = true; //return if true (move on if move on is true)
-        raycast2 raycastScript = (raycast2) GetComponent(typeof(raycast2)); //raycastScript is for our simulated switch in raycast2 script
         if (!gravity_on)
         {
             fallTimer += (1) * Time.deltaTime;
@@ -260,7 +257,7 @@ public class ObjectColl_scuplture : MonoBehaviour
         }
         // Runs every frame while gravity_on is true, including before any float has happened, so
         // the useGravity writes repeat each frame.
-        if (gravity_on == moveOn)
+        if (gravity_on)
         {
             // audio2_on is never reset, so crash plays at most once in the component's lifetime.
             if (!audio2_on && audio_on) //play sound only once
@@ -351,10 +348,8 @@ public class ObjectColl_scuplture : MonoBehaviour
             // so it is copied, edited and assigned back.
             int fullAlpha = 1;
             Color bottleColor = bottle3.renderer.material.color;
-            float alpha;
-            bottleColor.a = alpha = fullAlpha;
-            Color newColor;
-            bottle3.renderer.material.color = newColor = bottleColor;
+            bottleColor.a = fullAlpha;
+            bottle3.renderer.material.color = bottleColor;
             // Layer 0 is Unity's Default layer.
             bottle3.gameObject.layer = 0;
             // Alpha 0 makes the overlay invisible, whatever its grey tint.

@@ -450,9 +450,8 @@ public class raycast11 : MonoBehaviour{
 	/// Same counter as in Update but with a 5-second limit. Both advance x if both run in a frame.
 	/// </summary>
 	public virtual void count(){
-		bool nn = true;
 		
-		if(count_on==nn){
+		if(count_on){
 			x+=1*Time.deltaTime;
 			if(x>5){
 				count_on = false;
@@ -497,12 +496,11 @@ public class raycast11 : MonoBehaviour{
 	/// starting twice.
 	/// </summary>
 	public virtual void ZoomFieldOfView(){
-		bool nn = true;
 		
 		if(Camera.main.fieldOfView<178){
 			Camera.main.fieldOfView +=6*Time.deltaTime;
 		}
-		if(Camera.main.fieldOfView>140 && fov_on ==nn){
+		if(Camera.main.fieldOfView>140 && fov_on){
 			StartCoroutine(FadeCoroutine2());
 			fov_on=false;
 		}

@@ -27,13 +27,12 @@ public class raycast13 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool nn = true;
 		
 		Ray ray = Camera.main.ScreenPointToRay(
 			new Vector3(Screen.width/2,Screen.height/2,10));
 		RaycastHit hit = new RaycastHit();
 		gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
-		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on == nn){
+		if (Physics.Raycast(ray, out hit, 12.5f) && ray_on){
 			// dialogue_txt keeps the button hidden, but a tap on it is still handled.
 			if (dialogue_txt ==false && hit.collider.gameObject.tag == "End")
 				gui.color = new Color(0.5f, 0.5f, 0.5f, 1);

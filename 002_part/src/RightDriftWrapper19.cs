@@ -15,7 +15,7 @@ public class RightDriftWrapper19 : MonoBehaviour
         {
             int rhs = -40;
             Vector3 vector3 = transform.position;
-            float rhs1 = vector3.x = rhs;
+            vector3.x = rhs;
             transform.position = vector3;
             // The height is set only when the depth before re-rolling already lies strictly inside
             // 95 to 120. This check runs before the new depth is chosen.

@@ -15,7 +15,7 @@ public class RightDriftWrapper23 : MonoBehaviour
         {
             int rhs = -43;
             Vector3 vector3 = transform.position;
-            float rhs1 = vector3.x = rhs;
+            vector3.x = rhs;
             transform.position = vector3;
             if (transform.position.z > 95 && transform.position.z < 120)
             {

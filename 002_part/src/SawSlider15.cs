@@ -17,7 +17,7 @@ public class SawSlider15 : UnityEngine.MonoBehaviour
         {
             int rhs = -40;
             UnityEngine.Vector3 vector3 = transform.position;
-            float rhs1 = vector3.x = rhs;
+            vector3.x = rhs;
             transform.position = vector3;
         }
     }

@@ -63,20 +63,18 @@ public class TowerPuzzleController : MonoBehaviour
 
     void Update()
     {
-        bool isTrue = true;
-        if (fireworks_on == isTrue)
+        if (fireworks_on)
             WaitAndFire();
         // The arm moves right at 1.25 units per second until x reaches -2.458. At 60 fps that is
         // about 0.021 units per frame.
-        if (arm1_on == isTrue)
+        if (arm1_on)
             if (!(booth_arm.transform.position.x >= -2.458f))
                 booth_arm.transform.Translate(Vector3.right * Time.deltaTime * 1.25f);
         // The arm moves left at the same speed until x reaches -3.139. If both flags are set, the
         // two moves cancel inside that range.
-        if (arm2_on == isTrue)
+        if (arm2_on)
             if (!(booth_arm.transform.position.x <= -3.139f))
                 booth_arm.transform.Translate(-Vector3.right * Time.deltaTime * 1.25f);
-        FirstPersonControl control = (FirstPersonControl)GetComponent(typeof(FirstPersonControl));
         Ray mouseRay = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10));
         RaycastHit hit = new RaycastHit();
         // Resets the prompt to invisible every frame, so it shows only while the ray is on a

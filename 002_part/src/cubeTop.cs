@@ -28,12 +28,8 @@ public class cubeTop : MonoBehaviour
 
     public void Update()
     {
-        Boolean flag = true;
-        raycast2 raycast = (raycast2)(object)GetComponent(typeof(raycast2));
-        cubeleft cubeleft = (cubeleft)(object)GetComponent(typeof(cubeleft));
-        cuberight cuberight = (cuberight)(object)GetComponent(typeof(cuberight));
         // Reveals the figures once. king_on is never reset, so this runs only once per scene load.
-        if (topCube_on == flag && cubeleft.leftCube_on == flag && cuberight.rightCube_on == flag && !king_on)
+        if (topCube_on && cubeleft.leftCube_on && cuberight.rightCube_on && !king_on)
         {
             king_on = true;
             king1.renderer.enabled = true;
@@ -45,7 +41,7 @@ public class cubeTop : MonoBehaviour
             }
         }
 
-        if (king_on == flag && !appears_on)
+        if (king_on && !appears_on)
         {
             Timer += 1 * Time.deltaTime;
             // Hides the figures after 90 seconds of accumulated time. appears_on then stops

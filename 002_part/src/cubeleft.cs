@@ -11,7 +11,6 @@ public class cubeleft : MonoBehaviour
 
     public void Update()
     {
-        raycast2 raycast = (raycast2)(object)GetComponent(typeof(raycast2));
     }
 
     public void OnTriggerStay(Collider other)

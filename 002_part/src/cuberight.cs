@@ -17,7 +17,6 @@ public class cuberight : MonoBehaviour {
 
 	void Update () {
 	
-	raycast2 grab1 = (raycast2)GetComponent(typeof(raycast2));
 	
 	}
 	

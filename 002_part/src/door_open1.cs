@@ -22,14 +22,13 @@ public class door_open1 : MonoBehaviour {
 	}
 	
 	void Update () {
-	bool trig_On = true;
 	
 	// Keeps the door animation stopped every frame until a cube has triggered it.
 	if(!play_on) gatedoor1.animation.Stop();
 	
 	
 	   // Plays the sound once per true setting, because the flag is cleared right after.
-	   if(door_sound == trig_On)
+	   if(door_sound)
 	   {
 	  audio.PlayOneShot(door);
 	  door_sound = false;

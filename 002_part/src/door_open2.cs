@@ -23,11 +23,10 @@ public class door_open2 : MonoBehaviour {
 	}
 	
 	void Update () {
-	bool trig_On = true;
 	
 	
 	   // Each time the flag is set true, the sound plays once and the flag is cleared.
-	   if(door_sound == trig_On)
+	   if(door_sound)
 	   {
 	  audio.PlayOneShot(door);
 	  door_sound = false;

@@ -25,13 +25,12 @@ public class dropfloor12a : MonoBehaviour {
 	void OnTriggerEnter (Collider other){
 	
 	
-	bool trig_On = true;
 
 	    if (other.gameObject.tag == "Player")
 	    {
 	    	   // audio_on limits the crash sound to the first player contact, although the release
 	    	   // step still repeats.
-	    	   if(audio_on == trig_On)
+	    	   if(audio_on)
 	    	   {
 	    	   audio.PlayOneShot(crash12a);
 	    	   audio_on = false;

@@ -29,13 +29,12 @@ public class dropfloor13a : MonoBehaviour {
 	void OnTriggerEnter (Collider other){
 	
 	
-	bool trig_On = true;
 
 	    // Only the player releases the panel. audio_on limits the crash to the first contact.
 	    if (other.gameObject.tag == "Player")
 	    {
 	    
-	     	   if(audio_on == trig_On)
+	     	   if(audio_on)
 	    	   {
 	    	   audio.PlayOneShot(crash13a);
 	    	   audio_on = false;

@@ -24,13 +24,12 @@ public class dropfloor29a : MonoBehaviour {
 	void OnTriggerEnter (Collider other){
 	
 	
-	bool trig_On = true;
 
 	    if (other.gameObject.tag == "Player")
 	    {
 	    	   // audio_on limits the crash to the first player contact, although the release step
 	    	   // still repeats.
-	    	   if(audio_on == trig_On)
+	    	   if(audio_on)
 	    	   {
 	    	   audio.PlayOneShot(crash29a);
 	    	   audio_on = false;

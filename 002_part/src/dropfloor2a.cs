@@ -29,12 +29,11 @@ public class dropfloor2a : MonoBehaviour {
 	void OnTriggerEnter (Collider other){
 	
 	
-	bool trig_On = true;
 
 	    // Only the player releases the panel. audio_on limits the crash to the first contact.
 	    if (other.gameObject.tag == "Player")
 	    {
-	    	   if(audio_on == trig_On)
+	    	   if(audio_on)
 	    	   {
 	    	   audio.PlayOneShot(crash2a);
 	    	   audio_on = false;

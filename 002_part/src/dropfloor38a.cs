@@ -17,12 +17,11 @@ public class dropfloor38a : MonoBehaviour {
 
     void OnTriggerEnter(Collider other)
     {
-        bool sound = true;
         if (other.gameObject.tag == "Player")
         {
             // The crash plays only on the first player touch; later touches still release the
             // tile, but silently.
-            if (audio_on == sound)
+            if (audio_on)
             {
                 GetComponent<AudioSource>().PlayOneShot(crash38a);
 

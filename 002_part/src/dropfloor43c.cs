@@ -27,12 +27,11 @@ public bool audio_on;
 	
 	public virtual void OnTriggerEnter ( Collider  other  )
 	{
-		bool  a  =  true ;
 		if ( other.gameObject.tag  ==  "Player" )
 		{
 			// audio_on is cleared after the first crash, so stepping on the tile again does not
 			// replay the sound.
-			if ( audio_on  ==  a )
+			if ( audio_on )
 			{
 				audio . PlayOneShot ( crash43c ) ;
 				audio_on = false;

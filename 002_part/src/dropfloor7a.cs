@@ -17,11 +17,10 @@ public class dropfloor7a : MonoBehaviour {
 
     void OnTriggerEnter(Collider other)
     {
-        bool sound = true;
         if (other.gameObject.tag == "Player")
         {
             // The crash plays only on the first player touch; later touches stay silent.
-            if (audio_on == sound)
+            if (audio_on)
             {
                 GetComponent<AudioSource>().PlayOneShot(crash7a);
 

@@ -30,7 +30,6 @@ public class end_screen1 : MonoBehaviour
 	public virtual void Update ()
 	{
 	
-	FirstPersonControl b =  ( FirstPersonControl ) GetComponent ( typeof ( FirstPersonControl ) ) ;
 
 	}
 	
@@ -96,15 +95,14 @@ public class end_screen1 : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-	bool  a  =  true ;
 	GUI . skin  =  newSkin ;
 			
-				if ( end_on  ==  a )
+				if ( end_on )
 				{
 				theEndMenu ();
 				}
 				
-				if ( quit_on  ==  a )
+				if ( quit_on )
 				{
 				theQuitMenu ();
 				}

@@ -30,7 +30,6 @@ public class end_screen2 : MonoBehaviour
 	public virtual void Update ()
 	{
 	
-	FirstPersonControl b =  ( FirstPersonControl ) GetComponent ( typeof ( FirstPersonControl ) ) ;
 
 	}
 	
@@ -58,10 +57,9 @@ public class end_screen2 : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-	bool  a  =  true ;
 	GUI . skin  =  newSkin ;
 			
-				if ( end_on  ==  a )
+				if ( end_on )
 				{
 				theEndMenu ();
 				}

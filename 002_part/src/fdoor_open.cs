@@ -15,16 +15,13 @@ public class fdoor_open : MonoBehaviour
 	public virtual void Update ()
 	{
 	
-	bool  a  =  true ;
 	
-	fdoor_lock1 b =  ( fdoor_lock1 ) GetComponent ( typeof ( fdoor_lock1 ) ) ;
 	
-	fdoor_lock2 d =  ( fdoor_lock2 ) GetComponent ( typeof ( fdoor_lock2 ) ) ;
 	
 	
 	// The door opens only when all four static flags from both locks are true. It then snaps to y
 	// = -365.
-	if ( fdoor_lock1.cube1_on  ==  a  &&  fdoor_lock1.cube2_on  ==  a  &&  fdoor_lock2.cube5_on  ==  a  &&  fdoor_lock2.cube6_on  ==  a )
+	if ( fdoor_lock1.cube1_on  &&  fdoor_lock1.cube2_on  &&  fdoor_lock2.cube5_on  &&  fdoor_lock2.cube6_on )
 	{
 	int y;
 	y =  -365 ;
