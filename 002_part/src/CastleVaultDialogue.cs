@@ -73,7 +73,7 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
+        Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10f));
         RaycastHit raycastHit = default(RaycastHit);
         // The button is hidden by default every frame. Without this reset it would stay visible
         // after the player looks away.
@@ -127,7 +127,7 @@ public class CastleVaultDialogue : MonoBehaviour
     {
         // Centres an 800x520 panel. On a 1280x720 screen its top-left corner is (240, 100), and
         // the panel spills past the top and bottom edges because it is taller than the screen.
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(80f, 95f, 800f, 68f), "What kind of guidance can I offer as");
@@ -169,7 +169,7 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue2()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(70f, 95f, 800f, 68f), "This is the inner most chamber of my");
@@ -209,7 +209,7 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue3()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(80f, 95f, 800f, 68f), "The castle complex is large, the size");
@@ -250,7 +250,7 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue4()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(110f, 100f, 800f, 68f), "Capture the key and place it into");
@@ -290,7 +290,7 @@ public class CastleVaultDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue5()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(100f, 95f, 800f, 68f), "Use the orb to teleport. Grab the");

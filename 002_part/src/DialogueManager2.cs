@@ -27,16 +27,16 @@ public class DialogueManager2 : MonoBehaviour
         int i = 0;
         // Casts from the exact screen centre, so the player aims by looking rather than by
         // tapping. ScreenPointToRay ignores the z of 10; the 150f in the raycast sets the reach.
-        Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), (float)10));
+        Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10));
         RaycastHit raycastHit = default(RaycastHit);
         // Hides the texture by zeroing its alpha every frame, so it only shows on frames where the
         // ray is on a "charc1" object.
-        this.gui.color = new Color(0.5f, 0.5f, 0.5f, (float)0);
+        this.gui.color = new Color(0.5f, 0.5f, 0.5f, 0);
         if (Physics.Raycast(ray, out raycastHit, 150f))
         {
             if (raycastHit.collider.gameObject.tag == "charc1")
             {
-                this.gui.color = new Color(0.5f, 0.5f, 0.5f, (float)1);
+                this.gui.color = new Color(0.5f, 0.5f, 0.5f, 1);
             }
             // All touch handling sits inside the hit branch. A tap while looking at nothing, or
             // past 150 units, does nothing.
@@ -48,7 +48,7 @@ public class DialogueManager2 : MonoBehaviour
                     {
                         // The touch must hit the on-screen texture, the ray must still be on the
                         // character during that same frame, and no dialogue may be open already.
-                        if (((GUIElement)this.gui).HitTest(Input.GetTouch(i).position) && raycastHit.collider.gameObject.tag == "charc1" && !this.dialogue_txt)
+                        if (this.gui.HitTest(Input.GetTouch(i).position) && raycastHit.collider.gameObject.tag == "charc1" && !this.dialogue_txt)
                         {
                             // Opening sets both the screen flag and the master flag dialogue_txt.
                             // OnGUI draws no screen unless dialogue_txt is true.
@@ -59,7 +59,7 @@ public class DialogueManager2 : MonoBehaviour
                             FirstPersonControl.move_off = true;
                             // A timeScale of 0 pauses play. OnGUI still runs and PlayOneShot still
                             // sounds, so the conversation stays usable while paused.
-                            Time.timeScale = (float)0;
+                            Time.timeScale = 0;
                             this.audio.PlayOneShot(this.btn_click);
                         }
                     }
@@ -74,15 +74,15 @@ public class DialogueManager2 : MonoBehaviour
         // Centres a fixed 800x520 panel using integer halves of the screen. For example, on
         // 1920x1080 the panel starts at (560, 280). On screens smaller than 800x520 the origin
         // goes negative and the panel is clipped. Every screen uses this same rectangle.
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
         // Label x offsets differ per line to centre each line by hand inside the 800-wide panel.
         // Changing the text means re-tuning its offset.
-        GUI.Label(new Rect((float)80, (float)95, (float)800, (float)68), "What kind of guidance can I offer as");
-        GUI.Label(new Rect((float)90, (float)150, (float)800, (float)68), "you continue your journey through");
-        GUI.Label(new Rect((float)165, (float)205, (float)800, (float)68), "the memories of my past?");
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "Tell me more about this place?"))
+        GUI.Label(new Rect(80, 95, 800, 68), "What kind of guidance can I offer as");
+        GUI.Label(new Rect(90, 150, 800, 68), "you continue your journey through");
+        GUI.Label(new Rect(165, 205, 800, 68), "the memories of my past?");
+        if (GUI.Button(new Rect(100, 300, 600, 60), "Tell me more about this place?"))
         {
             // Every branch clears all other screen flags before setting the target, so exactly one
             // dialogueN_on is true while the conversation is open. Keep that rule when adding a
@@ -96,7 +96,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue2_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "Can I get a little hint here?"))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "Can I get a little hint here?"))
         {
             this.dialogue1_on = false;
             this.dialogue2_on = false;
@@ -110,12 +110,12 @@ public class DialogueManager2 : MonoBehaviour
         // Closing clears only this screen's flag, but it also clears dialogue_txt, which alone
         // stops all drawing. It then restores movement and timeScale 1, undoing exactly what
         // Update set on open.
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue1_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 
@@ -124,13 +124,13 @@ public class DialogueManager2 : MonoBehaviour
 
     public virtual void Dialogue2()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Label(new Rect((float)135, (float)95, (float)800, (float)68), "This is the Witches' Fortress.");
-        GUI.Label(new Rect((float)110, (float)150, (float)800, (float)68), "It's the place of their final stand");
-        GUI.Label(new Rect((float)100, (float)205, (float)800, (float)68), "and the site of their hidden vault.");
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "Your army attacked the Fort?"))
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Label(new Rect(135, 95, 800, 68), "This is the Witches' Fortress.");
+        GUI.Label(new Rect(110, 150, 800, 68), "It's the place of their final stand");
+        GUI.Label(new Rect(100, 205, 800, 68), "and the site of their hidden vault.");
+        if (GUI.Button(new Rect(100, 300, 600, 60), "Your army attacked the Fort?"))
         {
             this.dialogue1_on = false;
             this.dialogue2_on = false;
@@ -141,7 +141,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue3_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "Let's talk about something else."))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "Let's talk about something else."))
         {
             // Buttons that return to screen 1 leave dialogue1_on out of the clear list because
             // they set it true right after.
@@ -154,12 +154,12 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue2_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 
@@ -168,13 +168,13 @@ public class DialogueManager2 : MonoBehaviour
 
     public virtual void Dialogue3()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Label(new Rect((float)40, (float)95, (float)800, (float)68), "My army was able to break the Witches'");
-        GUI.Label(new Rect((float)30, (float)150, (float)800, (float)68), "defenses and took control of the Fortress.");
-        GUI.Label(new Rect((float)60, (float)205, (float)800, (float)68), "I only later learned of the secret vault.");
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "From the same book I found?"))
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Label(new Rect(40, 95, 800, 68), "My army was able to break the Witches'");
+        GUI.Label(new Rect(30, 150, 800, 68), "defenses and took control of the Fortress.");
+        GUI.Label(new Rect(60, 205, 800, 68), "I only later learned of the secret vault.");
+        if (GUI.Button(new Rect(100, 300, 600, 60), "From the same book I found?"))
         {
             this.dialogue1_on = false;
             this.dialogue2_on = false;
@@ -185,7 +185,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue6_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "I don't need to know this."))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "I don't need to know this."))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -196,12 +196,12 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue3_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 
@@ -210,15 +210,15 @@ public class DialogueManager2 : MonoBehaviour
 
     public virtual void Dialogue4()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Label(new Rect((float)90, (float)100, (float)800, (float)68), "You can throw the blocks in certain");
-        GUI.Label(new Rect((float)90, (float)150, (float)800, (float)68), "places to open locks. They also can");
-        GUI.Label(new Rect((float)140, (float)200, (float)800, (float)68), "be used to knock things off.");
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Label(new Rect(90, 100, 800, 68), "You can throw the blocks in certain");
+        GUI.Label(new Rect(90, 150, 800, 68), "places to open locks. They also can");
+        GUI.Label(new Rect(140, 200, 800, 68), "be used to knock things off.");
         // Screens 4 to 7 follow the same pattern. Screens 5 and 7 have two buttons that both lead
         // back to screen 1, so the choice changes only the wording.
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "I get it now."))
+        if (GUI.Button(new Rect(100, 300, 600, 60), "I get it now."))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -229,7 +229,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "I need more information."))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "I need more information."))
         {
             this.dialogue1_on = false;
             this.dialogue2_on = false;
@@ -240,12 +240,12 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue5_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue4_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 
@@ -254,13 +254,13 @@ public class DialogueManager2 : MonoBehaviour
 
     public virtual void Dialogue5()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Label(new Rect((float)85, (float)95, (float)800, (float)68), "Throw the blocks into the hanging");
-        GUI.Label(new Rect((float)90, (float)150, (float)800, (float)68), "containers. Blocks can also be used");
-        GUI.Label(new Rect((float)75, (float)205, (float)800, (float)68), "to knock the spheres off their pedestal.");
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "I understand now."))
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Label(new Rect(85, 95, 800, 68), "Throw the blocks into the hanging");
+        GUI.Label(new Rect(90, 150, 800, 68), "containers. Blocks can also be used");
+        GUI.Label(new Rect(75, 205, 800, 68), "to knock the spheres off their pedestal.");
+        if (GUI.Button(new Rect(100, 300, 600, 60), "I understand now."))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -271,7 +271,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "I think I got it."))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "I think I got it."))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -282,12 +282,12 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue5_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 
@@ -296,13 +296,13 @@ public class DialogueManager2 : MonoBehaviour
 
     public virtual void Dialogue6()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Label(new Rect((float)50, (float)95, (float)800, (float)68), "Yes. After the war I continued to search");
-        GUI.Label(new Rect((float)90, (float)150, (float)800, (float)68), "for the spring\'s entrance. It\'s ironic");
-        GUI.Label(new Rect((float)40, (float)205, (float)800, (float)68), "just how close I was to it the whole time.");
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "How did the war end?"))
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Label(new Rect(50, 95, 800, 68), "Yes. After the war I continued to search");
+        GUI.Label(new Rect(90, 150, 800, 68), "for the spring\'s entrance. It\'s ironic");
+        GUI.Label(new Rect(40, 205, 800, 68), "just how close I was to it the whole time.");
+        if (GUI.Button(new Rect(100, 300, 600, 60), "How did the war end?"))
         {
             this.dialogue1_on = false;
             this.dialogue2_on = false;
@@ -313,7 +313,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue7_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "I\'m done talk about this."))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "I\'m done talk about this."))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -324,12 +324,12 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue6_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 
@@ -338,13 +338,13 @@ public class DialogueManager2 : MonoBehaviour
 
     public virtual void Dialogue7()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), (float)800, (float)520));
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Box(new Rect((float)0, (float)0, (float)800, (float)520), string.Empty);
-        GUI.Label(new Rect((float)30, (float)95, (float)800, (float)68), "Conquering the Fortress was the turning");
-        GUI.Label(new Rect((float)35, (float)150, (float)800, (float)68), "point. During the last days, we eliminated");
-        GUI.Label(new Rect((float)70, (float)205, (float)800, (float)68), "the Witches and all of their creatures.");
-        if (GUI.Button(new Rect((float)100, (float)300, (float)600, (float)60), "The creatures had it coming."))
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800, 520));
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Box(new Rect(0, 0, 800, 520), string.Empty);
+        GUI.Label(new Rect(30, 95, 800, 68), "Conquering the Fortress was the turning");
+        GUI.Label(new Rect(35, 150, 800, 68), "point. During the last days, we eliminated");
+        GUI.Label(new Rect(70, 205, 800, 68), "the Witches and all of their creatures.");
+        if (GUI.Button(new Rect(100, 300, 600, 60), "The creatures had it coming."))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -355,7 +355,7 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)100, (float)390, (float)600, (float)60), "No. Not all the creatures!"))
+        if (GUI.Button(new Rect(100, 390, 600, 60), "No. Not all the creatures!"))
         {
             this.dialogue2_on = false;
             this.dialogue3_on = false;
@@ -366,12 +366,12 @@ public class DialogueManager2 : MonoBehaviour
             this.dialogue1_on = true;
             this.audio.PlayOneShot(this.btn_click);
         }
-        if (GUI.Button(new Rect((float)710, (float)20, (float)70, (float)60), "X"))
+        if (GUI.Button(new Rect(710, 20, 70, 60), "X"))
         {
             this.dialogue7_on = false;
             this.dialogue_txt = false;
             FirstPersonControl.move_off = false;
-            Time.timeScale = (float)1;
+            Time.timeScale = 1;
             this.audio.PlayOneShot(this.btn_click);
         }
 

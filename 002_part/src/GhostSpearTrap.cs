@@ -118,7 +118,7 @@ public class GhostSpearTrap : MonoBehaviour
                 timer2 = 0f;
             }
         }
-        Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
+        Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10f));
         // Each touch is inspected in turn, so a finger held elsewhere does not hide a tap.
         for (int i = 0; i < Input.touchCount; i++)
         {

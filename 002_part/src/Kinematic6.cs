@@ -81,7 +81,7 @@ public class Kinematic6 : MonoBehaviour
   public virtual void OnTriggerEnter(Collider other)
   {
     // This is a plain string comparison, so the tag must match "Player" exactly, including case.
-    if ((UnityRuntimeServices.Equals((object) other.gameObject.tag, (object) "Player") ? 1 : 0) == 0)
+    if ((UnityRuntimeServices.Equals(other.gameObject.tag, "Player") ? 1 : 0) == 0)
       return;
     // Compares against true, so only the first entry plays the clip.
     if (this.crash6_on)

@@ -54,7 +54,7 @@ public class Kinematic7 : MonoBehaviour
   /// </summary>
   public virtual void OnTriggerEnter(Collider other)
   {
-    if ((UnityRuntimeServices.Equals((object) other.gameObject.tag, (object) "Player") ? 1 : 0) == 0)
+    if ((UnityRuntimeServices.Equals(other.gameObject.tag, "Player") ? 1 : 0) == 0)
       return;
     if (this.crash7_on)
     {

@@ -76,7 +76,7 @@ public class Kinematic8 : MonoBehaviour
   public virtual void OnTriggerEnter(Collider other)
   {
     // The string comparison is exact and case sensitive.
-    if ((UnityRuntimeServices.Equals((object) other.gameObject.tag, (object) "Player") ? 1 : 0) == 0)
+    if ((UnityRuntimeServices.Equals(other.gameObject.tag, "Player") ? 1 : 0) == 0)
       return;
     // Only passes while the latch is still set, that is, on the first player entry.
     if (this.crash8_on)

@@ -71,7 +71,7 @@ public class MagicSpringDialogue : MonoBehaviour
     {
         // The ray starts at the centre pixel, for example (960, 540) on a 1920x1080 screen. The z
         // of 10 has no effect on the ray's direction.
-        Ray ray = Camera.main.ScreenPointToRay(new Vector3((float)(Screen.width / 2), (float)(Screen.height / 2), 10f));
+        Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10f));
         RaycastHit raycastHit = default(RaycastHit);
         // The button is hidden by default every frame. Without this reset it would stay visible
         // after the player looks away.
@@ -125,7 +125,7 @@ public class MagicSpringDialogue : MonoBehaviour
     {
         // Centres an 800x520 panel. On a 1920x1080 screen its top-left corner is (560, 280). All
         // child rects are relative to this corner.
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(80f, 95f, 800f, 68f), "What kind of guidance can I offer as");
@@ -167,7 +167,7 @@ public class MagicSpringDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue2()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(60f, 95f, 800f, 68f), "This is the source of the Magic Spring");
@@ -207,7 +207,7 @@ public class MagicSpringDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue3()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(60f, 95f, 800f, 68f), "There is a massive aqueduct far below");
@@ -247,7 +247,7 @@ public class MagicSpringDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue4()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(140f, 100f, 800f, 68f), "Get past the traps and drink");
@@ -287,7 +287,7 @@ public class MagicSpringDialogue : MonoBehaviour
     /// </summary>
     public virtual void Dialogue5()
     {
-        GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 400), (float)(Screen.height / 2 - 260), 800f, 520f));
+        GUI.BeginGroup(new Rect(Screen.width / 2 - 400, Screen.height / 2 - 260, 800f, 520f));
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Box(new Rect(0f, 0f, 800f, 520f), string.Empty);
         GUI.Label(new Rect(35f, 95f, 800f, 68f), "Collect the correct cubes and place them");

@@ -267,7 +267,7 @@ public class raycast11 : MonoBehaviour{
 			for (var i = 0; i < Input.touchCount; i++)
 			if(Input.touchCount>0)
 			if(Input.GetTouch(i).phase == TouchPhase.Began)
-			if(gui.HitTest((Vector3) Input.GetTouch(i).position))
+			if(gui.HitTest(Input.GetTouch(i).position))
 			{
 				// drink_on makes the spring usable once. Drinking starts the zoom, and the zoom
 				// then starts the fade to the next level.

@@ -41,7 +41,7 @@ public class raycast13 : MonoBehaviour {
 			for (int i = 0; i < Input.touchCount; i++)
 			if(Input.touchCount>0)
 			if(Input.GetTouch(i).phase == TouchPhase.Began)
-			if(gui.HitTest((Vector3) Input.GetTouch(i).position) )
+			if(gui.HitTest(Input.GetTouch(i).position) )
 			{
 				if(hit.collider.gameObject.tag == "End"){
 					StartCoroutine(FadeCoroutine2());

@@ -8,5 +8,5 @@ public class SawSpinnerAltSpeed133 : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Spins at the same rate and in the same direction as SawSpinnerSpeed133.
     /// </summary>
-    public void Update() => this.transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (-Time.deltaTime) * 133));
+    public void Update() => this.transform.Rotate(new UnityEngine.Vector3(0, 0, (-Time.deltaTime) * 133));
 }

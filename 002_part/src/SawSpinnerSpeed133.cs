@@ -8,5 +8,5 @@ public class SawSpinnerSpeed133 : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Spins at 133 degrees per second about local z, independent of frame rate.
     /// </summary>
-    public void Update() => this.transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (-Time.deltaTime) * 133));
+    public void Update() => this.transform.Rotate(new UnityEngine.Vector3(0, 0, (-Time.deltaTime) * 133));
 }

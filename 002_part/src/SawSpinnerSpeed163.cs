@@ -8,5 +8,5 @@ public class SawSpinnerSpeed163 : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Spins at 163 degrees per second about local z; the negative sign sets the direction.
     /// </summary>
-    public void Update() => this.transform.Rotate(new UnityEngine.Vector3((float)0, (float)0, (-Time.deltaTime) * 163));
+    public void Update() => this.transform.Rotate(new UnityEngine.Vector3(0, 0, (-Time.deltaTime) * 163));
 }

@@ -15,6 +15,6 @@ public class end1platform : MonoBehaviour
 	public virtual void Update ()
 	{
 		// The platform sinks steadily at 0.15 units per second, whatever the frame rate.
-		transform . Translate (  new Vector3 ( ( float ) 0 , ( float ) -1 , ( float ) 0 )  * Time . deltaTime * 0.15f ) ;
+		transform . Translate (  new Vector3 ( 0 , -1 , 0 )  * Time . deltaTime * 0.15f ) ;
 	}
 }

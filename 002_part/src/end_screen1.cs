@@ -40,8 +40,8 @@ public class end_screen1 : MonoBehaviour
 	/// </summary>
 	public virtual void theEndMenu ()
 		{
-			GUI.BeginGroup ( new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height ) ) ;
-			GUI.Box (  new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height )  , ""  ) ;
+			GUI.BeginGroup ( new Rect ( 0 , 0 , Screen.width , Screen.height ) ) ;
+			GUI.Box (  new Rect ( 0 , 0 , Screen.width , Screen.height )  , ""  ) ;
 			
 			GUI . Label ( new Rect ( Screen.width/2-240 , Screen.height/2-130 , 600 , 60 ) , "You failed. You're doomed to" ) ;
 			GUI . Label ( new Rect ( Screen.width/2-225 , Screen.height/2-80 , 600 , 60 ) , "repeat the Crossroad again." ) ;
@@ -72,8 +72,8 @@ public class end_screen1 : MonoBehaviour
 		/// </summary>
 		public virtual void theQuitMenu ()
 		{
-			GUI.BeginGroup ( new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height ) ) ;
-			GUI.Box (  new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height )  , ""  ) ;
+			GUI.BeginGroup ( new Rect ( 0 , 0 , Screen.width , Screen.height ) ) ;
+			GUI.Box (  new Rect ( 0 , 0 , Screen.width , Screen.height )  , ""  ) ;
 			GUI . Label ( new Rect ( Screen.width/2-115 , Screen.height/2-80 , 600 , 50 ) , "Quit Game?" ) ;
 		
 			if ( GUI . Button ( new Rect ( Screen.width/2-100 , Screen.height/2+0 , 200 , 50 ) , "Yes" ) )

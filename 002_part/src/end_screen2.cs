@@ -39,8 +39,8 @@ public class end_screen2 : MonoBehaviour
 	/// </summary>
 	public virtual void theEndMenu ()
 		{
-			GUI.BeginGroup ( new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height ) ) ;
-			GUI.Box (  new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height )  , ""  ) ;
+			GUI.BeginGroup ( new Rect ( 0 , 0 , Screen.width , Screen.height ) ) ;
+			GUI.Box (  new Rect ( 0 , 0 , Screen.width , Screen.height )  , ""  ) ;
 			
 			GUI . Label ( new Rect ( Screen.width/2-80 , Screen.height/2-100 , 600 , 50 ) , "The End." ) ;
 				

@@ -89,7 +89,7 @@ public Texture2D  theTexture;
 			
 			GUI . color  =  y =  x ;
 			
-			GUI . DrawTexture ( new Rect ( ( float ) 0 , ( float ) 0 , ( float ) Screen.width , ( float ) Screen.height ) , theTexture ) ;
+			GUI . DrawTexture ( new Rect ( 0 , 0 , Screen.width , Screen.height ) , theTexture ) ;
 			
 			GUI.color = Color.white;
 			
