@@ -27,19 +27,19 @@ public class ChaseAndAttack : MonoBehaviour
 
     public void Update()
     {
-        Single num = Vector3.Distance(target.position, transform.position);
+        Single distance = Vector3.Distance(target.position, transform.position);
         totalTime += Time.deltaTime;
-        if (!(num >= lookAtDistance))
+        if (!(distance >= lookAtDistance))
         {
             isItAttacking = false;
             lookAt();
         }
 
         // Advances only while within attackRange and while trig1 is above y 1000.
-        if (!(num >= attackRange)) if (!(trig1.transform.position.y <= 1000)) attack();
+        if (!(distance >= attackRange)) if (!(trig1.transform.position.y <= 1000)) attack();
         // Overwrites moveSpeed every frame: 0 within 6 units, otherwise 3. The starting value can
         // apply only on the first frame, because attack runs before this line.
-        if (!(num >= 6)) moveSpeed = 0; else moveSpeed = 3;
+        if (!(distance >= 6)) moveSpeed = 0; else moveSpeed = 3;
     }
 
     public void lookAt() => transform.LookAt(target);

@@ -31,25 +31,25 @@ public class ChaseAndAttackHolder : MonoBehaviour
 
     public void Update()
     {
-        Single num = Vector3.Distance(target.position, transform.position);
+        Single distance = Vector3.Distance(target.position, transform.position);
         totalTime += Time.deltaTime;
-        if (!(num >= lookAtDistance))
+        if (!(distance >= lookAtDistance))
         {
             isItAttacking = false;
             lookAt();
         }
 
         // Advances only while within attackRange and while holderdoor1 sits above y 40.
-        if (!(num >= attackRange)) if (!(holderdoor1.transform.position.y <= 40)) attack();
+        if (!(distance >= attackRange)) if (!(holderdoor1.transform.position.y <= 40)) attack();
     }
 
     public void lookAt()
     {
         // The direction includes height difference, so the object can pitch as well as yaw.
-        Quaternion quaternion = Quaternion.LookRotation(target.position - transform.position);
+        Quaternion targetRotation = Quaternion.LookRotation(target.position - transform.position);
         // Eases toward the target rotation. At 60 fps with damping 6, t is 0.1, covering a tenth
         // of the remaining angle each frame.
-        transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * damping);
+        transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * damping);
     }
 
     public void attack()

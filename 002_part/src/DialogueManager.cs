@@ -45,13 +45,13 @@ public class DialogueManager : MonoBehaviour
 	 {
 		// Casts the ray through the screen centre, so it follows where the player is aiming, not
 		// where they touch.
-		Ray ray_1 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10.0f));
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 10.0f));
 		RaycastHit hit = new RaycastHit();
 		
 		// Hides the on-screen prompt by default each frame (alpha 0). It only becomes visible
 		// while the centre ray hits the character, within 150 units.
 		gui.color = new Color(0.5f,0.5f,0.5f,0);	
-		if(Physics.Raycast(ray_1, out hit, 150.0f)) 
+		if(Physics.Raycast(ray, out hit, 150.0f)) 
 		{
 			if(hit.collider.gameObject.tag == "charc1")
 	 		{

@@ -88,21 +88,21 @@ public class GhostSpearTrap : MonoBehaviour
     public virtual void Update()
     {
         // Distance from target to this trap decides whether the spear button is offered.
-        float num = Vector3.Distance(target.position, transform.position);
+        float distanceToTarget = Vector3.Distance(target.position, transform.position);
         if (destroyTrig_on)
         {
             WaitAndDestroy();
         }
         // Closer than 2 units shows the button, unless the ghost has already been marked as
         // killed.
-        if (!(num >= 2f) && destroyed1.Equals(false))
+        if (!(distanceToTarget >= 2f) && destroyed1.Equals(false))
         {
             gui.color = new Color(0.5f, 0.5f, 0.5f, 1f);
             spear_on = true;
         }
         // Between 2 and 2.5 units the button hides. At 2.5 units or more this check leaves the
         // state unchanged, and OnTriggerExit hides the button instead.
-        if (!(num <= 2f) && !(num >= 2.5f))
+        if (!(distanceToTarget <= 2f) && !(distanceToTarget >= 2.5f))
         {
             gui.color = new Color(0.5f, 0.5f, 0.5f, 0f);
             spear_on = false;

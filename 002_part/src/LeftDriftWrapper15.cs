@@ -15,24 +15,24 @@ public class LeftDriftWrapper15 : MonoBehaviour
         // units per second; a 104-unit pass takes about 6.9 seconds.
         if (transform.position.x < -52)
         {
-            int rhs = 52;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = 52;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 0 && transform.position.z < 50)
             {
-                float val = 1f;
-                float num = val;
+                float height = 1f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(0, 50f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(0, 50f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

@@ -15,26 +15,26 @@ public class LeftDriftWrapper16Sink : MonoBehaviour
         // units per second.
         if (transform.position.x < -50)
         {
-            int rhs = 50;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = 50;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 50 && transform.position.z < 90)
             {
-                float val = 3f;
-                float num = val;
+                float height = 3f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
             // The mixed int and float arguments resolve to the float overload, so the depth is
             // drawn from 50 to 54, inclusive at both ends.
-            float val1 = UnityEngine.Random.Range(50, 54f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(50, 54f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

@@ -15,26 +15,26 @@ public class LeftDriftWrapper17Int : MonoBehaviour
         // units per second.
         if (transform.position.x < -55)
         {
-            int rhs = 55;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = 55;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 0 && transform.position.z < 50)
             {
-                float val = 1f;
-                float num = val;
+                float height = 1f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
             // The integer overload of Random.Range excludes the maximum, so the depth is a whole
             // number from 0 to 49, unlike the float draws elsewhere.
-            int val1 = UnityEngine.Random.Range(0, 50);
-            int num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            int randomDepth = UnityEngine.Random.Range(0, 50);
+            int newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

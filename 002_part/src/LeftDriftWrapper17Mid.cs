@@ -15,24 +15,24 @@ public class LeftDriftWrapper17Mid : MonoBehaviour
         // local x at 17.5, so travel direction depends on rotation.
         if (transform.position.x < -45)
         {
-            int rhs = 45;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = 45;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 90 && transform.position.z < 120)
             {
-                float val = 10f;
-                float num = val;
+                float height = 10f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(90f, 120f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(90f, 120f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

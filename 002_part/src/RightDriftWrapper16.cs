@@ -15,24 +15,24 @@ public class RightDriftWrapper16 : MonoBehaviour
         // units per second.
         if (transform.position.x > 56)
         {
-            int rhs = -56;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = -56;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 120 && transform.position.z < 175)
             {
-                float val = 12f;
-                float num = val;
+                float height = 12f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(120f, 175f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(120f, 175f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

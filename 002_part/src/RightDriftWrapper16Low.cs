@@ -15,24 +15,24 @@ public class RightDriftWrapper16Low : MonoBehaviour
         // about 5.6 seconds at 16.4 units per second.
         if (transform.position.x > 52)
         {
-            int rhs = -40;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = -40;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 90 && transform.position.z < 110)
             {
-                float val = 9f;
-                float num = val;
+                float height = 9f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(90f, 110f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(90f, 110f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

@@ -15,24 +15,24 @@ public class RightDriftWrapper17Tall : MonoBehaviour
         // seconds at 16.9 units per second.
         if (transform.position.x > 53)
         {
-            int rhs = -53;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = -53;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 70 && transform.position.z < 85)
             {
-                float val = 7f;
-                float num = val;
+                float height = 7f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(70f, 85f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(70f, 85f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

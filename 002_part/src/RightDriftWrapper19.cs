@@ -13,26 +13,26 @@ public class RightDriftWrapper19 : MonoBehaviour
         transform.Translate(Time.deltaTime * 19.3f, 0, 0);
         if (transform.position.x > 40)
         {
-            int rhs = -40;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = -40;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             // The height is set only when the depth before re-rolling already lies strictly inside
             // 95 to 120. This check runs before the new depth is chosen.
             if (transform.position.z > 95 && transform.position.z < 120)
             {
-                float val = 5.5f;
-                float num = val;
+                float height = 5.5f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(95f, 120f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(95f, 120f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

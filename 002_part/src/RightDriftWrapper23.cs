@@ -13,24 +13,24 @@ public class RightDriftWrapper23 : MonoBehaviour
         transform.Translate(Time.deltaTime * 23, 0, 0);
         if (transform.position.x > 43)
         {
-            int rhs = -43;
-            Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = -43;
+            Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
             if (transform.position.z > 95 && transform.position.z < 120)
             {
-                float val = 5.5f;
-                float num = val;
+                float height = 5.5f;
+                float newHeight = height;
                 Vector3 position = transform.position;
-                position.y = num;
+                position.y = newHeight;
                 transform.position = position;
             }
 
-            float val1 = UnityEngine.Random.Range(95f, 120f);
-            float num1 = val1;
-            Vector3 vector31 = transform.position;
-            vector31.z = num1;
-            transform.position = vector31;
+            float randomDepth = UnityEngine.Random.Range(95f, 120f);
+            float newDepth = randomDepth;
+            Vector3 depthPosition = transform.position;
+            depthPosition.z = newDepth;
+            transform.position = depthPosition;
         }
     }
 

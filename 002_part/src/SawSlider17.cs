@@ -14,10 +14,10 @@ public class SawSlider17 : UnityEngine.MonoBehaviour
         transform.Translate(UnityEngine.Time.deltaTime * 17, 0, 0);
         if (transform.position.x > 40)
         {
-            int rhs = -40;
-            UnityEngine.Vector3 vector3 = transform.position;
-            vector3.x = rhs;
-            transform.position = vector3;
+            int restartX = -40;
+            UnityEngine.Vector3 restartPosition = transform.position;
+            restartPosition.x = restartX;
+            transform.position = restartPosition;
         }
     }
 

@@ -17,13 +17,13 @@ public class SmoothFollow2D : MonoBehaviour
     {
         // X and y are damped separately, each keeping its own velocity component between frames. Z
         // is never changed.
-        Single num = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
+        Single smoothX = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
         Vector3 position = thisTransform.position;
-        position.x = num;
+        position.x = smoothX;
         thisTransform.position = position;
-        float num1 = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
+        float smoothY = Mathf.SmoothDamp(thisTransform.position.y, target.position.y, ref velocity.y, smoothTime);
         Vector3 position2 = thisTransform.position;
-        position2.y = num1;
+        position2.y = smoothY;
         thisTransform.position = position2;
     }
 }

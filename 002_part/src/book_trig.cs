@@ -25,9 +25,9 @@ public class book_trig : MonoBehaviour
         // entry, since doorSound_on is never cleared.
         if (other.gameObject.tag == "Player")
         {
-            Single num = -39.944f;
+            Single droppedY = -39.944f;
             Vector3 position = bookScale.transform.position;
-            position.y = num;
+            position.y = droppedY;
             bookScale.transform.position = position;
             if (!doorSound_on)
             {

@@ -14,17 +14,17 @@ public class campos : MonoBehaviour
     {
         // Matches the player's position each frame, with the camera 1.6 units above the player's
         // y.
-        Single num = player1.transform.position.x;
+        Single playerX = player1.transform.position.x;
         Vector3 position = transform.position;
-        position.x = num;
+        position.x = playerX;
         transform.position = position;
-        float num5 = player1.transform.position.y + 1.6f;
+        float cameraY = player1.transform.position.y + 1.6f;
         Vector3 position2 = transform.position;
-        position2.y = num5;
+        position2.y = cameraY;
         transform.position = position2;
-        float num8 = player1.transform.position.z;
+        float playerZ = player1.transform.position.z;
         Vector3 position3 = transform.position;
-        position3.z = num8;
+        position3.z = playerZ;
         transform.position = position3;
     }
 }

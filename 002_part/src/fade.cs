@@ -78,16 +78,16 @@ public Texture2D  theTexture;
 			GUI.color = Color.white;
 			
 			
-			Color y = GUI . color ;
+			Color guiColor = GUI . color ;
 			
 			float alfa ;
 			
 			alfa = dv;
 			
-			Color x = y ;
-			x.a = alfa;
+			Color fadedColor = guiColor ;
+			fadedColor.a = alfa;
 			
-			GUI . color  =  y =  x ;
+			GUI . color  =  guiColor =  fadedColor ;
 			
 			GUI . DrawTexture ( new Rect ( 0 , 0 , Screen.width , Screen.height ) , theTexture ) ;
 			

@@ -23,13 +23,13 @@ public class fdoor_open : MonoBehaviour
 	// = -365.
 	if ( fdoor_lock1.cube1_on  &&  fdoor_lock1.cube2_on  &&  fdoor_lock2.cube5_on  &&  fdoor_lock2.cube6_on )
 	{
-	int y;
-	y =  -365 ;
+	int openY;
+	openY =  -365 ;
 	
-	Vector3 z;
-	z =  transform.position;
-	z.y = y;
-	transform.position = z;
+	Vector3 position;
+	position =  transform.position;
+	position.y = openY;
+	transform.position = position;
 	}
 	
 	}

@@ -33,13 +33,13 @@ public Transform  target;
 	
 	// The vertical offset is zeroed so the follower only turns around the vertical axis and does
 	// not tilt toward the player.
-	Vector3 b =  target.position - myTransform.position;
+	Vector3 toTarget =  target.position - myTransform.position;
 	
 	
-	b.y = 0;
+	toTarget.y = 0;
 	// Slerp uses rotationSpeed × deltaTime as its fraction, so at 3 and 60 fps it closes about 5%
 	// of the remaining angle each frame.
-	myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(b), rotationSpeed * Time.deltaTime);
+	myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(toTarget), rotationSpeed * Time.deltaTime);
 	myTransform.position += myTransform.forward * moveSpeed * Time.deltaTime; 
 
 	}
