@@ -56,8 +56,7 @@ public class ConversationTests : FirstPersonScene
 
         // A finger held on the walk pad does not hide a tap on the prompt.
         Touch(10, 10, TouchPhase.Stationary, finger: 1);
-        Touch(Screen.width / 2, Screen.height / 2, finger: 2);
-        Engine.Frame();
+        TapCentre();
         Engine.Frame();
         Assert.True(Shows("X"));
         Assert.Empty(Engine.errors);
