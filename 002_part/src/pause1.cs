@@ -146,6 +146,7 @@ public class pause1 : MonoBehaviour {
 					gui.color = new Color(0.5f, 0.5f, 0.5f, 0.25f);
 					FirstPersonControl.move_off = true; //turns swiping back off
 					AudioListener.pause = false;
+					AudioListener.volume = 1;
 					settings_on = false;
 			}
 			if(GUI.Button(new Rect(135, 220, 350, 60), 

@@ -173,6 +173,7 @@ public class StartAndPauseMenuTests : Scene
         Assert.Equal(0, PlayerPrefs.GetInt("Mylevel"));
         Assert.Equal(1, Time.timeScale);
         Assert.False(AudioListener.pause);
+        Assert.Equal(1, AudioListener.volume);
     }
 
     // pause2 differs from pause here: its Restart Level left walking off in the reloaded level.
